@@ -1,0 +1,76 @@
+namespace PribeZa
+{
+    #region Enumeraciones.
+    /// <summary>
+    /// Members carry implicit values from zero in declaration order, so inserting or reordering
+    /// shifts every later value.
+    /// </summary>
+    public enum Formato
+    {
+        Arial24Negrita,
+        Arial16Negrita,
+        Arial14Negrita,
+        Arial12Negrita,
+        Arial12Normal,
+        Arial11Negrita,
+        Arial11Normal,
+        Arial10Negrita,
+        Arial10Normal,
+        Arial9Negrita,
+        Arial9Normal,
+        /// <summary>
+        /// The members from here on are not font styles.
+        /// </summary>
+        LineaNegra,
+        Mixta,
+        Imagen,
+        TieneFilas,
+        Arial8Negrita,
+        Arial8Normal
+    }
+
+    public enum MensajeTipoCronox
+    {
+        Conexión,
+        Inesperado,
+        Pregunta,
+        Alerta,
+        Información
+    }
+
+    /// <summary>
+    /// Stored or compared numeric values depend on this order.
+    /// </summary>
+    public enum PAC
+    {
+        Konesh,
+        FES,
+        ATEB
+    }
+
+    public enum TipoLector
+    {
+        BioMini,
+        Biopod,
+        DigitalPersona
+    }
+
+    public enum TipoVentanaMensajeCronox
+    {
+        Error,
+        Normal
+    }
+
+    public enum ValidacionTiposCronox
+    {
+        Numeros,
+        Letras,
+        Numeros_Letras,
+        Decimales,
+        Domicilio,
+        RFC,
+        EMail
+    }
+    #endregion
+
+}
