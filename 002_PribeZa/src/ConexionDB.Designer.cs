@@ -110,7 +110,7 @@ namespace PribeZa
             // 
             this.BtnProbarConexion.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.BtnProbarConexion.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.BtnProbarConexion.Image = global::PribeZa.Properties.Resources.cambiarConexion;
+            this.BtnProbarConexion.Image = global::PribeZa.Properties.Resources.cambio_de_conexion;
             this.BtnProbarConexion.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.BtnProbarConexion.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.BtnProbarConexion.ImageTransparentColor = System.Drawing.Color.Magenta;

@@ -29,10 +29,10 @@ namespace PribeZa
 
             // The fields are prefilled from the stored settings, but the password never is.
             // ValidarCampos rejects an empty password, so it has to be typed again on every visit.
-            TxtNombreServidor . Text = PribeZa . Default . ServidorDB;
-            TxtNombreUsuario . Text = PribeZa . Default . UsuarioDB;
-            if ( PribeZa . Default . NombreDB != string . Empty )
-                TxtNombreBaseDatos . Text = PribeZa . Default . NombreDB;
+            TxtNombreServidor . Text = Properties . Settings . Default . ServidorDB;
+            TxtNombreUsuario . Text = Properties . Settings . Default . UsuarioDB;
+            if ( Properties . Settings . Default . NombreDB != string . Empty )
+                TxtNombreBaseDatos . Text = Properties . Settings . Default . NombreDB;
             else
                 TxtNombreBaseDatos . Text = "";
         }
@@ -165,9 +165,9 @@ namespace PribeZa
         private void TxtNombreServidor_Enter ( object sender , EventArgs e )
         {
             if ( !TxtNombreServidor . ReadOnly )
-                TxtNombreServidor . BackColor = PribeZa . Default . ColorEditable;
+                TxtNombreServidor . BackColor = Properties . Settings . Default . ColorEditable;
             else
-                TxtNombreServidor . BackColor = PribeZa . Default . ColorNoEditable;
+                TxtNombreServidor . BackColor = Properties . Settings . Default . ColorNoEditable;
         }
         private void TxtNombreServidor_KeyPress ( object sender , KeyPressEventArgs e )
         {
@@ -178,7 +178,7 @@ namespace PribeZa
         }
         private void TxtNombreServidor_Leave ( object sender , EventArgs e )
         {
-            TxtNombreServidor . BackColor = PribeZa . Default . ColorSinFoco;
+            TxtNombreServidor . BackColor = Properties . Settings . Default . ColorSinFoco;
         }
         /// <summary>
         /// Any edit disables Aceptar, so changed values must pass Probar again before they can be
@@ -194,9 +194,9 @@ namespace PribeZa
         private void TxtNombreBaseDatos_Enter ( object sender , EventArgs e )
         {
             if ( !TxtNombreBaseDatos . ReadOnly )
-                TxtNombreBaseDatos . BackColor = PribeZa . Default . ColorEditable;
+                TxtNombreBaseDatos . BackColor = Properties . Settings . Default . ColorEditable;
             else
-                TxtNombreBaseDatos . BackColor = PribeZa . Default . ColorNoEditable;
+                TxtNombreBaseDatos . BackColor = Properties . Settings . Default . ColorNoEditable;
         }
         private void TxtNombreBaseDatos_KeyPress ( object sender , KeyPressEventArgs e )
         {
@@ -213,9 +213,9 @@ namespace PribeZa
         private void TxtNombreUsuario_Enter ( object sender , EventArgs e )
         {
             if ( !TxtNombreUsuario . ReadOnly )
-                TxtNombreUsuario . BackColor = PribeZa . Default . ColorEditable;
+                TxtNombreUsuario . BackColor = Properties . Settings . Default . ColorEditable;
             else
-                TxtNombreUsuario . BackColor = PribeZa . Default . ColorNoEditable;
+                TxtNombreUsuario . BackColor = Properties . Settings . Default . ColorNoEditable;
         }
         private void TxtNombreUsuario_KeyPress ( object sender , KeyPressEventArgs e )
         {
@@ -224,11 +224,11 @@ namespace PribeZa
         }
         private void TxtNombreUsuario_Leave ( object sender , EventArgs e )
         {
-            TxtNombreUsuario . BackColor = PribeZa . Default . ColorSinFoco;
+            TxtNombreUsuario . BackColor = Properties . Settings . Default . ColorSinFoco;
         }
         private void TxtNombreBaseDatos_Leave ( object sender , EventArgs e )
         {
-            TxtNombreBaseDatos . BackColor = PribeZa . Default . ColorSinFoco;
+            TxtNombreBaseDatos . BackColor = Properties . Settings . Default . ColorSinFoco;
         }
         private void TxtNombreUsuario_TextChanged ( object sender , EventArgs e )
         {
@@ -241,9 +241,9 @@ namespace PribeZa
         private void TxtContrasenia_Enter ( object sender , EventArgs e )
         {
             if ( !TxtContrasenia . ReadOnly )
-                TxtContrasenia . BackColor = PribeZa . Default . ColorEditable;
+                TxtContrasenia . BackColor = Properties . Settings . Default . ColorEditable;
             else
-                TxtContrasenia . BackColor = PribeZa . Default . ColorNoEditable;
+                TxtContrasenia . BackColor = Properties . Settings . Default . ColorNoEditable;
         }
         private void TxtContrasenia_KeyPress ( object sender , KeyPressEventArgs e )
         {
@@ -252,7 +252,7 @@ namespace PribeZa
         }
         private void TxtContrasenia_Leave ( object sender , EventArgs e )
         {
-            TxtContrasenia . BackColor = PribeZa . Default . ColorSinFoco;
+            TxtContrasenia . BackColor = Properties . Settings . Default . ColorSinFoco;
         }
         private void TxtContrasenia_TextChanged ( object sender , EventArgs e )
         {

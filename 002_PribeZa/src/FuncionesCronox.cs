@@ -93,7 +93,7 @@ namespace PribeZa
                     break;
             }
             StackTrace += "Fecha: " + DateTime.Now.ToString() + "\r\nOrigen: " + Origen + "\r\nDescripción: " + Descripcion;
-            MensajesNotificacion Mensajes = new MensajesNotificacion(TipoVentanaMensajeCronox.Error, ErrorTipo, Mensaje, StackTrace, Color.FromArgb(137, 164, 207));
+            MensajesNuevos Mensajes = new MensajesNuevos(TipoVentanaMensajeCronox.Error, ErrorTipo, Mensaje, StackTrace, Color.FromArgb(137, 164, 207));
             Mensajes.ShowDialog();
             Valor = Mensajes.Operacion;
             Mensajes.Dispose();
@@ -102,7 +102,7 @@ namespace PribeZa
         public DialogResult MensajeCronox(string Mensaje, MensajeTipoCronox Tipo)
         {
             DialogResult Valor;
-            MensajesNotificacion Mensajes = new MensajesNotificacion(TipoVentanaMensajeCronox.Normal, Tipo, Mensaje, string.Empty, Color.FromArgb(137, 164, 207));
+            MensajesNuevos Mensajes = new MensajesNuevos(TipoVentanaMensajeCronox.Normal, Tipo, Mensaje, string.Empty, Color.FromArgb(137, 164, 207));
             Mensajes.ShowDialog();
             Valor = Mensajes.Operacion;
             Mensajes.Dispose();
@@ -761,30 +761,30 @@ namespace PribeZa
             {
                 if (control is Form)
                 {
-                    control.BackColor = PribeZa.Default.ColorFondoVentana;
+                    control.BackColor = Properties.Settings.Default.ColorFondoVentana;
                 }
                 foreach (Control Control in control.Controls)
                 {
                     if (Control is GroupBox)
                     {
-                        Control.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
-                        Control.BackColor = PribeZa.Default.ColorFondoVentana;
+                        Control.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
+                        Control.BackColor = Properties.Settings.Default.ColorFondoVentana;
                     }
                     else if (Control is TabControl)
                     {
-                        Control.BackColor = PribeZa.Default.ColorFondoVentana;
+                        Control.BackColor = Properties.Settings.Default.ColorFondoVentana;
                     }
                     else if (Control is TabPage)
                     {
-                        Control.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
-                        Control.BackColor = PribeZa.Default.ColorFondoVentana;
+                        Control.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
+                        Control.BackColor = Properties.Settings.Default.ColorFondoVentana;
                     }
                     else if (Control is ToolStrip)
                     {
-                        Control.BackColor = PribeZa.Default.ColorBarraVentana;
+                        Control.BackColor = Properties.Settings.Default.ColorBarraVentana;
                         foreach (ToolStripItem t in ((ToolStrip)Control).Items)
                         {
-                            if (!(t is ToolStripSeparator)) { t.ForeColor = PribeZa.Default.ColorEtiqIconosVentana; }
+                            if (!(t is ToolStripSeparator)) { t.ForeColor = Properties.Settings.Default.ColorEtiqIconosVentana; }
                         }
 
                     }
@@ -796,7 +796,7 @@ namespace PribeZa
                         }
                         else if (control is TableLayoutPanel)
                         {
-                            control.BackColor = PribeZa.Default.ColorFondoVentana;
+                            control.BackColor = Properties.Settings.Default.ColorFondoVentana;
                         }
                     }
                     CambiarColores(Control);
@@ -807,7 +807,7 @@ namespace PribeZa
             {
                 if (control is Label || control is CheckBox || control is RadioButton)
                 {
-                    control.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                    control.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                 }
                 else if (control is Button)
                 {
@@ -824,8 +824,8 @@ namespace PribeZa
                 }
                 else if (control is MonthCalendar)
                 {
-                    ((MonthCalendar)control).TitleBackColor = PribeZa.Default.ColorFondoVentana;
-                    ((MonthCalendar)control).TitleForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                    ((MonthCalendar)control).TitleBackColor = Properties.Settings.Default.ColorFondoVentana;
+                    ((MonthCalendar)control).TitleForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                 }
             }
         }
@@ -889,7 +889,7 @@ namespace PribeZa
                         if (toolstrip.Name.ToString().Equals("TlsBarra") || toolstrip.Name.ToString().Equals("TsOperaciones"))
                         {
                             PrivilegiosInfo privilegioInfo = new PrivilegiosInfo();
-                            privilegioInfo.ClaveGrupo = PribeZa.Default.ClaveGrupo;
+                            privilegioInfo.ClaveGrupo = Properties.Settings.Default.ClaveGrupo;
                             if (!formulario.Equals("Principal"))
                             {
                                 switch (formulario)
@@ -959,7 +959,7 @@ namespace PribeZa
                                                         case "Percepciones":
                                                         case "Deducciones":
                                                         case "TablaImpuestos":
-                                                            if (PribeZa.Default.NominaElectronica == 1) { menu.Visible = true; }
+                                                            if (Properties.Settings.Default.NominaElectronica == 1) { menu.Visible = true; }
                                                             else { menu.Visible = false; reportesCount--; }
                                                             break;
                                                         default:

@@ -17,7 +17,7 @@ namespace PribeZa
         [DllImportAttribute("user32.dll", EntryPoint = "ReleaseCapture")]
         private static extern bool ReleaseCapture();
 
-        Funciones Funcion = new Funciones();
+        FuncionesCronox Funcion = new FuncionesCronox();
 
         /// <summary>
         /// This builds a modal message whose panel depends on the window type and message type.
@@ -42,7 +42,7 @@ namespace PribeZa
 
             AjustarVentanaMensaje(TipoVentana, TipoMensaje, Mensaje, Error, ColorFondo);
 
-            Funciones F = new Funciones();
+            FuncionesCronox F = new FuncionesCronox();
             F.CambiarColores(this);
 
 
@@ -64,7 +64,7 @@ namespace PribeZa
 
             AjustarVentanaMensaje(TipoVentana, TipoMensaje, Mensaje, Error, ColorFondo);
 
-            Funciones F = new Funciones();
+            FuncionesCronox F = new FuncionesCronox();
             F.CambiarColores(this);
             // Only ancho is checked. When it is positive, alto is applied as given, replacing the
             // collapsed 143-pixel height.
@@ -162,7 +162,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {
@@ -182,7 +182,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {
@@ -201,7 +201,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {
@@ -222,7 +222,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {
@@ -254,7 +254,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {
@@ -273,7 +273,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {
@@ -292,7 +292,7 @@ namespace PribeZa
             }
             catch (Exception ex)
             {
-                Funcion.Mensaje(ex.StackTrace, ex.Message);
+                Funcion.MensajeCronox(ex.StackTrace, ex.Message, MensajeTipoCronox.Inesperado);
             }
             finally
             {

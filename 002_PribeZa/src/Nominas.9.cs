@@ -53,7 +53,7 @@ namespace PribeZa
                     }
                     else
                     {
-                        bytesImagen = new ImageConverter().ConvertTo(PribeZa.Properties.Resources.Logotipo, typeof(byte[])) as byte[];
+                        bytesImagen = new ImageConverter().ConvertTo(PribeZa.Properties.Resources.logotipo, typeof(byte[])) as byte[];
                         iTextSharp.text.Image imagenGenerada = iTextSharp.text.Image.GetInstance(bytesImagen);
                         imagenGenerada.Alignment = Element.ALIGN_CENTER;
                         imagenGenerada.ScalePercent(50);

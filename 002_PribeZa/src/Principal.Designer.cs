@@ -2126,7 +2126,7 @@ namespace PribeZa
             // 
             this.TsmAsistenteH.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.TsmAsistenteH.ForeColor = System.Drawing.Color.White;
-            this.TsmAsistenteH.Image = global::PribeZa.Properties.Resources.huella;
+            this.TsmAsistenteH.Image = global::PribeZa.Properties.Resources.Huella;
             this.TsmAsistenteH.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.TsmAsistenteH.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.TsmAsistenteH.Name = "TsmAsistenteH";
@@ -2775,7 +2775,7 @@ namespace PribeZa
             // 
             this.TsmCambiarContrasena.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.TsmCambiarContrasena.ForeColor = System.Drawing.Color.White;
-            this.TsmCambiarContrasena.Image = global::PribeZa.Properties.Resources.contrasena;
+            this.TsmCambiarContrasena.Image = global::PribeZa.Properties.Resources.contraseña;
             this.TsmCambiarContrasena.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.TsmCambiarContrasena.Name = "TsmCambiarContrasena";
             this.TsmCambiarContrasena.Size = new System.Drawing.Size(210, 42);
@@ -2826,7 +2826,7 @@ namespace PribeZa
             // 
             this.TsmConfiguracionGeneral.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.TsmConfiguracionGeneral.ForeColor = System.Drawing.Color.White;
-            this.TsmConfiguracionGeneral.Image = global::PribeZa.Properties.Resources.controlSisitema;
+            this.TsmConfiguracionGeneral.Image = global::PribeZa.Properties.Resources.control_del_sisitema;
             this.TsmConfiguracionGeneral.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.TsmConfiguracionGeneral.Name = "TsmConfiguracionGeneral";
             this.TsmConfiguracionGeneral.Size = new System.Drawing.Size(255, 42);
@@ -2860,7 +2860,7 @@ namespace PribeZa
             // 
             this.TsmCambiarConexion.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.TsmCambiarConexion.ForeColor = System.Drawing.Color.White;
-            this.TsmCambiarConexion.Image = global::PribeZa.Properties.Resources.cambiarConexion;
+            this.TsmCambiarConexion.Image = global::PribeZa.Properties.Resources.cambio_de_conexion;
             this.TsmCambiarConexion.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.TsmCambiarConexion.Name = "TsmCambiarConexion";
             this.TsmCambiarConexion.Size = new System.Drawing.Size(255, 42);

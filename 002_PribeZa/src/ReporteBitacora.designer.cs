@@ -324,11 +324,11 @@ namespace PribeZa {
                             logotipo1 = Funcion.BytesToImg(consultaConfiguracion.Logotipo);
                         }
                         catch (Exception) {
-                            logotipo1 = Resources.Logotipo;
+                            logotipo1 = Resources.logotipo;
                         }
                     }
                     else {
-                        logotipo1 = Resources.Logotipo;
+                        logotipo1 = Resources.logotipo;
                     }
                     ExcelPicture logotipo2 = worksheet.Drawings.AddPicture("Logotipo", logotipo1);
                     logotipo2.Border.LineCap = OfficeOpenXml.Drawing.eLineCap.Round;

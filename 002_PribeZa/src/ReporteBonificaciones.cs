@@ -675,12 +675,12 @@ namespace PribeZa
                         }
                         catch (Exception)
                         {
-                            Logo = global::PribeZa.Properties.Resources.Logotipo;
+                            Logo = global::PribeZa.Properties.Resources.logotipo;
                         }
                     }
                     else
                     {
-                        Logo = global::PribeZa.Properties.Resources.Logotipo;
+                        Logo = global::PribeZa.Properties.Resources.logotipo;
                     }
                     // The report opens with a spacer, the logo row with the title beside it,
                     // another spacer and the first LineaNegra. That line is the one BeginPrint and

@@ -181,7 +181,7 @@ namespace PribeZa
             // 
             this.TsbEliminar.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TsbEliminar.ForeColor = System.Drawing.Color.Black;
-            this.TsbEliminar.Image = global::PribeZa.Properties.Resources.Eliminar;
+            this.TsbEliminar.Image = global::PribeZa.Properties.Resources.eliminar;
             this.TsbEliminar.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.TsbEliminar.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.TsbEliminar.ImageTransparentColor = System.Drawing.Color.Magenta;

@@ -48,13 +48,6 @@ namespace PribeZa
         ATEB
     }
 
-    public enum TipoLector
-    {
-        BioMini,
-        Biopod,
-        DigitalPersona
-    }
-
     public enum TipoVentanaMensajeCronox
     {
         Error,

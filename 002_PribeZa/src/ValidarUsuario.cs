@@ -391,7 +391,7 @@ namespace PribeZa
                             if (IFConexion.Logotipo == null)
                             {
                                 MemoryStream Image = new MemoryStream();
-                                Properties.Resources.Logotipo.Save(Image, ImageFormat.Jpeg);
+                                Properties.Resources.logotipo.Save(Image, ImageFormat.Jpeg);
                                 Byte[] Imagen = Image.GetBuffer();
                                 Image.Close();
                                 Byte[] arrImagen = new Byte[Imagen.GetLength(0)];

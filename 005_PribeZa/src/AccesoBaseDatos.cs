@@ -3,6 +3,7 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
 using Microsoft.Win32;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Data;
 using MySql.Data.MySqlClient;
+using PribeZa.Properties;
 #endregion
  
 namespace PribeZa

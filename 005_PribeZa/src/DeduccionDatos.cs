@@ -6,6 +6,7 @@ using System;
 using MySql.Data.MySqlClient;
 using System.Collections.Generic;
 using System.Data;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using MySql.Data.MySqlClient;
 using PribeZa;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

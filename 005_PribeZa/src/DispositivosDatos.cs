@@ -5,6 +5,7 @@ using PribeZa;
 using MySql.Data.MySqlClient;
 using System.IO;
 using System.Data.SqlClient;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
 using PribeZa;
+using PribeZa.Properties;
  
 namespace PribeZa
     {

@@ -7,6 +7,7 @@ using System;
 using System.Data;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

@@ -6,6 +6,7 @@ using PribeZa;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Data;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

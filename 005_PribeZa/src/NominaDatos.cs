@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using MySql.Data;
 using System.Data;
 using MySql.Data.MySqlClient;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

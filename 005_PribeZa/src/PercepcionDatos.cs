@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using PribeZa;
+using PribeZa.Properties;
 namespace PribeZa
 {
     /// <summary>

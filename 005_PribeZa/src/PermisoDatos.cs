@@ -4,6 +4,7 @@ using MySql.Data.MySqlClient;
 using System.Data;
 using System.Data.SqlClient;
 using PribeZa;
+using PribeZa.Properties;
 namespace PribeZa
 {
     /// <summary>

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using MySql.Data.MySqlClient;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

@@ -2,6 +2,7 @@ using System;
 using MySql.Data.MySqlClient;
 using System.Data;
 using System.Collections.Generic;
+using PribeZa.Properties;
 
 namespace PribeZa
 {

@@ -706,5 +706,185 @@ namespace PribeZa.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap CBB {
+            get {
+                object obj = ResourceManager.GetObject("CBB", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Faltas1 {
+            get {
+                object obj = ResourceManager.GetObject("Faltas1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap SinFoto {
+            get {
+                object obj = ResourceManager.GetObject("SinFoto", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap actas {
+            get {
+                object obj = ResourceManager.GetObject("actas", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap apagar {
+            get {
+                object obj = ResourceManager.GetObject("apagar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap bitacora {
+            get {
+                object obj = ResourceManager.GetObject("bitacora", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap deducciones {
+            get {
+                object obj = ResourceManager.GetObject("deducciones", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap descargar_desde_archivo {
+            get {
+                object obj = ResourceManager.GetObject("descargar_desde_archivo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap detalles {
+            get {
+                object obj = ResourceManager.GetObject("detalles", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap dispositivos {
+            get {
+                object obj = ResourceManager.GetObject("dispositivos", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap editar_documento {
+            get {
+                object obj = ResourceManager.GetObject("editar_documento", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap exportar {
+            get {
+                object obj = ResourceManager.GetObject("exportar", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap horaempleados {
+            get {
+                object obj = ResourceManager.GetObject("horaempleados", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap nomina {
+            get {
+                object obj = ResourceManager.GetObject("nomina", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap percepciones {
+            get {
+                object obj = ResourceManager.GetObject("percepciones", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap soporte_tecnico {
+            get {
+                object obj = ResourceManager.GetObject("soporte_tecnico", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap sucursales {
+            get {
+                object obj = ResourceManager.GetObject("sucursales", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Busca un recurso adaptado con el tipo System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap tablas_de_impuestos {
+            get {
+                object obj = ResourceManager.GetObject("tablas_de_impuestos", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -1,0 +1,422 @@
+-- Procedimientos almacenados que llama la capa de datos (005).
+-- Los parámetros llevan los nombres que envían los métodos de *Datos (MySql.Data los liga por nombre).
+-- Dentro de cada procedimiento las columnas van con el alias de su tabla: un nombre sin alias es el parámetro.
+-- Una clave 0 en un *_Guardar agrega un registro; otra clave actualiza el suyo.
+
+DELIMITER $$
+
+-- ConfiguracionGeneralDatos ---------------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_ConfiguracionGeneral_Cargar $$
+CREATE PROCEDURE stp_ConfiguracionGeneral_Cargar()
+BEGIN
+    SELECT * FROM ConfiguracionGeneral ORDER BY Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_ConfiguracionGeneral_Datos $$
+CREATE PROCEDURE stp_ConfiguracionGeneral_Datos()
+BEGIN
+    SELECT c.Nombre AS Empresa, c.Ciudad, c.Estado FROM ConfiguracionGeneral c ORDER BY c.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_ConfiguracionGeneral_Guardar $$
+CREATE PROCEDURE stp_ConfiguracionGeneral_Guardar(
+    IN Nombre VARCHAR(300),
+    IN Direccion VARCHAR(300),
+    IN Ciudad VARCHAR(300),
+    IN Estado VARCHAR(300),
+    IN Telefono VARCHAR(300),
+    IN CodigoPostal VARCHAR(300),
+    IN SitioWeb VARCHAR(300),
+    IN Domingo TINYINT(1),
+    IN Lunes TINYINT(1),
+    IN Martes TINYINT(1),
+    IN Miercoles TINYINT(1),
+    IN Jueves TINYINT(1),
+    IN Viernes TINYINT(1),
+    IN Sabado TINYINT(1),
+    IN TiempoPresentarJustificante SMALLINT,
+    IN AlertaDomingo TINYINT(1),
+    IN AlertaLunes TINYINT(1),
+    IN AlertaMartes TINYINT(1),
+    IN AlertaMiercoles TINYINT(1),
+    IN AlertaJueves TINYINT(1),
+    IN AlertaViernes TINYINT(1),
+    IN AlertaSabado TINYINT(1),
+    IN HoraDomingo DATETIME,
+    IN HoraLunes DATETIME,
+    IN HoraMartes DATETIME,
+    IN HoraMiercoles DATETIME,
+    IN HoraJueves DATETIME,
+    IN HoraViernes DATETIME,
+    IN HoraSabado DATETIME,
+    IN CuantosMinutosRedondear DATETIME,
+    IN ComoRegistrarEventos SMALLINT,
+    IN PedirContrasenia TINYINT(1),
+    IN NombreUsuario VARCHAR(300),
+    IN TipoLector SMALLINT,
+    IN Logotipo LONGBLOB,
+    IN GenerarEmpleado INT,
+    IN PuntualDependeAsistencia TINYINT(1),
+    IN RFC VARCHAR(300),
+    IN ManejaCFDi SMALLINT,
+    IN Localidad VARCHAR(300),
+    IN RegistroPatronal VARCHAR(300),
+    IN Colonia VARCHAR(300),
+    IN Pais VARCHAR(300),
+    IN DireccionCER VARCHAR(300),
+    IN DireccionKEY VARCHAR(300),
+    IN NoExterior VARCHAR(300),
+    IN NoInterior VARCHAR(300),
+    IN CalleSuc VARCHAR(300),
+    IN NoExteriorSuc VARCHAR(300),
+    IN NoInteriorSuc VARCHAR(300),
+    IN ColoniaSuc VARCHAR(300),
+    IN CiudadSuc VARCHAR(300),
+    IN EstadoSuc VARCHAR(300),
+    IN CPSuc VARCHAR(300),
+    IN DireccionXML VARCHAR(300),
+    IN Contrasena VARCHAR(300),
+    IN NoCertificado VARCHAR(300),
+    IN FolioProximaNomina VARCHAR(300),
+    IN CertificadoKey LONGBLOB,
+    IN FechaVigenciaInicio DATETIME,
+    IN FechaVigenciaFin DATETIME,
+    IN Certificado LONGTEXT,
+    IN RegimenFiscal VARCHAR(300),
+    IN UsuarioTimbrado VARCHAR(300),
+    IN ContrasenaTimbrado VARCHAR(300),
+    IN URLWS VARCHAR(300),
+    IN NumeroCuenta VARCHAR(300),
+    IN FechaTimbre DATETIME,
+    IN NumeroTimbres INT,
+    IN ClienteID INT,
+    IN TipoPAC INT,
+    IN SerieNomina VARCHAR(300),
+    IN CertificadoCer LONGBLOB,
+    IN LeyendaRecibo LONGTEXT,
+    IN DiasTrabajados VARCHAR(300),
+    IN HorasExtras VARCHAR(300),
+    IN HorasExtras3 VARCHAR(300),
+    IN Descanso VARCHAR(300),
+    IN Vacaciones VARCHAR(300),
+    IN PermisosSinSueldo VARCHAR(300),
+    IN PermisoConSueldo VARCHAR(300),
+    IN Incapacidad VARCHAR(300),
+    IN Maternidad VARCHAR(300),
+    IN Feriado VARCHAR(300),
+    IN Faltas VARCHAR(300))
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM ConfiguracionGeneral) THEN
+        INSERT INTO ConfiguracionGeneral (NombreUsuarioCreo) VALUES (NombreUsuario);
+    END IF;
+    UPDATE ConfiguracionGeneral c SET
+        c.Nombre = Nombre,
+        c.Direccion = Direccion,
+        c.Ciudad = Ciudad,
+        c.Estado = Estado,
+        c.Telefono = Telefono,
+        c.CodigoPostal = CodigoPostal,
+        c.SitioWeb = SitioWeb,
+        c.Domingo = Domingo,
+        c.Lunes = Lunes,
+        c.Martes = Martes,
+        c.Miercoles = Miercoles,
+        c.Jueves = Jueves,
+        c.Viernes = Viernes,
+        c.Sabado = Sabado,
+        c.TiempoPresentarJustificante = TiempoPresentarJustificante,
+        c.AlertaDomingo = AlertaDomingo,
+        c.AlertaLunes = AlertaLunes,
+        c.AlertaMartes = AlertaMartes,
+        c.AlertaMiercoles = AlertaMiercoles,
+        c.AlertaJueves = AlertaJueves,
+        c.AlertaViernes = AlertaViernes,
+        c.AlertaSabado = AlertaSabado,
+        c.HoraDomingo = TIME(HoraDomingo),
+        c.HoraLunes = TIME(HoraLunes),
+        c.HoraMartes = TIME(HoraMartes),
+        c.HoraMiercoles = TIME(HoraMiercoles),
+        c.HoraJueves = TIME(HoraJueves),
+        c.HoraViernes = TIME(HoraViernes),
+        c.HoraSabado = TIME(HoraSabado),
+        c.CuantosMinutosRedondear = TIME(CuantosMinutosRedondear),
+        c.ComoRegistrarEventos = ComoRegistrarEventos,
+        c.PedirContrasenia = PedirContrasenia,
+        c.TipoLector = TipoLector,
+        c.Logotipo = Logotipo,
+        c.PuntualDependeAsistencia = PuntualDependeAsistencia,
+        c.RFC = RFC,
+        c.ManejaCFDi = ManejaCFDi,
+        c.Localidad = Localidad,
+        c.RegistroPatronal = RegistroPatronal,
+        c.Colonia = Colonia,
+        c.Pais = Pais,
+        c.DireccionCER = DireccionCER,
+        c.DireccionKEY = DireccionKEY,
+        c.NoExterior = NoExterior,
+        c.NoInterior = NoInterior,
+        c.CalleSuc = CalleSuc,
+        c.NoExteriorSuc = NoExteriorSuc,
+        c.NoInteriorSuc = NoInteriorSuc,
+        c.ColoniaSuc = ColoniaSuc,
+        c.CiudadSuc = CiudadSuc,
+        c.EstadoSuc = EstadoSuc,
+        c.CPSuc = CPSuc,
+        c.DireccionXML = DireccionXML,
+        c.Contrasena = Contrasena,
+        c.NoCertificado = NoCertificado,
+        c.FolioProximaNomina = FolioProximaNomina,
+        c.CertificadoKey = CertificadoKey,
+        c.FechaVigenciaInicio = FechaVigenciaInicio,
+        c.FechaVigenciaFin = FechaVigenciaFin,
+        c.Certificado = Certificado,
+        c.RegimenFiscal = RegimenFiscal,
+        c.UsuarioTimbrado = UsuarioTimbrado,
+        c.ContrasenaTimbrado = ContrasenaTimbrado,
+        c.URLWS = URLWS,
+        c.NumeroCuenta = NumeroCuenta,
+        c.FechaTimbre = FechaTimbre,
+        c.NumeroTimbres = NumeroTimbres,
+        c.ClienteID = ClienteID,
+        c.TipoPAC = TipoPAC,
+        c.SerieNomina = SerieNomina,
+        c.CertificadoCer = CertificadoCer,
+        c.LeyendaRecibo = LeyendaRecibo,
+        c.DiasTrabajados = DiasTrabajados,
+        c.HorasExtras = HorasExtras,
+        c.HorasExtras3 = HorasExtras3,
+        c.Descanso = Descanso,
+        c.Vacaciones = Vacaciones,
+        c.PermisosSinSueldo = PermisosSinSueldo,
+        c.PermisoConSueldo = PermisoConSueldo,
+        c.Incapacidad = Incapacidad,
+        c.Maternidad = Maternidad,
+        c.Feriado = Feriado,
+        c.Faltas = Faltas,
+        c.GenerarEmpleado = GenerarEmpleado,
+        c.NombreUsuarioActualizo = NombreUsuario,
+        c.FechaActualizacion = NOW();
+END $$
+
+DROP PROCEDURE IF EXISTS stp_ConfiguracionGeneral_Guardar_Logotipo $$
+CREATE PROCEDURE stp_ConfiguracionGeneral_Guardar_Logotipo(IN Logotipo LONGBLOB)
+BEGIN
+    UPDATE ConfiguracionGeneral c SET c.Logotipo = Logotipo;
+END $$
+
+-- SucursalesDatos -------------------------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_Sucursales_Guardar $$
+CREATE PROCEDURE stp_Sucursales_Guardar(
+    IN ClaveSucursal SMALLINT,
+    IN NombreSucursal VARCHAR(100),
+    IN ServidorBD VARCHAR(200),
+    IN BaseDatos VARCHAR(100),
+    IN Puerto VARCHAR(10),
+    IN Usuario VARCHAR(100),
+    IN Contrasena VARCHAR(300),
+    IN Operacion INT)
+BEGIN
+    IF ClaveSucursal = 0 THEN
+        INSERT INTO Sucursales (NombreSucursal, ServidorBD, BaseDatos, Puerto, Usuario, Contrasena)
+        VALUES (NombreSucursal, ServidorBD, BaseDatos, Puerto, Usuario, Contrasena);
+    ELSE
+        UPDATE Sucursales s SET s.NombreSucursal = NombreSucursal, s.ServidorBD = ServidorBD, s.BaseDatos = BaseDatos,
+            s.Puerto = Puerto, s.Usuario = Usuario, s.Contrasena = Contrasena
+        WHERE s.Clave = ClaveSucursal;
+    END IF;
+END $$
+
+-- NombreSucursal vacío carga todas; "actual" es el renglón de esta base de datos.
+DROP PROCEDURE IF EXISTS stp_Sucursales_Cargar $$
+CREATE PROCEDURE stp_Sucursales_Cargar(IN NombreSucursal VARCHAR(100))
+BEGIN
+    SELECT s.Clave, s.NombreSucursal, s.ServidorBD, s.BaseDatos, s.Puerto, s.Usuario, s.Contrasena
+    FROM Sucursales s
+    WHERE NombreSucursal = '' OR s.NombreSucursal = NombreSucursal
+    ORDER BY s.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Sucursales_Borrar $$
+CREATE PROCEDURE stp_Sucursales_Borrar(IN ClaveSucursal SMALLINT)
+BEGIN
+    DELETE FROM Sucursales WHERE Clave = ClaveSucursal;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Sucursales_Comparar $$
+CREATE PROCEDURE stp_Sucursales_Comparar()
+BEGIN
+    SELECT s.Clave, s.NombreSucursal FROM Sucursales s ORDER BY s.Clave;
+END $$
+
+-- GrupoDatos y PrivilegiosDatos ----------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_Grupos_Guardar $$
+CREATE PROCEDURE stp_Grupos_Guardar(IN ClaveGrupo SMALLINT, IN Nombre VARCHAR(100), IN NombreUsuario VARCHAR(100))
+BEGIN
+    IF ClaveGrupo = 0 THEN
+        INSERT INTO Grupos (Nombre, NombreUsuarioCreo, NombreUsuarioActualizo) VALUES (Nombre, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE Grupos g SET g.Nombre = Nombre, g.NombreUsuarioActualizo = NombreUsuario, g.FechaActualizacion = NOW()
+        WHERE g.ClaveGrupo = ClaveGrupo;
+    END IF;
+END $$
+
+-- Un renglón por grupo y módulo, en orden de grupo (GrupoDatos.Cargar junta los renglones seguidos).
+-- ConsultaNormal 1 busca el nombre exacto; si no, el nombre contiene el texto.
+DROP PROCEDURE IF EXISTS stp_Grupos_Cargar $$
+CREATE PROCEDURE stp_Grupos_Cargar(IN ClaveGrupo SMALLINT, IN Nombre VARCHAR(100), IN NombreUsuario VARCHAR(100), IN ConsultaNormal SMALLINT)
+BEGIN
+    SELECT g.ClaveGrupo, g.Nombre AS NombreGrupo, g.NombreUsuarioCreo, g.NombreUsuarioActualizo, g.FechaCreacion, g.FechaActualizacion,
+        IFNULL(p.Modulo, '') AS Modulo, IFNULL(p.Visualizar, 0) AS Visualizar, IFNULL(p.Crear, 0) AS Crear,
+        IFNULL(p.Modificar, 0) AS Modificar, IFNULL(p.Eliminar, 0) AS Eliminar, IFNULL(p.VerReporte, 0) AS VerReporte,
+        IFNULL(p.ExportarExcel, 0) AS ExportarExcel, IFNULL(p.Cancelar, 0) AS Cancelar, IFNULL(p.Timbrar, 0) AS Timbrar
+    FROM Grupos g LEFT JOIN Privilegios p ON p.ClaveGrupo = g.ClaveGrupo
+    WHERE (ClaveGrupo = 0 OR g.ClaveGrupo = ClaveGrupo)
+        AND (Nombre = '' OR (ConsultaNormal = 1 AND g.Nombre = Nombre) OR (ConsultaNormal <> 1 AND g.Nombre LIKE CONCAT('%', Nombre, '%')))
+        AND (NombreUsuario = '' OR g.NombreUsuarioCreo = NombreUsuario)
+    ORDER BY g.ClaveGrupo, p.Modulo;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Grupos_Borrar $$
+CREATE PROCEDURE stp_Grupos_Borrar(IN ClaveGrupo SMALLINT)
+BEGIN
+    DELETE FROM Privilegios WHERE Privilegios.ClaveGrupo = ClaveGrupo;
+    DELETE FROM Grupos WHERE Grupos.ClaveGrupo = ClaveGrupo;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Privilegios_Borrar $$
+CREATE PROCEDURE stp_Privilegios_Borrar(IN ClaveGrupo SMALLINT)
+BEGIN
+    DELETE FROM Privilegios WHERE Privilegios.ClaveGrupo = ClaveGrupo;
+END $$
+
+-- Los privilegios de un grupo nuevo llegan con clave 0: son del grupo que stp_Grupos_Guardar
+-- acaba de agregar en la misma transacción.
+DROP PROCEDURE IF EXISTS stp_Privilegios_Guardar $$
+CREATE PROCEDURE stp_Privilegios_Guardar(IN ClaveGrupo SMALLINT, IN Modulo VARCHAR(100), IN Visualizar SMALLINT, IN Crear SMALLINT,
+    IN Modificar SMALLINT, IN Eliminar SMALLINT, IN VerReporte SMALLINT, IN ExportarExcel SMALLINT, IN Cancelar SMALLINT, IN Timbrar SMALLINT)
+BEGIN
+    INSERT INTO Privilegios (ClaveGrupo, Modulo, Visualizar, Crear, Modificar, Eliminar, VerReporte, ExportarExcel, Cancelar, Timbrar)
+    VALUES (IF(ClaveGrupo = 0, LAST_INSERT_ID(), ClaveGrupo), Modulo, Visualizar, Crear, Modificar, Eliminar, VerReporte, ExportarExcel, Cancelar, Timbrar);
+END $$
+
+-- Modulo vacío carga todos los módulos del grupo.
+DROP PROCEDURE IF EXISTS stp_Privilegios_Cargar $$
+CREATE PROCEDURE stp_Privilegios_Cargar(IN ClaveGrupo SMALLINT, IN Modulo VARCHAR(100))
+BEGIN
+    SELECT p.ClaveGrupo, p.Modulo, p.Visualizar, p.Crear, p.Modificar, p.Eliminar, p.VerReporte, p.ExportarExcel, p.Cancelar, p.Timbrar
+    FROM Privilegios p
+    WHERE p.ClaveGrupo = ClaveGrupo AND (Modulo = '' OR p.Modulo = Modulo)
+    ORDER BY p.Modulo;
+END $$
+
+-- UsuarioDatos ------------------------------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_Usuarios_Guardar $$
+CREATE PROCEDURE stp_Usuarios_Guardar(IN ClaveUsuario SMALLINT, IN Nombre VARCHAR(100), IN Contrasena VARCHAR(300), IN NombreGrupo VARCHAR(100),
+    IN Estado VARCHAR(20), IN NombreUsuario VARCHAR(100), IN ClaveEmpleado SMALLINT, IN NombreEmpleado VARCHAR(200))
+BEGIN
+    DECLARE Grupo INT DEFAULT (SELECT IFNULL(MIN(g.ClaveGrupo), 0) FROM Grupos g WHERE g.Nombre = NombreGrupo);
+    IF ClaveUsuario = 0 THEN
+        INSERT INTO Usuarios (Nombre, Contrasena, ClaveGrupo, Estado, ClaveEmpleado, NombreEmpleado, NombreUsuarioCreo, NombreUsuarioActualizo)
+        VALUES (Nombre, Contrasena, Grupo, Estado, ClaveEmpleado, NombreEmpleado, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE Usuarios u SET u.Nombre = Nombre, u.Contrasena = Contrasena, u.ClaveGrupo = Grupo, u.Estado = Estado,
+            u.ClaveEmpleado = ClaveEmpleado, u.NombreEmpleado = NombreEmpleado,
+            u.NombreUsuarioActualizo = NombreUsuario, u.FechaActualizacion = NOW()
+        WHERE u.ClaveUsuario = ClaveUsuario;
+    END IF;
+END $$
+
+-- Los textos vacíos y las claves 0 no filtran. ConsultaNormal 1 busca el nombre exacto (el
+-- acceso y la revisión de nombres repetidos); si no, el nombre contiene el texto.
+-- PorFechaCreado 1 filtra la fecha de creación entre FechaInicio y FechaFin.
+DROP PROCEDURE IF EXISTS stp_Usuarios_Cargar $$
+CREATE PROCEDURE stp_Usuarios_Cargar(IN ClaveUsuario SMALLINT, IN Nombre VARCHAR(100), IN Estado VARCHAR(20), IN NombreGrupo VARCHAR(100),
+    IN PorFechaCreado SMALLINT, IN FechaInicio DATETIME, IN FechaFin DATETIME, IN NombreUsuario VARCHAR(100), IN ConsultaNormal SMALLINT)
+BEGIN
+    SELECT u.ClaveUsuario, u.Nombre, u.Contrasena, u.ClaveGrupo, IFNULL(g.Nombre, '') AS NombreGrupo, u.Estado,
+        u.NombreUsuarioCreo, u.NombreUsuarioActualizo, u.FechaCreacion, u.FechaActualizacion, u.ClaveEmpleado, u.NombreEmpleado
+    FROM Usuarios u LEFT JOIN Grupos g ON g.ClaveGrupo = u.ClaveGrupo
+    WHERE (ClaveUsuario = 0 OR u.ClaveUsuario = ClaveUsuario)
+        AND (Nombre = '' OR (ConsultaNormal = 1 AND u.Nombre = Nombre) OR (ConsultaNormal <> 1 AND u.Nombre LIKE CONCAT('%', Nombre, '%')))
+        AND (Estado = '' OR u.Estado = Estado)
+        AND (NombreGrupo = '' OR g.Nombre = NombreGrupo)
+        AND (PorFechaCreado = 0 OR DATE(u.FechaCreacion) BETWEEN DATE(FechaInicio) AND DATE(FechaFin))
+        AND (NombreUsuario = '' OR u.NombreUsuarioCreo = NombreUsuario)
+    ORDER BY u.Nombre;
+END $$
+
+-- Los usuarios activos cuyo grupo puede ver el módulo "Reloj" (el parámetro lleva la clave del usuario; 0 = todos).
+DROP PROCEDURE IF EXISTS stp_Usuarios_Cargar_Reloj $$
+CREATE PROCEDURE stp_Usuarios_Cargar_Reloj(IN TipoEvento SMALLINT)
+BEGIN
+    SELECT u.Nombre
+    FROM Usuarios u JOIN Privilegios p ON p.ClaveGrupo = u.ClaveGrupo AND p.Modulo = 'Reloj' AND p.Visualizar = 1
+    WHERE u.Estado = 'Activo' AND (TipoEvento = 0 OR u.ClaveUsuario = TipoEvento)
+    ORDER BY u.Nombre;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Usuarios_Cambiar_Contrasena $$
+CREATE PROCEDURE stp_Usuarios_Cambiar_Contrasena(IN ClaveUsuario SMALLINT, IN Contrasena VARCHAR(300))
+BEGIN
+    UPDATE Usuarios u SET u.Contrasena = Contrasena, u.FechaActualizacion = NOW() WHERE u.ClaveUsuario = ClaveUsuario;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Usuarios_Borrar $$
+CREATE PROCEDURE stp_Usuarios_Borrar(IN ClaveUsuario SMALLINT)
+BEGIN
+    DELETE FROM Usuarios WHERE Usuarios.ClaveUsuario = ClaveUsuario;
+END $$
+
+-- BitacoraDatos -------------------------------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_Bitacoras_Guardar $$
+CREATE PROCEDURE stp_Bitacoras_Guardar(IN ClaveBitacora SMALLINT, IN Descripcion LONGTEXT, IN Fecha DATETIME, IN Lector VARCHAR(100), IN Evento VARCHAR(200))
+BEGIN
+    IF ClaveBitacora = 0 THEN
+        INSERT INTO Bitacoras (Descripcion, Fecha, Lector, Evento) VALUES (Descripcion, Fecha, Lector, Evento);
+    ELSE
+        UPDATE Bitacoras b SET b.Descripcion = Descripcion, b.Fecha = Fecha, b.Lector = Lector, b.Evento = Evento
+        WHERE b.ClaveBitacora = ClaveBitacora;
+    END IF;
+END $$
+
+-- Las fechas llegan como texto (yyyy-MM-dd); un texto vacío no limita.
+DROP PROCEDURE IF EXISTS stp_Bitacoras_Cargar $$
+CREATE PROCEDURE stp_Bitacoras_Cargar(IN FechaInicio VARCHAR(30), IN FechaFin VARCHAR(30))
+BEGIN
+    SELECT b.ClaveBitacora, b.Descripcion, b.Fecha, b.Lector, b.Evento
+    FROM Bitacoras b
+    WHERE (FechaInicio = '' OR DATE(b.Fecha) >= DATE(FechaInicio)) AND (FechaFin = '' OR DATE(b.Fecha) <= DATE(FechaFin))
+    ORDER BY b.Fecha;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Bitacoras_Borrar $$
+CREATE PROCEDURE stp_Bitacoras_Borrar()
+BEGIN
+    DELETE FROM Bitacoras;
+END $$
+
+-- Escribe en el servidor de la base de datos, en la ruta Ubicacion, un archivo separado por comas.
+DROP PROCEDURE IF EXISTS stp_Bitacoras_ExportarExcel $$
+CREATE PROCEDURE stp_Bitacoras_ExportarExcel(IN FechaInicio VARCHAR(30), IN FechaFin VARCHAR(30), IN Ubicacion VARCHAR(500))
+BEGIN
+    SET @Inicio = FechaInicio, @Fin = FechaFin;
+    SET @Consulta = CONCAT('SELECT b.ClaveBitacora, b.Fecha, b.Lector, b.Evento, b.Descripcion FROM Bitacoras b',
+        ' WHERE (? = '''' OR DATE(b.Fecha) >= DATE(?)) AND (? = '''' OR DATE(b.Fecha) <= DATE(?)) ORDER BY b.Fecha',
+        ' INTO OUTFILE ', QUOTE(Ubicacion), ' FIELDS TERMINATED BY '','' OPTIONALLY ENCLOSED BY ''"'' LINES TERMINATED BY ''\\r\\n''');
+    PREPARE Exportar FROM @Consulta;
+    EXECUTE Exportar USING @Inicio, @Inicio, @Fin, @Fin;
+    DEALLOCATE PREPARE Exportar;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Bitacoras_Fecha $$
+CREATE PROCEDURE stp_Bitacoras_Fecha()
+BEGIN
+    SELECT MIN(b.Fecha) AS Fecha, MAX(b.Fecha) AS FechaMax FROM Bitacoras b HAVING COUNT(*) > 0;
+END $$
+
+DELIMITER ;

@@ -1,0 +1,24 @@
+#!/usr/bin/env bash
+# Starts MariaDB on this machine only (127.0.0.1, as Debian's package sets it), creates the
+# program's user and loads database/*.sql into the program's database and the tests' database.
+set -euo pipefail
+cd "$(dirname "$0")"
+
+if ! mariadb -e 'SELECT 1' >/dev/null 2>&1; then
+    service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe --bind-address=127.0.0.1 >/dev/null 2>&1 &))
+    for i in $(seq 1 30); do mariadb -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 1; done
+fi
+
+for bd in pribeza pribeza_pruebas; do
+    mariadb -e "DROP DATABASE IF EXISTS $bd; CREATE DATABASE $bd CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
+    for archivo in 01_tablas.sql 02_procedimientos.sql 03_datos.sql; do
+        mariadb "$bd" < "$archivo"
+    done
+done
+
+for equipo in localhost %; do
+    mariadb -e "CREATE USER IF NOT EXISTS 'pribeza'@'$equipo' IDENTIFIED BY 'pribeza';
+                GRANT ALL ON pribeza.* TO 'pribeza'@'$equipo';
+                GRANT ALL ON pribeza_pruebas.* TO 'pribeza'@'$equipo';"
+done
+echo "MariaDB listo: bases pribeza y pribeza_pruebas, usuario pribeza/pribeza."
