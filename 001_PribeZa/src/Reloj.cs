@@ -630,7 +630,7 @@ namespace PribeZa
                 if (EstablecerConexionLector())
                 {
                     BtnAltaHuella.Enabled = true;
-                    if (PribeZa.Default.ComoRegistrarEventos != 2)
+                    if (Properties.Settings.Default.ComoRegistrarEventos != 2)
                     {
                         // Mode 2 registers by number only, so no verification transaction is
                         // started.
@@ -830,7 +830,7 @@ namespace PribeZa
                         return;
                     }
 
-                    if (EmpleadoL[0].UsarSoloClave || PribeZa.Default.ComoRegistrarEventos == 2)
+                    if (EmpleadoL[0].UsarSoloClave || Properties.Settings.Default.ComoRegistrarEventos == 2)
                     {
                         NombreEmpleado = EmpleadoL[0].Nombre;
                         ClaveEmpleado = EmpleadoL[0].ClaveEmpleado;
@@ -862,7 +862,7 @@ namespace PribeZa
                             this.Invoke(ActualizarGUI);
                         }
                     }
-                    else if (PribeZa.Default.ComoRegistrarEventos == 0)
+                    else if (Properties.Settings.Default.ComoRegistrarEventos == 0)
                     {
                         TipoMensaje = -3;
                         CodigoCadena = "Por favor utilice solamente su huella";
@@ -908,7 +908,7 @@ namespace PribeZa
                 this.Cursor = Cursors.WaitCursor;
                 int respuesta = 0;
                 // Without PedirContrasena the exit needs no confirmation.
-                if (PribeZa.Default.PedirContrasena)
+                if (Properties.Settings.Default.PedirContrasena)
                 {
                     ValidarUsuario ValidarUsuario = new ValidarUsuario(this, 0);
                     ValidarUsuario.ShowDialog();
@@ -1113,7 +1113,7 @@ namespace PribeZa
                 if (EstablecerConexionLector())
                 {
                     BtnAltaHuella.Enabled = true;
-                    if (PribeZa.Default.ComoRegistrarEventos != 2)
+                    if (Properties.Settings.Default.ComoRegistrarEventos != 2)
                     {
                         IniciarTransaccionVerificar();
                     }
@@ -1444,7 +1444,7 @@ namespace PribeZa
             // Runs on the Biopod library's thread for each asynchronous message, so screen work
             // goes through Invoke. In mode 1 a finger is rejected until a valid employee number
             // has been typed.
-            if (PribeZa.Default.ComoRegistrarEventos == 1 && !NumeroValido)
+            if (Properties.Settings.Default.ComoRegistrarEventos == 1 && !NumeroValido)
             {
                 TipoMensaje = -2;
                 CodigoCadena = "Por favor ingrese el número de empleado";
@@ -1498,7 +1498,7 @@ namespace PribeZa
                 {
                     BeginInvoke(ActualizarGUI);
                 }
-                if (PribeZa.Default.ComoRegistrarEventos == 1 && !NumeroValido)
+                if (Properties.Settings.Default.ComoRegistrarEventos == 1 && !NumeroValido)
                 {
                     TipoMensaje = -2;
                     CodigoCadena = "Por favor ingrese el número de empleado";
@@ -2699,25 +2699,25 @@ namespace PribeZa
             // except in mode 2, which keeps the previous value.
             ConfiguracionGeneralControl ConfiguracionGeneralC = new ConfiguracionGeneralControl();
             ConfiguracionGeneralInfo ConfiguracionGeneralI = ConfiguracionGeneralC.Cargar();
-            PribeZa.Default.Domingo = ConfiguracionGeneralI.Domingo;
-            PribeZa.Default.Lunes = ConfiguracionGeneralI.Lunes;
-            PribeZa.Default.Martes = ConfiguracionGeneralI.Martes;
-            PribeZa.Default.Miercoles = ConfiguracionGeneralI.Miercoles;
-            PribeZa.Default.Jueves = ConfiguracionGeneralI.Jueves;
-            PribeZa.Default.Viernes = ConfiguracionGeneralI.Viernes;
-            PribeZa.Default.Sabado = ConfiguracionGeneralI.Sabado;
-            PribeZa.Default.PedirContrasena = ConfiguracionGeneralI.PedirContrasenia;
-            PribeZa.Default.ComoRegistrarEventos = ConfiguracionGeneralI.ComoRegistrarEventos;
-            PribeZa.Default.TipoLector = ConfiguracionGeneralI.TipoLector;
-            if (PribeZa.Default.ComoRegistrarEventos != 2)
+            Properties.Settings.Default.Domingo = ConfiguracionGeneralI.Domingo;
+            Properties.Settings.Default.Lunes = ConfiguracionGeneralI.Lunes;
+            Properties.Settings.Default.Martes = ConfiguracionGeneralI.Martes;
+            Properties.Settings.Default.Miercoles = ConfiguracionGeneralI.Miercoles;
+            Properties.Settings.Default.Jueves = ConfiguracionGeneralI.Jueves;
+            Properties.Settings.Default.Viernes = ConfiguracionGeneralI.Viernes;
+            Properties.Settings.Default.Sabado = ConfiguracionGeneralI.Sabado;
+            Properties.Settings.Default.PedirContrasena = ConfiguracionGeneralI.PedirContrasenia;
+            Properties.Settings.Default.ComoRegistrarEventos = ConfiguracionGeneralI.ComoRegistrarEventos;
+            Properties.Settings.Default.TipoLector = ConfiguracionGeneralI.TipoLector;
+            if (Properties.Settings.Default.ComoRegistrarEventos != 2)
             {
-                LectorType = (TipoLector)PribeZa.Default.TipoLector;
+                LectorType = (TipoLector)Properties.Settings.Default.TipoLector;
             }
-            PribeZa.Default.Save();
+            Properties.Settings.Default.Save();
             TemplateControl TemplateC = new TemplateControl();
             // In mode 1 only the current ClaveEmpleado's templates are loaded; the other modes
             // load every template for the reader type.
-            if (PribeZa.Default.ComoRegistrarEventos != 1)
+            if (Properties.Settings.Default.ComoRegistrarEventos != 1)
             {
                 TemplateInfo Template = new TemplateInfo();
                 Template.TipoLector = (int)LectorType;

@@ -28,8 +28,8 @@ namespace PribeZa
             InitializeComponent();
             Funcion.CambiarColores(this);
             TxtNombreUsuario.ReadOnly = true;
-            TxtNombreUsuario.BackColor = PribeZa.Default.ColorNoEditable;
-            TxtNombreUsuario.Text = PribeZa.Default.NombreUsuario;
+            TxtNombreUsuario.BackColor = Properties.Settings.Default.ColorNoEditable;
+            TxtNombreUsuario.Text = Properties.Settings.Default.NombreUsuario;
         }
 
         private void ActualizarContraseña()
@@ -39,7 +39,7 @@ namespace PribeZa
                 UsuarioControl UC = new UsuarioControl();
                 UsuarioInfo UI = new UsuarioInfo();
 
-                UI.ClaveUsuario = PribeZa.Default.ClaveUsuario;
+                UI.ClaveUsuario = Properties.Settings.Default.ClaveUsuario;
                 List<UsuarioInfo> Listado = UC.Cargar(UI);
                 string ClaveActual = Listado[0].Contrasena;
 
@@ -48,7 +48,7 @@ namespace PribeZa
                 if (ClaveActual.Equals(ClaveActualEncriptada))
                 {
                     UI = new UsuarioInfo();
-                    UI.ClaveUsuario = PribeZa.Default.ClaveUsuario;
+                    UI.ClaveUsuario = Properties.Settings.Default.ClaveUsuario;
                     UI.Contrasena = Funcion.Encriptar(TxtContrasenaNueva.Text, "[■→░╬Í├♫Ä█{", "♠¼○ Nb◙¶▲", "sha1", 2, "platermitonasdim", 256);
                     UC.ActualizarContrasena(UI);
                     Funcion.MensajeCronox("Se ha actualizado con éxito la contraseña.", MensajeTipoCronox.Información);
@@ -180,11 +180,11 @@ namespace PribeZa
         {
             if (TxtContrasenaActual.ReadOnly == false)
             {
-                TxtContrasenaActual.BackColor = PribeZa.Default.ColorEditable;
+                TxtContrasenaActual.BackColor = Properties.Settings.Default.ColorEditable;
             }
             else
             {
-                TxtContrasenaActual.BackColor = PribeZa.Default.ColorNoEditable;
+                TxtContrasenaActual.BackColor = Properties.Settings.Default.ColorNoEditable;
             }
         }
 
@@ -198,7 +198,7 @@ namespace PribeZa
 
         private void TxtContrasena_Leave(object sender, EventArgs e)
         {
-            TxtContrasenaActual.BackColor = PribeZa.Default.ColorSinFoco;
+            TxtContrasenaActual.BackColor = Properties.Settings.Default.ColorSinFoco;
         }
 
         private void TxtContrasena_TextChanged(object sender, EventArgs e)
@@ -213,11 +213,11 @@ namespace PribeZa
         {
             if (TxtContrasenaNueva.ReadOnly == false)
             {
-                TxtContrasenaNueva.BackColor = PribeZa.Default.ColorEditable;
+                TxtContrasenaNueva.BackColor = Properties.Settings.Default.ColorEditable;
             }
             else
             {
-                TxtContrasenaNueva.BackColor = PribeZa.Default.ColorNoEditable;
+                TxtContrasenaNueva.BackColor = Properties.Settings.Default.ColorNoEditable;
             }
         }
 
@@ -231,7 +231,7 @@ namespace PribeZa
 
         private void TxtContrasenaNueva_Leave(object sender, EventArgs e)
         {
-            TxtContrasenaNueva.BackColor = PribeZa.Default.ColorSinFoco;
+            TxtContrasenaNueva.BackColor = Properties.Settings.Default.ColorSinFoco;
         }
 
         private void TxtContrasenaNueva_TextChanged(object sender, EventArgs e)
@@ -246,11 +246,11 @@ namespace PribeZa
         {
             if (TxtContrasenaNuevaR.ReadOnly == false)
             {
-                TxtContrasenaNuevaR.BackColor = PribeZa.Default.ColorEditable;
+                TxtContrasenaNuevaR.BackColor = Properties.Settings.Default.ColorEditable;
             }
             else
             {
-                TxtContrasenaNuevaR.BackColor = PribeZa.Default.ColorNoEditable;
+                TxtContrasenaNuevaR.BackColor = Properties.Settings.Default.ColorNoEditable;
             }
         }
 
@@ -264,7 +264,7 @@ namespace PribeZa
 
         private void TxtContrasenaNuevaR_Leave(object sender, EventArgs e)
         {
-            TxtContrasenaNuevaR.BackColor = PribeZa.Default.ColorSinFoco;
+            TxtContrasenaNuevaR.BackColor = Properties.Settings.Default.ColorSinFoco;
         }
 
         private void TxtContrasenaNuevaR_TextChanged(object sender, EventArgs e)

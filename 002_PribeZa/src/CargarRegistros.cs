@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
+using static PribeZa.Properties.Settings;
 
-using EITControl;
 
 namespace PribeZa
 {

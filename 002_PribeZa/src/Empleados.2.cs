@@ -107,7 +107,7 @@ namespace PribeZa
             empleado.Supervisor = CbxSupervisor.Checked;
             empleado.UsarSoloClave = CbxUsarSoloClave.Checked;
 
-            empleado.NombreUsuarioCreo = PribeZa.Default.NombreUsuario;
+            empleado.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
             // The export number is optional here, but the three checks below also require it to be
             // present. A blank number therefore always ends in one of the alert messages.
             if (txtNumeroNomipaq.Text != string.Empty)
@@ -183,7 +183,7 @@ namespace PribeZa
 
                 // RFC and CURP are only required when the electronic-invoice setting is greater
                 // than 0. The fiscal regime is checked in every case.
-                if (PribeZa.Default.intFacturaElectronica > 0)
+                if (Properties.Settings.Default.intFacturaElectronica > 0)
                 {
                     TxtTexto_Validating(txtRFC, new System.ComponentModel.CancelEventArgs());
                     if (!DatosValidos)
@@ -240,7 +240,7 @@ namespace PribeZa
                 }
                 empleado.Puesto = TxtPuesto.Text;
 
-                if (PribeZa.Default.intFacturaElectronica > 0)
+                if (Properties.Settings.Default.intFacturaElectronica > 0)
                 {
                     if (!DatosValidos)
                     {
@@ -683,7 +683,7 @@ namespace PribeZa
             empleado.PagarPrima = chkPagarPrima.Checked ? int.Parse("1") : int.Parse("0");
             // The payroll fields are only filled when NominaElectronica is 1. The risk value is
             // the combo index plus 1, so the first item gives "1".
-            if (PribeZa.Default.NominaElectronica == 1)
+            if (Properties.Settings.Default.NominaElectronica == 1)
             {
                 #region
                 empleado.TipoContrato = cmbTipoContrato.Text;
@@ -979,7 +979,7 @@ namespace PribeZa
             }
             // The required markers follow the same setting that makes RFC and CURP mandatory in
             // AsignarValores.
-            if (PribeZa.Default.intFacturaElectronica > 0)
+            if (Properties.Settings.Default.intFacturaElectronica > 0)
             {
                 PbxRequeridoPercepcion.Visible = true;
                 PbxRequeridoRFC.Visible = true;

@@ -405,8 +405,8 @@ namespace PribeZa
                 // The field looks editable only when TsbGuardar is visible, that is, during add or
                 // edit.
                 TxtSueldo.BackColor = TsbGuardar.Visible
-                    ? PribeZa.Default.ColorEditable
-                    : PribeZa.Default.ColorNoEditable;
+                    ? Properties.Settings.Default.ColorEditable
+                    : Properties.Settings.Default.ColorNoEditable;
             }
             catch (Exception ex)
             {
@@ -754,7 +754,7 @@ namespace PribeZa
 
                 // This path sets cmbPercepcion only when NominaElectronica is 1, and it does not
                 // check whether the combo has items.
-                if (PribeZa.Default.NominaElectronica == 1)
+                if (Properties.Settings.Default.NominaElectronica == 1)
                 {
                     cmbPercepcion.SelectedIndex = 0;
                 }
@@ -890,8 +890,8 @@ namespace PribeZa
                 }
 
                 txtSueldoBase.BackColor = TsbGuardar.Visible
-                    ? PribeZa.Default.ColorEditable
-                    : PribeZa.Default.ColorNoEditable;
+                    ? Properties.Settings.Default.ColorEditable
+                    : Properties.Settings.Default.ColorNoEditable;
             }
             catch (Exception ex)
             {
@@ -995,8 +995,8 @@ namespace PribeZa
                 }
 
                 txtSueldoDiario.BackColor = TsbGuardar.Visible
-                    ? PribeZa.Default.ColorEditable
-                    : PribeZa.Default.ColorNoEditable;
+                    ? Properties.Settings.Default.ColorEditable
+                    : Properties.Settings.Default.ColorNoEditable;
             }
             catch (Exception ex)
             {

@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace PribeZa

@@ -12,17 +12,8 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing;
-using EITComponente.Comprimir;
-using ThoughtWorks.QRCode.Codec.Data;
-using BarcodeLib;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Printing;
 using System.Net.Sockets;
-using EITInformacion;
-using EITControl;
-using ControlArchivosIntercambioPlus;
 /**************************************************************************************************/
 #endregion
 
@@ -58,6 +49,7 @@ namespace PribeZa
                     switch (Modulo)
                     {
                         #region Dias Feriados
+                        case "Días Feriados":
                         case "Dias Feriados":
                             #region Variables locales
                             DiasFeriadosControl ControlDiasFeriados = new DiasFeriadosControl();
@@ -551,9 +543,9 @@ namespace PribeZa
                                 EmpleadoInfo EmpleadoI = new EmpleadoInfo();
                                 // Without a grid selection, a supervisor sees only the employees
                                 // assigned to them.
-                                if (PribeZa.Default.Supervisor)
+                                if (Properties.Settings.Default.Supervisor)
                                 {
-                                    EmpleadoI.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                                    EmpleadoI.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                                 }
                                 EmpleadoI.Area = (String)DdlArea.SelectedItem;
                                 EmpleadoI.Departamento = (String)DdlDepartamento.SelectedItem;
@@ -725,9 +717,9 @@ namespace PribeZa
                             else
                             {
                                 EmpleadoInfo EmpleadoI = new EmpleadoInfo();
-                                if (PribeZa.Default.Supervisor)
+                                if (Properties.Settings.Default.Supervisor)
                                 {
-                                    EmpleadoI.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                                    EmpleadoI.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                                 }
                                 int ClaveSucursalEmpleado = new ConfiguracionGeneralControl().CargarLimiteSucursal();
                                 EmpleadosJu = ControlEmpleadosJu.Cargar(EmpleadoI, ClaveSucursalEmpleado);
@@ -852,9 +844,9 @@ namespace PribeZa
                             else
                             {
                                 EmpleadoInfo EmpleadoI = new EmpleadoInfo();
-                                if (PribeZa.Default.Supervisor)
+                                if (Properties.Settings.Default.Supervisor)
                                 {
-                                    EmpleadoI.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                                    EmpleadoI.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                                 }
                                 int ClaveSucursalEmpleado = new ConfiguracionGeneralControl().CargarLimiteSucursal();
                                 EmpleadosPer = ControlEmpleadosPer.Cargar(EmpleadoI, ClaveSucursalEmpleado);
@@ -977,9 +969,9 @@ namespace PribeZa
                             else
                             {
                                 EmpleadoInfo EmpleadoI = new EmpleadoInfo();
-                                if (PribeZa.Default.Supervisor)
+                                if (Properties.Settings.Default.Supervisor)
                                 {
-                                    EmpleadoI.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                                    EmpleadoI.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                                 }
                                 int ClaveSucursalEmpleado = new ConfiguracionGeneralControl().CargarLimiteSucursal();
                                 EmpleadosSan = ControlEmpleadosSan.Cargar(EmpleadoI, ClaveSucursalEmpleado);
@@ -1081,6 +1073,7 @@ namespace PribeZa
                         #endregion
                         #region Total Nomina
                         case "Nomina":
+                        case "Nómina":
                             break;
                         #endregion
                         #region Totales
@@ -1110,9 +1103,9 @@ namespace PribeZa
                             else
                             {
                                 EmpleadoInfo EmpleadoI = new EmpleadoInfo();
-                                if (PribeZa.Default.Supervisor)
+                                if (Properties.Settings.Default.Supervisor)
                                 {
-                                    EmpleadoI.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                                    EmpleadoI.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                                 }
                                 int ClaveSucursalEmpleado = new ConfiguracionGeneralControl().CargarLimiteSucursal();
                                 EmpleadosAsi = ControlEmpleadosAsi.Cargar(EmpleadoI, ClaveSucursalEmpleado);
@@ -1167,6 +1160,7 @@ namespace PribeZa
                             // each working day as not started.
                             foreach (EmpleadoInfo EmpleadoI in EmpleadosAsi)
                             {
+                                int TotalRetardos = 0;
                                 {
                                     // Every employee after the first is separated from the
                                     // previous one by a blank row.
@@ -1215,7 +1209,6 @@ namespace PribeZa
                                     // TotalRetardos counts every row reported for the employee and
                                     // is printed as the total of days not worked.
                                     int RetardosEmpleado = 0;
-                                    int TotalRetardos = 0;
                                     // The do-while always processes at least the first day. The
                                     // loop continues while the current midnight is earlier than
                                     // the chosen end value plus one day, so the end date itself is
@@ -1537,9 +1530,9 @@ namespace PribeZa
                             else
                             {
                                 EmpleadoInfo EmpleadoI = new EmpleadoInfo();
-                                if (PribeZa.Default.Supervisor)
+                                if (Properties.Settings.Default.Supervisor)
                                 {
-                                    EmpleadoI.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                                    EmpleadoI.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                                 }
                                 int ClaveSucursalEmpleado = new ConfiguracionGeneralControl().CargarLimiteSucursal();
                                 EmpleadosDe = ControlEmpleadosDe.Cargar(EmpleadoI, ClaveSucursalEmpleado);
@@ -1643,9 +1636,12 @@ namespace PribeZa
                             break;
                         #endregion
                     }
-                    // The export writes whatever rows were collected in Filas. The early returns
-                    // above skip this step.
-                    ExportarCsv();
+                    // The rows collected in Filas go to the preview when the view button was pressed
+                    // and to the CSV export otherwise. The early returns above skip this step.
+                    if (((ToolStripButton)sender).Name == "TsbVerReporte")
+                        new VistaPrevia(PtdDocumento, this).ShowDialog();
+                    else
+                        ExportarCsv();
                 }
                 else
                 {

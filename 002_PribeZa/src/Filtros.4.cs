@@ -1,4 +1,3 @@
-using DescargarRegistros;
 using System.Collections;
 using System;
 using System.Collections.Generic;
@@ -6,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
-using FormulaFiniquito;
 using OfficeOpenXml;
 using System.Text;
 
@@ -489,7 +487,7 @@ namespace PribeZa
             // Returns null when the shift has no time row for fecha's day number.
             horarioDia = horario[0].Tiempos.Find(delegate (TiemposHorarioInfo horarioI1)
             {
-                return horarioI1.ClaveTipoDia == Funcion.NumeroDiaSemana(fecha.DayOfWeek) && horarioI1.NumeroHorarioActual == NumeroHorarioActual;
+                return horarioI1.Dia == Funcion.NumeroDiaSemana(fecha.DayOfWeek) && horarioI1.NumeroHorario == NumeroHorarioActual;
             }
            );
             return horarioDia;

@@ -251,7 +251,7 @@ namespace PribeZa
                     // count check.
                     foreach (TiemposHorarioInfo thInfo in horarios[0].Tiempos)
                     {
-                        if (new FuncionesRegistros().NumeroDiaSemana(diaContado.DayOfWeek) == thInfo.Dia)
+                        if (new FuncionesCronox().NumeroDiaSemana(diaContado.DayOfWeek) == thInfo.Dia)
                         {
                             if (thInfo.Descanso == 1)
                             {
@@ -306,7 +306,7 @@ namespace PribeZa
                     // match a rest slot.
                     foreach (TiemposHorarioInfo thInfo in horarios[0].Tiempos)
                     {
-                        if ((thInfo.NumeroHorario == numeroHorario) && (new FuncionesRegistros().NumeroDiaSemana(diaContado.DayOfWeek) == thInfo.Dia))
+                        if ((thInfo.NumeroHorario == numeroHorario) && (new FuncionesCronox().NumeroDiaSemana(diaContado.DayOfWeek) == thInfo.Dia))
                         {
                             if (thInfo.Descanso == 1)
                             {
@@ -377,6 +377,107 @@ namespace PribeZa
             }
             return diasFeriadosA;
         }
+        /// <summary>
+        /// Pre-Nómina: a workbook with one block per employee (those in the list, or every active
+        /// one) and one row per day of the period: normal and extra hours, rest day, holiday,
+        /// permit and absence, with the totals at the end of the block.
+        /// </summary>
+        private void ExportarDatos()
+        {
+            Cursor = Cursors.WaitCursor;
+            int LimiteSucursal = new ConfiguracionGeneralControl().CargarLimiteSucursal();
+            List<EmpleadoInfo> Empleados = new List<EmpleadoInfo>();
+            if (DgvListaEmpleados.Rows.Count > 0)
+            {
+                foreach (DataGridViewRow Renglon in DgvListaEmpleados.Rows)
+                    Empleados.AddRange(new EmpleadoControl().Cargar(new EmpleadoInfo { ClaveEmpleado = int.Parse(Renglon.Cells["ClaveEmpleado"].Value.ToString()) }, LimiteSucursal));
+            }
+            else
+            {
+                Empleados = new EmpleadoControl().Cargar(new EmpleadoInfo { EstadoEmpresa = "Activo" }, LimiteSucursal);
+            }
+            if (Empleados.Count == 0)
+            {
+                Funcion.MensajeCronox("No se encontraron empleados en el sistema", MensajeTipoCronox.Alerta);
+                return;
+            }
+
+            ArrayList DiasFeriados = CargarDiasFeriados();
+            int Dias = (DtpFechaFinAsistencia.Value.Date - DtpFechaInicioAsistencia.Value.Date).Days + 1;
+            using (ExcelPackage Archivo = new ExcelPackage())
+            {
+                Archivo.Workbook.Properties.Title = "Pre-Nómina";
+                ExcelWorksheet Hoja = Archivo.Workbook.Worksheets.Add("Pre-Nómina");
+                Hoja.Cells.Style.Font.Name = "Arial";
+                Hoja.Cells.Style.Font.Size = 11;
+                Hoja.Cells[1, 1].Value = "Pre-Nómina del " + DtpFechaInicioAsistencia.Value.ToString("dd \'de\' MMMM \'de\' yyyy") + " al " + DtpFechaFinAsistencia.Value.ToString("dd \'de\' MMMM \'de\' yyyy");
+                Hoja.Cells[1, 1, 1, 8].Merge = true;
+                Hoja.Cells[1, 1, 1, 8].Style.Font.Bold = true;
+                string[] Titulos = { "Fecha", "Día", "Horas normales", "Horas extra", "Descanso", "Día feriado", "Permiso", "Falta" };
+                int Fila = 3;
+                foreach (EmpleadoInfo Empleado in Empleados)
+                {
+                    ArrayList AsistenciasExtras = AsistenciasHorasExtras(Empleado.ClaveEmpleado, Empleado.FechaInicioHorario);
+                    ArrayList Horas = (ArrayList)AsistenciasExtras[1];
+                    ArrayList Descansos = CargarDescansos(Empleado.ClaveHorario, Empleado.TipoHorario, Empleado.FechaInicioHorario);
+                    List<PermisoInfo> Permisos = CargarPermisos(Empleado.ClaveEmpleado, Empleado.ClaveHorario);
+
+                    Hoja.Cells[Fila, 1].Value = Empleado.NumeroEmpleado + " " + Empleado.Nombre;
+                    Hoja.Cells[Fila, 1].Style.Font.Bold = true;
+                    Fila++;
+                    for (int i = 0; i < Titulos.Length; i++)
+                    {
+                        Hoja.Cells[Fila, i + 1].Value = Titulos[i];
+                        Hoja.Cells[Fila, i + 1].Style.Font.Bold = true;
+                    }
+                    double TotalNormales = 0, TotalExtra = 0;
+                    int TotalFaltas = 0;
+                    for (int d = 0; d < Dias; d++)
+                    {
+                        DateTime Dia = DtpFechaInicioAsistencia.Value.Date.AddDays(d);
+                        double Normales = 0, Extra = 0;
+                        foreach (string Hora in Horas)
+                        {
+                            string[] Datos = Hora.Split('|');
+                            if (Datos[0] == Dia.ToShortDateString())
+                            {
+                                Normales += double.Parse(Datos[1]);
+                                Extra += double.Parse(Datos[3]);
+                            }
+                        }
+                        bool Descanso = Descansos.Contains(Dia.ToShortDateString());
+                        bool Feriado = DiasFeriados.Contains(Dia);
+                        bool Permiso = Permisos.Exists(p => p.FechaInicio.Date == Dia);
+                        bool Falta = Normales + Extra == 0 && !Descanso && !Feriado && !Permiso;
+                        Fila++;
+                        Hoja.Cells[Fila, 1].Value = Dia.ToString("dd/MM/yyyy");
+                        Hoja.Cells[Fila, 2].Value = Funcion.DiaSemana(Dia.DayOfWeek, true);
+                        Hoja.Cells[Fila, 3].Value = Normales;
+                        Hoja.Cells[Fila, 4].Value = Extra;
+                        Hoja.Cells[Fila, 5].Value = Descanso ? "Sí" : string.Empty;
+                        Hoja.Cells[Fila, 6].Value = Feriado ? "Sí" : string.Empty;
+                        Hoja.Cells[Fila, 7].Value = Permiso ? "Sí" : string.Empty;
+                        Hoja.Cells[Fila, 8].Value = Falta ? "Sí" : string.Empty;
+                        TotalNormales += Normales;
+                        TotalExtra += Extra;
+                        TotalFaltas += Falta ? 1 : 0;
+                    }
+                    Fila++;
+                    Hoja.Cells[Fila, 2].Value = "Total:";
+                    Hoja.Cells[Fila, 3].Value = TotalNormales;
+                    Hoja.Cells[Fila, 4].Value = TotalExtra;
+                    Hoja.Cells[Fila, 8].Value = TotalFaltas;
+                    Hoja.Cells[Fila, 1, Fila, 8].Style.Font.Bold = true;
+                    Fila += 2;
+                }
+                Hoja.Cells[1, 1, Fila, 8].AutoFitColumns();
+
+                string Ruta = System.IO.Path.GetTempFileName().Replace(".tmp", ".xlsx");
+                System.IO.File.WriteAllBytes(Ruta, Archivo.GetAsByteArray());
+                System.Diagnostics.Process.Start(Ruta);
+            }
+        }
+
         /// <summary>
         /// Runs the export for the current Modulo. Any other module name does nothing.
         /// </summary>

@@ -6,20 +6,9 @@ using System.IO;
 using System.Text;
 using System.Diagnostics;
 using System.Windows.Forms;
-using EITInformacion;
-using DPUruNet;
-using EITFunciones;
-using BarcodeLib;
-using EITAT10.CronoXService;
-using EITControl;
 using PrintBar;
-using EITAT10.Basculas;
-using EITAT10.Tolerancias.CargarTolerancias;
-using EITAT10.Minuta;
-using EITAT10;
 using System.Linq;
 using SWF = System.Windows.Forms;
-using EITAT10.Huellas;
 using System.Timers;
 using System.Security.Cryptography.Xml;
 using System.Security.Cryptography;
@@ -27,15 +16,7 @@ using System.Web;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Security.Cryptography.X509Certificates;
-using PribeZa.Utilerias;
 using Ionic.Zip;
-using EITAT10.Validar;
-using EITAT10.Aprobar;
-using PribeZa.Generales;
-using EITAT10.Tolerancias.Capturar;
-using EITAT10.Prestamo;
-using DescargarRegistros;
-using PribeZa.Herramientas.Asistencias.Reportes;
 using PribeZa;
 
 namespace PribeZa
@@ -43,7 +24,7 @@ namespace PribeZa
     /// <summary>
     /// Descripción breve de Filtros.
     /// </summary>
-    public class Filtros : System.Windows.Forms.Form
+    public partial class Filtros : System.Windows.Forms.Form
     {
         //CREA ARCHIVO DE NOMIPAQ:
         private void ArchivoNomipaq(string rutaArchivo)

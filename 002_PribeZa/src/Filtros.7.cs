@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PribeZa.DatosCronox;
 using System.Collections;
-using GenerarDocumentos;
 
 namespace PribeZa
 {

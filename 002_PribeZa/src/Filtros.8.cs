@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic; // Diccionarios
 using System.IO; // Leer Directorios o Archivos
 using System.Windows.Forms;
-using DescargarRegistros;
-using Microsoft.Office.Interop.Excel;
-using BarcodeLib;
 using System.Drawing.Printing;
 namespace PribeZa
 {

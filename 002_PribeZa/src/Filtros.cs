@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using MicrosoftMSDN;
@@ -23,6 +24,22 @@ namespace PribeZa
         private String m_strArchivo = String.Empty;
         private RichTextBoxExt m_rtbNuevo = new RichTextBoxExt();
         private Boolean DatosValidos = true;
+        private Boolean Detalles = false;
+        private List<Fila> Filas = new List<Fila>();
+        private Int32 NumeroFila = 0;
+        private Int32 TotalPaginas = 1;
+        private Int32 m_intCaracter = 0;
+        private Int32 MinutosIntermedios = 0;
+        private Int32 DiasIntermedios = 0;
+        private Int32 MinutosRetardo = 0;
+        private Int32 MinutosFalta = 0;
+
+        [System.Runtime.InteropServices.DllImport("user32.DLL", EntryPoint = "ReleaseCapture")]
+        private static extern void ReleaseCapture();
+        [System.Runtime.InteropServices.DllImport("user32.DLL", EntryPoint = "SendMessage")]
+        private static extern void SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
+        private const int WM_SYSCOMMAND = 0x0112;
+        private const int MOUSE_MOVE = 0xF012;
 
         public Filtros()
         {
@@ -271,6 +288,7 @@ namespace PribeZa
                 case Keys.F4:
                     switch (Modulo)
                     {
+                        case "Días Feriados":
                         case "Dias Feriados":
                         case "Grupos":
                         case "Usuarios":
@@ -299,6 +317,7 @@ namespace PribeZa
                 case Keys.F5:
                     switch (Modulo)
                     {
+                        case "Días Feriados":
                         case "Dias Feriados":
                         case "Grupos":
                         case "Usuarios":
@@ -673,6 +692,46 @@ namespace PribeZa
                         Size = new System.Drawing.Size(700, 460);
                         break;
                 }
+            }
+            catch (Exception Error)
+            {
+                Funcion.MensajeCronox(Error.StackTrace, Error.Message, MensajeTipoCronox.Inesperado);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Shared handler of the view and export buttons. Pre-Nómina and Conteo de Personas go to
+        /// their workbooks, Exportar a Nomipaq writes its file under ArchivosNomiPaq, and every
+        /// other module builds its rows, which the sender sends to the preview or to the CSV file.
+        /// </summary>
+        private void TsbVerReporte_Click(object sender, EventArgs e)
+        {
+            switch (Modulo)
+            {
+                case "Pre-Nómina":
+                case "Conteo de Personas":
+                    ChecarOffice();
+                    break;
+                case "Exportar a Nomipaq":
+                    Directory.CreateDirectory(Application.StartupPath + @"\ArchivosNomiPaq");
+                    ArchivoNomipaq(Application.StartupPath + @"\ArchivosNomiPaq\Nomipaq_" + DtpFechaInicioAsistencia.Value.ToString("yyyyMMdd") + "_" + DtpFechaFinAsistencia.Value.ToString("yyyyMMdd") + ".txt");
+                    break;
+                default:
+                    TsbExportarExcel_Click(sender, e);
+                    break;
+            }
+        }
+
+        private void TsbSalir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                Close();
             }
             catch (Exception Error)
             {

@@ -7,6 +7,7 @@ using System.Security;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using Funcionalidades;
+using static PribeZa.Properties.Settings;
 
 namespace PribeZa
 {

@@ -128,7 +128,7 @@ namespace PribeZa
                     // is greater than zero, a leftover of at least this many minutes is paid as a
                     // full hour. For example, with Redondeo = 30, 150 minutes are paid as 3 hours.
                     // With 0, partial minutes are paid pro rata.
-                    int Redondeo = PribeZa.Default.Redondeo;
+                    int Redondeo = Properties.Settings.Default.Redondeo;
                     int TotalDomingos = 0;
 
                     foreach (AsistenciaNuevoInfo Revision in ListaFaltas)

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using static PribeZa.Properties.Settings;
 namespace PribeZa
 {
 	public partial class Nominas : Form

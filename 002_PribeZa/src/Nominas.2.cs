@@ -8,6 +8,7 @@ using System.Xml;
 using System.IO;
 using DPUruNet;
 using Suprema;
+using static PribeZa.Properties.Settings;
 
 namespace PribeZa
 {

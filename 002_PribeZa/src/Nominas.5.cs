@@ -138,7 +138,7 @@ namespace PribeZa
 
                     // A Redondeo of 0 or less turns off rounding up to whole hours in the
                     // per-employee totals.
-                    int intRedondeo = PribeZa.Default.Redondeo;
+                    int intRedondeo = Properties.Settings.Default.Redondeo;
 
                     // Records are processed in list order, and the totals for an employee are
                     // settled only when the next record carries a different ClaveEmpleado. The

@@ -132,9 +132,9 @@ namespace PribeZa
             // The employee key lives in the name box's Tag; a null Tag throws here, outside the
             // try block.
             Detalle.ClaveEmpleado = int.Parse(txtNombreEmpleado.Tag.ToString());
-            Detalle.ClaveUsuario = (int)PribeZa.Default.ClaveUsuario;
+            Detalle.ClaveUsuario = (int)Properties.Settings.Default.ClaveUsuario;
             Detalle.EstadoActual = 0;
-            Detalle.Serie = PribeZa.Default.Serie;
+            Detalle.Serie = Properties.Settings.Default.Serie;
             Detalle.Descripcion = TxtDescripcion.Text;
 
             // CalculoNomina is attached as-is; this method does not recompute it from the grid
@@ -197,7 +197,7 @@ namespace PribeZa
                 {
                     // Generation and stamping are skipped when intFacturaElectronica is zero or
                     // less; the save still counts as a success.
-                    if (PribeZa.Default.intFacturaElectronica > 0)
+                    if (Properties.Settings.Default.intFacturaElectronica > 0)
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         if (GenerarCFD(intID))
@@ -205,13 +205,13 @@ namespace PribeZa
                             try
                             {
                                 PribeZa.Timbrado.TimbradoEIT oTimbrar = new PribeZa.Timbrado.TimbradoEIT();
-                                oTimbrar.Url = PribeZa.Default.URLWS;
+                                oTimbrar.Url = Properties.Settings.Default.URLWS;
 
                                 int intTimbres = 0;
                                 // The service returns the remaining stamp count as text; a
                                 // non-numeric reply throws and lands in the catch below as a
                                 // lost-connection message.
-                                intTimbres = int.Parse(oTimbrar.Timbres(PribeZa.Default.ClienteID));
+                                intTimbres = int.Parse(oTimbrar.Timbres(Properties.Settings.Default.ClienteID));
 
                                 if (intTimbres > 0)
                                 {
@@ -219,7 +219,7 @@ namespace PribeZa
                                     // (0→0, 1→4, 2→6). Any other TipoPAC shows the dialog built
                                     // with the parameterless constructor.
                                     frmEstatusTimbrado Estatus = new frmEstatusTimbrado();
-                                    switch (PribeZa.Default.TipoPAC)
+                                    switch (Properties.Settings.Default.TipoPAC)
                                     {
                                         case 0:
                                             Estatus = new frmEstatusTimbrado(this.MdiParent, intID, 0, false, this);

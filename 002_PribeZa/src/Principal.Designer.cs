@@ -136,7 +136,7 @@ namespace PribeZa
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                if (PribeZa.Default.OcultarBarra)
+                if (Properties.Settings.Default.OcultarBarra)
                 {
                     TmrOcultar.Enabled = false;
                     TmrMostrar.Enabled = true;
@@ -160,7 +160,7 @@ namespace PribeZa
 
                 TmrMostrar.Enabled = false;
 
-                if (PribeZa.Default.OcultarBarra)
+                if (Properties.Settings.Default.OcultarBarra)
                 {
                     TmrOcultar.Enabled = true;
                 }
@@ -203,7 +203,7 @@ namespace PribeZa
                     }
                 }
 
-                if (PribeZa.Default.OcultarBarra)
+                if (Properties.Settings.Default.OcultarBarra)
                 {
                     Ancho = 0;
                     TlsBarra.Width = 0;
@@ -242,12 +242,12 @@ namespace PribeZa
                 PibVerBarra.Visible = false;
                 FormularioClientes.Show();
 
-                if (PribeZa.Default.intFacturaElectronica > 0)
+                if (Properties.Settings.Default.intFacturaElectronica > 0)
                 {
                     this.lklRecordatorioTimbres.Visible = true;
                 }
                 
-                if (PribeZa.Default.intFacturaElectronica > 0)
+                if (Properties.Settings.Default.intFacturaElectronica > 0)
                 {
                     int ResultadoTimbres = 0;
 
@@ -257,9 +257,9 @@ namespace PribeZa
                     {
                         TimbradoEIT TimbradoEIT = new TimbradoEIT();
 
-                        TimbradoEIT.Url = PribeZa.Default.URLWS;
+                        TimbradoEIT.Url = Properties.Settings.Default.URLWS;
 
-                        ResultadoTimbres = int.Parse(TimbradoEIT.Timbres(PribeZa.Default.ClienteID));
+                        ResultadoTimbres = int.Parse(TimbradoEIT.Timbres(Properties.Settings.Default.ClienteID));
 
                         this.lklRecordatorioTimbres.Text = "Timbres = " + ResultadoTimbres;
                     }
@@ -327,7 +327,7 @@ namespace PribeZa
         {
             try
             {
-                if (PribeZa.Default.OcultarBarra)
+                if (Properties.Settings.Default.OcultarBarra)
                 {
                     Ancho -= 13;
                     TlsBarra.Width = Ancho;
@@ -368,7 +368,7 @@ namespace PribeZa
         {
             try
             {
-                if (!PribeZa.Default.AlertaMostrada)
+                if (!Properties.Settings.Default.AlertaMostrada)
                 {
                     if (TlsBarra.Visible)
                     {
@@ -390,7 +390,7 @@ namespace PribeZa
                 LblFecha.Text = TextInfoActual.ToTitleCase(DateTime.Now.ToString("dddd, dd ")) + "de" + TextInfoActual.ToTitleCase(DateTime.Now.ToString(" MMMM ")) + "de" + DateTime.Now.ToString(" yyyy");
                 LblFecha.Location = new Point(TlsEstado.Size.Width - 300, 35);
 
-                if (PribeZa.Default.NombreUsuario != string.Empty)
+                if (Properties.Settings.Default.NombreUsuario != string.Empty)
                 {
                     string Saludo = string.Empty;
 
@@ -422,8 +422,8 @@ namespace PribeZa
                         }
                     }
 
-                    LblSaludo.Text = Saludo + PribeZa.Default.NombreUsuario;
-                    lblSucursal.Text = "Conectado a " + PribeZa.Default.NombreSucursal;
+                    LblSaludo.Text = Saludo + Properties.Settings.Default.NombreUsuario;
+                    lblSucursal.Text = "Conectado a " + Properties.Settings.Default.NombreSucursal;
                 }
 
                 LblSaludo.Location = new Point((this.Width - LblSaludo.Width) / 2, LblSaludo.Location.Y);
@@ -588,19 +588,19 @@ namespace PribeZa
                     }
 
                     Colores Fomulario = new Colores();
-                    Fomulario.txtColorEtiquetasVentana.BackColor = PribeZa.Default.ColorFondoVentana;
-                    Fomulario.txtColorBarrasVentana.BackColor = PribeZa.Default.ColorBarraVentana;
-                    Fomulario.txtColortituloVentana.BackColor = PribeZa.Default.ColorTituloVentana;
-                    Fomulario.txtColorEtiquetasVentana.BackColor = PribeZa.Default.ColorEtiquetasVentana;
-                    Fomulario.txtColorEtiquetasIconosVentana.BackColor = PribeZa.Default.ColorEtiqIconosVentana;
-                    Fomulario.txtColorBarrasSistema.BackColor = PribeZa.Default.ColorBarrasSistema;
-                    Fomulario.txtColorEtiquetasSistema.BackColor = PribeZa.Default.ColorEtiquetasSistema;
-                    Fomulario.txtColorFondosistema.BackColor = PribeZa.Default.ColorFondosistema;
-                    Fomulario.txtColoredicionControl.BackColor = PribeZa.Default.ColorEditable;
-                    Fomulario.txtColorNoEdicionControl.BackColor = PribeZa.Default.ColorNoEditable;
-                    Fomulario.txtColorSinfocoControl.BackColor = PribeZa.Default.ColorSinFoco;
-                    Fomulario.txtColorFondoVentana.BackColor = PribeZa.Default.ColorFondoVentana;
-                    Fomulario.chkOcultarBarra.Checked = PribeZa.Default.OcultarBarra;
+                    Fomulario.txtColorEtiquetasVentana.BackColor = Properties.Settings.Default.ColorFondoVentana;
+                    Fomulario.txtColorBarrasVentana.BackColor = Properties.Settings.Default.ColorBarraVentana;
+                    Fomulario.txtColortituloVentana.BackColor = Properties.Settings.Default.ColorTituloVentana;
+                    Fomulario.txtColorEtiquetasVentana.BackColor = Properties.Settings.Default.ColorEtiquetasVentana;
+                    Fomulario.txtColorEtiquetasIconosVentana.BackColor = Properties.Settings.Default.ColorEtiqIconosVentana;
+                    Fomulario.txtColorBarrasSistema.BackColor = Properties.Settings.Default.ColorBarrasSistema;
+                    Fomulario.txtColorEtiquetasSistema.BackColor = Properties.Settings.Default.ColorEtiquetasSistema;
+                    Fomulario.txtColorFondosistema.BackColor = Properties.Settings.Default.ColorFondosistema;
+                    Fomulario.txtColoredicionControl.BackColor = Properties.Settings.Default.ColorEditable;
+                    Fomulario.txtColorNoEdicionControl.BackColor = Properties.Settings.Default.ColorNoEditable;
+                    Fomulario.txtColorSinfocoControl.BackColor = Properties.Settings.Default.ColorSinFoco;
+                    Fomulario.txtColorFondoVentana.BackColor = Properties.Settings.Default.ColorFondoVentana;
+                    Fomulario.chkOcultarBarra.Checked = Properties.Settings.Default.OcultarBarra;
                     Fomulario.ShowDialog(this);
 
                     Cursor.Current = Cursors.Default;
@@ -1254,16 +1254,16 @@ namespace PribeZa
                 try
                 {
                     TimbradoEIT TimbradoEIT = new TimbradoEIT();
-                    TimbradoEIT.Url = PribeZa.Default.URLWS;
+                    TimbradoEIT.Url = Properties.Settings.Default.URLWS;
 
                     int ResultadoTimbres = 0;
-                    ResultadoTimbres = int.Parse(TimbradoEIT.Timbres(PribeZa.Default.ClienteID));
+                    ResultadoTimbres = int.Parse(TimbradoEIT.Timbres(Properties.Settings.Default.ClienteID));
 
-                    Funcion.MensajeCronox(" Numero Cuenta: " + PribeZa.Default.NumeroCuenta + "\n Timbres Totales: " + PribeZa.Default.NumeroTimbres + "\n Timbres Restantes: " + ResultadoTimbres, MensajeTipoCronox.Información);
+                    Funcion.MensajeCronox(" Numero Cuenta: " + Properties.Settings.Default.NumeroCuenta + "\n Timbres Totales: " + Properties.Settings.Default.NumeroTimbres + "\n Timbres Restantes: " + ResultadoTimbres, MensajeTipoCronox.Información);
                 }
                 catch
                 {
-                    Funcion.MensajeCronox(" Numero Cuenta: " + PribeZa.Default.NumeroCuenta + "\n Timbres Totales: " + PribeZa.Default.NumeroTimbres + "\n Timbres Restantes: N/D", MensajeTipoCronox.Información);
+                    Funcion.MensajeCronox(" Numero Cuenta: " + Properties.Settings.Default.NumeroCuenta + "\n Timbres Totales: " + Properties.Settings.Default.NumeroTimbres + "\n Timbres Restantes: N/D", MensajeTipoCronox.Información);
                 }
             }
             catch (Exception ex)
@@ -1278,29 +1278,29 @@ namespace PribeZa
 
         public void CambiarColoresGeneral()
         {
-            TlsBarra.BackColor = PribeZa.Default.ColorBarrasSistema;
-            TlsEstado.BackColor = PribeZa.Default.ColorBarrasSistema;
-            LblHora.BackColor = PribeZa.Default.ColorBarrasSistema;
-            LblFecha.BackColor = PribeZa.Default.ColorBarrasSistema;
-            LblSaludo.BackColor = PribeZa.Default.ColorBarrasSistema;
-            LblFecha.ForeColor = PribeZa.Default.ColorEtiquetasSistema;
-            LblHora.ForeColor = PribeZa.Default.ColorEtiquetasSistema;
-            LblSaludo.ForeColor = PribeZa.Default.ColorEtiquetasSistema;
-            this.BackColor = PribeZa.Default.ColorFondosistema;
+            TlsBarra.BackColor = Properties.Settings.Default.ColorBarrasSistema;
+            TlsEstado.BackColor = Properties.Settings.Default.ColorBarrasSistema;
+            LblHora.BackColor = Properties.Settings.Default.ColorBarrasSistema;
+            LblFecha.BackColor = Properties.Settings.Default.ColorBarrasSistema;
+            LblSaludo.BackColor = Properties.Settings.Default.ColorBarrasSistema;
+            LblFecha.ForeColor = Properties.Settings.Default.ColorEtiquetasSistema;
+            LblHora.ForeColor = Properties.Settings.Default.ColorEtiquetasSistema;
+            LblSaludo.ForeColor = Properties.Settings.Default.ColorEtiquetasSistema;
+            this.BackColor = Properties.Settings.Default.ColorFondosistema;
     
             foreach (ToolStripItem Opcion in TlsBarra.Items)
             {
                 if (Opcion.Text != string.Empty)
                 {
-                    Opcion.ForeColor = PribeZa.Default.ColorEtiquetasSistema;
+                    Opcion.ForeColor = Properties.Settings.Default.ColorEtiquetasSistema;
                 }
 
                 if (Opcion is ToolStripDropDownButton)
                 {
                     foreach (ToolStripItem Item in ((ToolStripDropDownButton) Opcion).DropDownItems)
                     {
-                        Item.ForeColor = PribeZa.Default.ColorEtiquetasSistema;
-                        Item.BackColor = PribeZa.Default.ColorBarrasSistema;
+                        Item.ForeColor = Properties.Settings.Default.ColorEtiquetasSistema;
+                        Item.BackColor = Properties.Settings.Default.ColorBarrasSistema;
                     }
                 }
             }
@@ -1309,7 +1309,7 @@ namespace PribeZa
             {
                 if (Item.Text != string.Empty)
                 {
-                    Item.ForeColor = PribeZa.Default.ColorEtiquetasSistema;
+                    Item.ForeColor = Properties.Settings.Default.ColorEtiquetasSistema;
                 }
             }
         }
@@ -1321,22 +1321,22 @@ namespace PribeZa
                 using (regKeyColores = Registry.CurrentUser)
                 {
                     //Comprobamos si existe la clave "ColoresSistema" de lo contrario se creara junto con todos sus valores
-                    if (regKeyColores.OpenSubKey(@"Software\Evolución IT\Cronox\Versión 1.0.6\Opciones\" + PribeZa.Default.NombreUsuario + @"\ColoresSistema\") == null)
+                    if (regKeyColores.OpenSubKey(@"Software\Evolución IT\Cronox\Versión 1.0.6\Opciones\" + Properties.Settings.Default.NombreUsuario + @"\ColoresSistema\") == null)
                     {
-                        regKeyColores = Registry.CurrentUser.CreateSubKey(@"Software\Evolución IT\Cronox\Opciones\" + PribeZa.Default.NombreUsuario + @"\ColoresSistema\");
-                        regKeyColores.SetValue("ColorFondoVentana", PribeZa.Default.ColorFondoVentana.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorBarrasVentana", PribeZa.Default.ColorBarraVentana.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorTituloVentana", PribeZa.Default.ColorTituloVentana.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorEtiquetasVentana", PribeZa.Default.ColorEtiquetasVentana.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorEtiqetasIconosVentana", PribeZa.Default.ColorEtiqIconosVentana.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorBarrasSistema", PribeZa.Default.ColorBarrasSistema.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorEtiquetasSistema", PribeZa.Default.ColorEtiquetasSistema.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorFondoSistema", PribeZa.Default.ColorFondosistema.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorEdicion", PribeZa.Default.ColorEditable.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorNoEdicion", PribeZa.Default.ColorNoEditable.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorSinFoco", PribeZa.Default.ColorSinFoco.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("ColorMensaje", PribeZa.Default.ColorMensaje.ToArgb().ToString(), RegistryValueKind.String);
-                        regKeyColores.SetValue("OcultarBarra", PribeZa.Default.OcultarBarra.ToString(), RegistryValueKind.String);
+                        regKeyColores = Registry.CurrentUser.CreateSubKey(@"Software\Evolución IT\Cronox\Opciones\" + Properties.Settings.Default.NombreUsuario + @"\ColoresSistema\");
+                        regKeyColores.SetValue("ColorFondoVentana", Properties.Settings.Default.ColorFondoVentana.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorBarrasVentana", Properties.Settings.Default.ColorBarraVentana.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorTituloVentana", Properties.Settings.Default.ColorTituloVentana.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorEtiquetasVentana", Properties.Settings.Default.ColorEtiquetasVentana.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorEtiqetasIconosVentana", Properties.Settings.Default.ColorEtiqIconosVentana.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorBarrasSistema", Properties.Settings.Default.ColorBarrasSistema.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorEtiquetasSistema", Properties.Settings.Default.ColorEtiquetasSistema.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorFondoSistema", Properties.Settings.Default.ColorFondosistema.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorEdicion", Properties.Settings.Default.ColorEditable.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorNoEdicion", Properties.Settings.Default.ColorNoEditable.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorSinFoco", Properties.Settings.Default.ColorSinFoco.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("ColorMensaje", Properties.Settings.Default.ColorMensaje.ToArgb().ToString(), RegistryValueKind.String);
+                        regKeyColores.SetValue("OcultarBarra", Properties.Settings.Default.OcultarBarra.ToString(), RegistryValueKind.String);
                     }
                 }
             }
@@ -1353,48 +1353,48 @@ namespace PribeZa
                 RegistryKey Lectura;
 
                 //Comprobamos si existe la clave "ColoresSistema" de lo contrario se creara junto con todos sus valores
-                if (Registry.LocalMachine.OpenSubKey(@"Software\Evolución IT\Cronox\Opciones\" + PribeZa.Default.NombreUsuario + @"\ColoresSistema\") == null)
+                if (Registry.LocalMachine.OpenSubKey(@"Software\Evolución IT\Cronox\Opciones\" + Properties.Settings.Default.NombreUsuario + @"\ColoresSistema\") == null)
                 {
-                    Lectura = Registry.LocalMachine.CreateSubKey(@"Software\Evolución IT\Cronox\Opciones\" + PribeZa.Default.NombreUsuario + @"\ColoresSistema\");
-                    Lectura.SetValue("ColorFondoVentana", PribeZa.Default.ColorFondoVentana.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorBarrasVentana", PribeZa.Default.ColorBarraVentana.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorTituloVentana", PribeZa.Default.ColorTituloVentana.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorEtiquetasVentana", PribeZa.Default.ColorEtiquetasVentana.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorEtiqetasIconosVentana", PribeZa.Default.ColorEtiqIconosVentana.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorBarrasSistema", PribeZa.Default.ColorBarrasSistema.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorEtiquetasSistema", PribeZa.Default.ColorEtiquetasSistema.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorFondoSistema", PribeZa.Default.ColorFondosistema.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorEdicion", PribeZa.Default.ColorEditable.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorNoEdicion", PribeZa.Default.ColorNoEditable.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("ColorSinFoco", PribeZa.Default.ColorSinFoco.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("OcultarBarra", PribeZa.Default.OcultarBarra ? 1 : 0, RegistryValueKind.String);
+                    Lectura = Registry.LocalMachine.CreateSubKey(@"Software\Evolución IT\Cronox\Opciones\" + Properties.Settings.Default.NombreUsuario + @"\ColoresSistema\");
+                    Lectura.SetValue("ColorFondoVentana", Properties.Settings.Default.ColorFondoVentana.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorBarrasVentana", Properties.Settings.Default.ColorBarraVentana.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorTituloVentana", Properties.Settings.Default.ColorTituloVentana.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorEtiquetasVentana", Properties.Settings.Default.ColorEtiquetasVentana.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorEtiqetasIconosVentana", Properties.Settings.Default.ColorEtiqIconosVentana.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorBarrasSistema", Properties.Settings.Default.ColorBarrasSistema.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorEtiquetasSistema", Properties.Settings.Default.ColorEtiquetasSistema.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorFondoSistema", Properties.Settings.Default.ColorFondosistema.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorEdicion", Properties.Settings.Default.ColorEditable.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorNoEdicion", Properties.Settings.Default.ColorNoEditable.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("ColorSinFoco", Properties.Settings.Default.ColorSinFoco.ToArgb().ToString(), RegistryValueKind.String);
+                    Lectura.SetValue("OcultarBarra", Properties.Settings.Default.OcultarBarra ? 1 : 0, RegistryValueKind.String);
                 }
 
                 //Primero comprobamos desde las clave 
-                Lectura = Registry.LocalMachine.OpenSubKey(@"Software\Evolución IT\Cronox\Opciones\" + PribeZa.Default.NombreUsuario + @"\ColoresSistema\");
+                Lectura = Registry.LocalMachine.OpenSubKey(@"Software\Evolución IT\Cronox\Opciones\" + Properties.Settings.Default.NombreUsuario + @"\ColoresSistema\");
 
                 if (Lectura == null)
                 {
-                    Lectura = Registry.CurrentUser.OpenSubKey(@"Software\Evolución IT\Cronox\Opciones\" + PribeZa.Default.NombreUsuario + @"\ColoresSistema\");
+                    Lectura = Registry.CurrentUser.OpenSubKey(@"Software\Evolución IT\Cronox\Opciones\" + Properties.Settings.Default.NombreUsuario + @"\ColoresSistema\");
                 }
 
-                PribeZa.Default.ColorNoEditable = Color.FromArgb(int.Parse(Lectura.GetValue("ColorNoEdicion").ToString()));
-                PribeZa.Default.ColorSinFoco = Color.FromArgb(int.Parse(Lectura.GetValue("ColorSinFoco").ToString()));
-                PribeZa.Default.ColorEditable = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEdicion").ToString()));
-                PribeZa.Default.ColorFondosistema = Color.FromArgb(int.Parse(Lectura.GetValue("ColorFondoSistema").ToString()));
-                PribeZa.Default.ColorEtiquetasSistema = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEtiquetasSistema").ToString()));
-                PribeZa.Default.ColorBarrasSistema = Color.FromArgb(int.Parse(Lectura.GetValue("ColorBarrasSistema").ToString()));
-                PribeZa.Default.ColorEtiqIconosVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEtiqetasIconosVentana").ToString()));
-                PribeZa.Default.ColorEtiquetasVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEtiquetasVentana").ToString()));
-                PribeZa.Default.ColorTituloVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorTituloVentana").ToString()));
-                PribeZa.Default.ColorBarraVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorBarrasVentana").ToString()));
-                PribeZa.Default.ColorFondoVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorFondoVentana").ToString()));
+                Properties.Settings.Default.ColorNoEditable = Color.FromArgb(int.Parse(Lectura.GetValue("ColorNoEdicion").ToString()));
+                Properties.Settings.Default.ColorSinFoco = Color.FromArgb(int.Parse(Lectura.GetValue("ColorSinFoco").ToString()));
+                Properties.Settings.Default.ColorEditable = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEdicion").ToString()));
+                Properties.Settings.Default.ColorFondosistema = Color.FromArgb(int.Parse(Lectura.GetValue("ColorFondoSistema").ToString()));
+                Properties.Settings.Default.ColorEtiquetasSistema = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEtiquetasSistema").ToString()));
+                Properties.Settings.Default.ColorBarrasSistema = Color.FromArgb(int.Parse(Lectura.GetValue("ColorBarrasSistema").ToString()));
+                Properties.Settings.Default.ColorEtiqIconosVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEtiqetasIconosVentana").ToString()));
+                Properties.Settings.Default.ColorEtiquetasVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorEtiquetasVentana").ToString()));
+                Properties.Settings.Default.ColorTituloVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorTituloVentana").ToString()));
+                Properties.Settings.Default.ColorBarraVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorBarrasVentana").ToString()));
+                Properties.Settings.Default.ColorFondoVentana = Color.FromArgb(int.Parse(Lectura.GetValue("ColorFondoVentana").ToString()));
 
                 int ocultarBarra = 0;
                 int.TryParse(Lectura.GetValue("OcultarBarra").ToString(), out ocultarBarra);
-                PribeZa.Default.OcultarBarra = ocultarBarra == 1 ? true : false;
+                Properties.Settings.Default.OcultarBarra = ocultarBarra == 1 ? true : false;
 
-                PribeZa.Default.Save();
+                Properties.Settings.Default.Save();
             }
             catch (Exception ex)
             {
@@ -1413,19 +1413,19 @@ namespace PribeZa
                     #region Lunes
                     case DayOfWeek.Monday:
                         {
-                            if (PribeZa.Default.AlertaLunes)
+                            if (Properties.Settings.Default.AlertaLunes)
                             {
-                                if (PribeZa.Default.HoraLunes.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraLunes.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraLunes.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraLunes.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraLunes.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraLunes.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1433,11 +1433,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraLunes.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraLunes.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1446,11 +1446,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraLunes.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraLunes.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }
@@ -1463,19 +1463,19 @@ namespace PribeZa
                     #region Martes
                     case DayOfWeek.Tuesday:
                         {
-                            if (PribeZa.Default.AlertaMartes)
+                            if (Properties.Settings.Default.AlertaMartes)
                             {
-                                if (PribeZa.Default.HoraMartes.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraMartes.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraMartes.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraMartes.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraMartes.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraMartes.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1483,11 +1483,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraMartes.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraMartes.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1496,11 +1496,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraMartes.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraMartes.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }
@@ -1513,19 +1513,19 @@ namespace PribeZa
                     #region Miercoles
                     case DayOfWeek.Wednesday:
                         {
-                            if (PribeZa.Default.AlertaMiercoles)
+                            if (Properties.Settings.Default.AlertaMiercoles)
                             {
-                                if (PribeZa.Default.HoraMiercoles.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraMiercoles.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraMiercoles.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraMiercoles.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraMiercoles.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraMiercoles.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1533,11 +1533,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraMiercoles.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraMiercoles.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1546,11 +1546,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraMiercoles.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraMiercoles.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }
@@ -1563,19 +1563,19 @@ namespace PribeZa
                     #region Jueves
                     case DayOfWeek.Thursday:
                         {
-                            if (PribeZa.Default.AlertaJueves)
+                            if (Properties.Settings.Default.AlertaJueves)
                             {
-                                if (PribeZa.Default.HoraJueves.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraJueves.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraJueves.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraJueves.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraJueves.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraJueves.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1583,11 +1583,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraJueves.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraJueves.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1596,11 +1596,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraJueves.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraJueves.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }
@@ -1612,19 +1612,19 @@ namespace PribeZa
                     #region Viernes
                     case DayOfWeek.Friday:
                         {
-                            if (PribeZa.Default.AlertaViernes)
+                            if (Properties.Settings.Default.AlertaViernes)
                             {
-                                if (PribeZa.Default.HoraViernes.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraViernes.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraViernes.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraViernes.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraViernes.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraViernes.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1632,11 +1632,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraViernes.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraViernes.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1645,11 +1645,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraViernes.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraViernes.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }
@@ -1662,19 +1662,19 @@ namespace PribeZa
                     #region Sabado
                     case DayOfWeek.Saturday:
                         {
-                            if (PribeZa.Default.AlertaSabado)
+                            if (Properties.Settings.Default.AlertaSabado)
                             {
-                                if (PribeZa.Default.HoraSabado.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraSabado.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraSabado.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraSabado.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraSabado.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraSabado.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1682,11 +1682,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraSabado.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraSabado.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1695,11 +1695,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraSabado.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraSabado.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }
@@ -1711,19 +1711,19 @@ namespace PribeZa
                         #region Domingo
                     case DayOfWeek.Sunday:
                         {
-                            if (PribeZa.Default.AlertaDomingo)
+                            if (Properties.Settings.Default.AlertaDomingo)
                             {
-                                if (PribeZa.Default.HoraDomingo.Hour == DateTime.Now.Hour)
+                                if (Properties.Settings.Default.HoraDomingo.Hour == DateTime.Now.Hour)
                                 {
-                                    if (PribeZa.Default.HoraDomingo.Minute == DateTime.Now.Minute)
+                                    if (Properties.Settings.Default.HoraDomingo.Minute == DateTime.Now.Minute)
                                     {
-                                        if (PribeZa.Default.HoraDomingo.Second == DateTime.Now.Second)
+                                        if (Properties.Settings.Default.HoraDomingo.Second == DateTime.Now.Second)
                                         {
                                             if (DateTime.Now.Millisecond < 100)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1731,11 +1731,11 @@ namespace PribeZa
                                     {
                                         if (onLoad)
                                         {
-                                            if (PribeZa.Default.HoraDomingo.Minute < DateTime.Now.Minute)
+                                            if (Properties.Settings.Default.HoraDomingo.Minute < DateTime.Now.Minute)
                                             {
                                                 Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                                PribeZa.Default.AlertaMostrada = true;
+                                                Properties.Settings.Default.AlertaMostrada = true;
                                             }
                                         }
                                     }
@@ -1744,11 +1744,11 @@ namespace PribeZa
                                 {
                                     if (onLoad)
                                     {
-                                        if (PribeZa.Default.HoraDomingo.Hour < DateTime.Now.Hour)
+                                        if (Properties.Settings.Default.HoraDomingo.Hour < DateTime.Now.Hour)
                                         {
                                             Funcion.MensajeCronox(Mensaje, MensajeTipoCronox.Información);
 
-                                            PribeZa.Default.AlertaMostrada = true;
+                                            Properties.Settings.Default.AlertaMostrada = true;
                                         }
                                     }
                                 }

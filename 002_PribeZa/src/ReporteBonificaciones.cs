@@ -5,8 +5,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections;
-using ControlInsumos;
 using System.IO;
+using static PribeZa.Properties.Settings;
 namespace PribeZa
 {
     public partial class ReporteBonificaciones : Form
@@ -772,9 +772,9 @@ namespace PribeZa
                         empleado.ClaveEmpleado = 0;
                         empleado.NumeroEmpleado = 0;
                         empleado.EstadoEmpresa = "Activo";
-                        if (PribeZa.Default.Supervisor)
+                        if (Properties.Settings.Default.Supervisor)
                         {
-                            empleado.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                            empleado.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                         }
                         EmpleadoControl EmpleadoControl = new EmpleadoControl();
                         List<EmpleadoInfo> Empleados = EmpleadoControl.Cargar(empleado, limiteSucursal);
@@ -806,9 +806,9 @@ namespace PribeZa
                     empleadotemporal.ClaveEmpleado = 0;
                     empleadotemporal.NumeroEmpleado = 0;
                     empleadotemporal.EstadoEmpresa = "Activo";
-                    if (PribeZa.Default.Supervisor)
+                    if (Properties.Settings.Default.Supervisor)
                     {
-                        empleadotemporal.ClaveSupervisor = PribeZa.Default.ClaveEmpleado;
+                        empleadotemporal.ClaveSupervisor = Properties.Settings.Default.ClaveEmpleado;
                     }
                     EmpleadoControl emplTemporal = new EmpleadoControl();
                     List<EmpleadoInfo> Empleadostemporales = emplTemporal.Cargar(empleadotemporal);
@@ -835,7 +835,7 @@ namespace PribeZa
                         string TipoAsistencia = string.Empty;
                         double MontoPuntualidad = 0;
                         double MontoAistencia = 0;
-                        int redondeo = PribeZa.Default.Redondeo;
+                        int redondeo = Properties.Settings.Default.Redondeo;
                         // Rows are walked in order, and a new employee block starts whenever
                         // ClaveEmpleado changes. The previous employee's pay summary is written
                         // when the next one begins. The last employee's summary is written after
@@ -1636,24 +1636,24 @@ namespace PribeZa
         //Función de cambiar Colores
         public void CambiarColores()
         {
-            TsTitulo.BackColor = PribeZa.Default.ColorBarraVentana;
-            this.TsOperaciones.BackColor = PribeZa.Default.ColorBarraVentana;
-            this.BackColor = PribeZa.Default.ColorFondoVentana;
+            TsTitulo.BackColor = Properties.Settings.Default.ColorBarraVentana;
+            this.TsOperaciones.BackColor = Properties.Settings.Default.ColorBarraVentana;
+            this.BackColor = Properties.Settings.Default.ColorFondoVentana;
             foreach (ToolStripItem tlsOperaciones in this.TsOperaciones.Items)
             {
                 if (tlsOperaciones.Text != String.Empty && tlsOperaciones.Name != "tlsTitulo")
                 {
-                    tlsOperaciones.ForeColor = PribeZa.Default.ColorEtiqIconosVentana;
+                    tlsOperaciones.ForeColor = Properties.Settings.Default.ColorEtiqIconosVentana;
                 }
             }
             foreach (ToolStripItem boton in TsOperaciones.Items)
             {
                 if (boton.Text != String.Empty && boton.Name != "tlsTitulo")
                 {
-                    boton.ForeColor = PribeZa.Default.ColorEtiqIconosVentana;
+                    boton.ForeColor = Properties.Settings.Default.ColorEtiqIconosVentana;
                 }
             }
-            TsTitulo.ForeColor = PribeZa.Default.ColorTituloVentana;
+            TsTitulo.ForeColor = Properties.Settings.Default.ColorTituloVentana;
             foreach (Control ControlTemporal in this.Controls)
             {
                 if (ControlTemporal is Panel)
@@ -1664,7 +1664,7 @@ namespace PribeZa
                         {
                             if (Controles.Text != string.Empty)
                             {
-                                Controles.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                                Controles.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                                 foreach (Control ControlesInternos in Controles.Controls)
                                 {
                                     if (ControlesInternos is Label || ControlesInternos is Button || ControlesInternos is CheckBox || ControlesInternos is RadioButton)
@@ -1682,7 +1682,7 @@ namespace PribeZa
                                             {
                                                 if (ControlesInternosPanel.Text != string.Empty)
                                                 {
-                                                    ControlesInternosPanel.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                                                    ControlesInternosPanel.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                                                 }
                                             }
                                         }
@@ -1696,7 +1696,7 @@ namespace PribeZa
                             {
                                 if (Controles.Text != string.Empty)
                                 {
-                                    Controles.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                                    Controles.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                                 }
                             }
                         }
@@ -1706,15 +1706,15 @@ namespace PribeZa
                 {
                     if (ControlTemporal.Text != string.Empty)
                     {
-                        ControlTemporal.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
-                        ControlTemporal.BackColor = PribeZa.Default.ColorFondoVentana;
+                        ControlTemporal.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
+                        ControlTemporal.BackColor = Properties.Settings.Default.ColorFondoVentana;
                         foreach (Control ControlesInternos in ControlTemporal.Controls)
                         {
                             if (ControlesInternos is Label || ControlesInternos is Button || ControlesInternos is CheckBox || ControlesInternos is RadioButton)
                             {
                                 if (ControlesInternos.Text != string.Empty)
                                 {
-                                    ControlesInternos.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                                    ControlesInternos.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                                 }
                             }
                             else if (ControlesInternos is TableLayoutPanel)
@@ -1725,7 +1725,7 @@ namespace PribeZa
                                     {
                                         if (ControlesInternosPanel.Text != string.Empty)
                                         {
-                                            ControlesInternosPanel.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                                            ControlesInternosPanel.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                                         }
                                     }
                                 }
@@ -1739,7 +1739,7 @@ namespace PribeZa
                     {
                         if (ControlTemporal.Text != string.Empty)
                         {
-                            ControlTemporal.ForeColor = PribeZa.Default.ColorEtiquetasVentana;
+                            ControlTemporal.ForeColor = Properties.Settings.Default.ColorEtiquetasVentana;
                         }
                     }
                 }

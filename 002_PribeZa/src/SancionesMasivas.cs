@@ -168,12 +168,12 @@ namespace PribeZa
                 if (TsbGuardar.Visible)
                 {
                     if (!TxtControl.Name.Equals("TxtNombre"))      
-                        TxtControl.BackColor = PribeZa.Default.ColorEditable;                    
+                        TxtControl.BackColor = Properties.Settings.Default.ColorEditable;                    
                     else                    
-                        TxtControl.BackColor = PribeZa.Default.ColorNoEditable;                    
+                        TxtControl.BackColor = Properties.Settings.Default.ColorNoEditable;                    
                 }
                 else
-                    TxtControl.BackColor = PribeZa.Default.ColorNoEditable;
+                    TxtControl.BackColor = Properties.Settings.Default.ColorNoEditable;
             }
             catch (Exception exc)
             {
@@ -427,37 +427,37 @@ namespace PribeZa
                 // SelectionEnd are the same day and only one branch can match.
                 if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Friday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Friday)
                 {
-                    if (PribeZa.Default.Viernes)
+                    if (Properties.Settings.Default.Viernes)
                         Incorrecto = true;
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Monday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Monday)
                 {
-                    if (PribeZa.Default.Lunes)
+                    if (Properties.Settings.Default.Lunes)
                         Incorrecto = true;
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Saturday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Saturday)
                 {
-                    if (PribeZa.Default.Sabado)
+                    if (Properties.Settings.Default.Sabado)
                         Incorrecto = true;
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Sunday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Sunday)
                 {
-                    if (PribeZa.Default.Domingo)
+                    if (Properties.Settings.Default.Domingo)
                         Incorrecto = true;
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Thursday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Thursday)
                 {
-                    if (PribeZa.Default.Jueves)
+                    if (Properties.Settings.Default.Jueves)
                         Incorrecto = true;
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Tuesday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Tuesday)
                 {
-                    if (PribeZa.Default.Martes)
+                    if (Properties.Settings.Default.Martes)
                         Incorrecto = true;
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Wednesday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Wednesday)
                 {
-                    if (PribeZa.Default.Jueves)
+                    if (Properties.Settings.Default.Jueves)
                         Incorrecto = true;
                 }
             }
@@ -829,10 +829,10 @@ namespace PribeZa
             McaFecha.SelectionEnd = DateTime.Today;
                 
             if (TxtMotivo.Focused)
-                TxtMotivo.BackColor = PribeZa.Default.ColorEditable;
+                TxtMotivo.BackColor = Properties.Settings.Default.ColorEditable;
 
             if (TxtPersona.Focused)
-                TxtPersona.BackColor = PribeZa.Default.ColorEditable;
+                TxtPersona.BackColor = Properties.Settings.Default.ColorEditable;
 
             TabControlSanciones.SelectedIndex = 1;
             Habilitar_Deshabilitar(false);
@@ -1025,12 +1025,12 @@ namespace PribeZa
                 if (TsbGuardar.Visible)
                 {
                     if (!TxtControl.Name.Equals("TxtNombre"))
-                        TxtControl.BackColor = PribeZa.Default.ColorEditable;
+                        TxtControl.BackColor = Properties.Settings.Default.ColorEditable;
                     else
-                        TxtControl.BackColor = PribeZa.Default.ColorNoEditable;
+                        TxtControl.BackColor = Properties.Settings.Default.ColorNoEditable;
                 }
                 else
-                    TxtControl.BackColor = PribeZa.Default.ColorNoEditable;
+                    TxtControl.BackColor = Properties.Settings.Default.ColorNoEditable;
             }
             catch (Exception exc)
             {
@@ -1170,8 +1170,8 @@ namespace PribeZa
             if (!DatosValidos) return false;
             Sancion.PersonaAutoriza = TxtPersona.Text;
             
-            Sancion.NombreUsuarioCreo = PribeZa.Default.NombreUsuario;
-            Sancion.NombreUsuarioActualizo= PribeZa.Default.NombreUsuario;
+            Sancion.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
+            Sancion.NombreUsuarioActualizo= Properties.Settings.Default.NombreUsuario;
             
             bool Resultado = false;
             // Guardar failures are shown and reported as false; the Info object is disposed either
@@ -1721,7 +1721,7 @@ namespace PribeZa
             TsbCancelar.Visible = !opcion;
 
             TxtNombre.ReadOnly = true;            
-            TxtNombre.BackColor = PribeZa.Default.ColorNoEditable;
+            TxtNombre.BackColor = Properties.Settings.Default.ColorNoEditable;
 
             TxtMotivo.ReadOnly = opcion;
             TxtPersona.ReadOnly = opcion;

@@ -64,6 +64,47 @@ namespace PribeZa
         RFC,
         EMail
     }
+
+    public enum SiNoCronox
+    {
+        No = 0,
+        Si = 1
+    }
+
+    /// <summary>
+    /// Tipos de evento de los registros (Funciones.TextoEvento): 0 es la entrada.
+    /// </summary>
+    public enum TipoEventoAccesoCronox
+    {
+        Entrada = 0
+    }
+
+    /// <summary>
+    /// Tipos de sanción que cuentan en los días de descanso: 3 no asistir a laborar, 4 venir en día de descanso.
+    /// </summary>
+    public enum SancionDescansoCronox
+    {
+        RegistroR = 3,
+        Si = 4
+    }
+
+    /// <summary>
+    /// Los mismos valores que ReporteBonificaciones compara como números.
+    /// </summary>
+    public static class Enumerador
+    {
+        public enum Evento
+        {
+            Entrada = 0,
+            Salida = 5
+        }
+
+        public enum TipoSancion
+        {
+            TemporalFalta = 3,
+            LaborDia = 4
+        }
+    }
     #endregion
 
 }

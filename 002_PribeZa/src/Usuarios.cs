@@ -91,16 +91,16 @@ namespace PribeZa
                         !c.Name.Equals("TxtUsuarioCreo") &&
                         !c.Name.Equals("TxtNombreEmpleado"))
                     {
-                        c.BackColor = PribeZa.Default.ColorEditable;
+                        c.BackColor = Properties.Settings.Default.ColorEditable;
                     }
                     else
                     {
-                        c.BackColor = PribeZa.Default.ColorNoEditable;
+                        c.BackColor = Properties.Settings.Default.ColorNoEditable;
                     }
                 }
                 else
                 {
-                    c.BackColor = PribeZa.Default.ColorNoEditable;
+                    c.BackColor = Properties.Settings.Default.ColorNoEditable;
                 }
             }
             catch (Exception error)
@@ -287,8 +287,8 @@ namespace PribeZa
             LimpiarTexto();
             Habilitar_Deshabilitar(false);
             TxtUsuarioCreo.ReadOnly = true;
-            TxtUsuarioCreo.BackColor = PribeZa.Default.ColorNoEditable;
-            TxtUsuarioCreo.Text = PribeZa.Default.NombreUsuario;
+            TxtUsuarioCreo.BackColor = Properties.Settings.Default.ColorNoEditable;
+            TxtUsuarioCreo.Text = Properties.Settings.Default.NombreUsuario;
             TxtNombre.Focus();
             BtnCargar.Enabled = true;
         }
@@ -454,11 +454,11 @@ namespace PribeZa
         {
             if (!TxtUsuarioCreo.ReadOnly)
             {
-                TxtUsuarioCreo.BackColor = PribeZa.Default.ColorEditable;
+                TxtUsuarioCreo.BackColor = Properties.Settings.Default.ColorEditable;
             }
             else
             {
-                TxtUsuarioCreo.BackColor = PribeZa.Default.ColorNoEditable;
+                TxtUsuarioCreo.BackColor = Properties.Settings.Default.ColorNoEditable;
             }
         }
 
@@ -488,8 +488,8 @@ namespace PribeZa
             {
                 Informacion.Estado = "Inactivo";
             }
-            Informacion.NombreUsuarioCreo = PribeZa.Default.NombreUsuario;
-            Informacion.NombreUsuarioActualizo = PribeZa.Default.NombreUsuario;
+            Informacion.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
+            Informacion.NombreUsuarioActualizo = Properties.Settings.Default.NombreUsuario;
 
             if (TxtClaveEmpleado.Text != "")
             {

@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using PribeZa;
 using System.Drawing.Imaging;
 using System.IO;
+using static PribeZa.Properties.Settings;
 
 namespace PribeZa
 {    

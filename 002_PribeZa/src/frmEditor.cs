@@ -583,11 +583,11 @@ namespace PribeZa
                 this.m_rtbNuevo.printMarginRight = this.psdgAjsutePagina.PageSettings.Margins.Right;
                 this.m_rtbNuevo.printMarginBottom = this.psdgAjsutePagina.PageSettings.Margins.Bottom;
                 this.m_rtbNuevo.printLandScape = this.psdgAjsutePagina.PageSettings.Landscape;
-                PribeZa.Default.MargenT = this.psdgAjsutePagina.PageSettings.Margins.Top;
-                PribeZa.Default.MargenL = this.psdgAjsutePagina.PageSettings.Margins.Left;
-                PribeZa.Default.MargenR = this.psdgAjsutePagina.PageSettings.Margins.Right;
-                PribeZa.Default.MargenB = this.psdgAjsutePagina.PageSettings.Margins.Bottom;
-                PribeZa.Default.Save();
+                Properties.Settings.Default.MargenT = this.psdgAjsutePagina.PageSettings.Margins.Top;
+                Properties.Settings.Default.MargenL = this.psdgAjsutePagina.PageSettings.Margins.Left;
+                Properties.Settings.Default.MargenR = this.psdgAjsutePagina.PageSettings.Margins.Right;
+                Properties.Settings.Default.MargenB = this.psdgAjsutePagina.PageSettings.Margins.Bottom;
+                Properties.Settings.Default.Save();
 
             }
         }
@@ -619,10 +619,10 @@ namespace PribeZa
             // Margins are read back from the application settings on every page. This means the
             // values stored by page setup, or zeroed by InicializarMargenes, are the ones that
             // actually reach the printed page.
-            this.m_rtbNuevo.printMarginTop = PribeZa.Default.MargenT;
-            this.m_rtbNuevo.printMarginBottom = PribeZa.Default.MargenB;
-            this.m_rtbNuevo.printMarginLeft = PribeZa.Default.MargenL;
-            this.m_rtbNuevo.printMarginRight = PribeZa.Default.MargenR;
+            this.m_rtbNuevo.printMarginTop = Properties.Settings.Default.MargenT;
+            this.m_rtbNuevo.printMarginBottom = Properties.Settings.Default.MargenB;
+            this.m_rtbNuevo.printMarginLeft = Properties.Settings.Default.MargenL;
+            this.m_rtbNuevo.printMarginRight = Properties.Settings.Default.MargenR;
 
             // FormatRange lays out one page from m_intCaracter and returns the index of the first
             // character that did not fit. Feeding that index back on the next PrintPage call is
@@ -772,10 +772,10 @@ namespace PribeZa
 
             try
             {
-                PribeZa.Default.MargenT = 0;
-                PribeZa.Default.MargenB = 0;
-                PribeZa.Default.MargenL = 0;
-                PribeZa.Default.MargenR = 0;
+                Properties.Settings.Default.MargenT = 0;
+                Properties.Settings.Default.MargenB = 0;
+                Properties.Settings.Default.MargenL = 0;
+                Properties.Settings.Default.MargenR = 0;
 
                 this.pntdDocumento.DefaultPageSettings.Margins.Bottom = 0;
                 this.pntdDocumento.DefaultPageSettings.Margins.Top = 0;

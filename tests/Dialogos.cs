@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PribeZa.Tests
+{
+    /// <summary>
+    /// Answers the modal windows a job opens, the way a user would: the save dialog gets Ruta, the
+    /// search dialog chooses the first row that shows Buscar, the preview is counted and closed,
+    /// and message windows are read and closed.
+    /// </summary>
+    public class Dialogos : IDisposable
+    {
+        public string Ruta;
+        public string Buscar;
+        public int Paginas = -1;
+        public List<string> Mensajes = new List<string>();
+        readonly Timer Reloj = new Timer { Interval = 100 };
+
+        public Dialogos()
+        {
+            Reloj.Tick += Atender;
+            Reloj.Start();
+        }
+
+        static IEnumerable<Control> Todos(Control padre)
+        {
+            foreach (Control hijo in padre.Controls)
+            {
+                yield return hijo;
+                foreach (Control nieto in Todos(hijo))
+                    yield return nieto;
+            }
+        }
+
+        void Atender(object sender, EventArgs e)
+        {
+            foreach (Form ventana in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!ventana.Visible)
+                    continue;
+                if (ventana is VistaPrevia)
+                {
+                    PrintDocument documento = Todos(ventana).OfType<PrintPreviewControl>().First().Document;
+                    PreviewPrintController vista = new PreviewPrintController();
+                    documento.PrintController = vista;
+                    documento.Print();
+                    Paginas = vista.GetPreviewPageInfo().Length;
+                    ventana.Close();
+                }
+                else if (ventana is Busquedas)
+                {
+                    ventana.Controls["TxtBuscar"].Text = Buscar;
+                    DataGridView resultados = (DataGridView)ventana.Controls["DgvResultados"];
+                    resultados.Rows.Cast<DataGridViewRow>().First(r => r.Visible).Selected = true;
+                    ((Button)ventana.Controls["BtnAceptar"]).PerformClick();
+                }
+                else if (ventana is CargarRegistros)
+                {
+                    ventana.Controls.Find("TxtBusqueda", true)[0].Text = Buscar;
+                    ((ToolStrip)ventana.Controls.Find("TsNavegacion", true)[0]).Items["TsbAceptar"].PerformClick();
+                }
+                else if (ventana is MensajesNuevos)
+                {
+                    Mensajes.Add(string.Join(" ", Todos(ventana).OfType<Label>().Where(l => l.Visible).Select(l => l.Text)));
+                    ventana.Close();
+                }
+                else if (ventana.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                {
+                    Todos(ventana).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Ruta;
+                    ((Button)ventana.AcceptButton).PerformClick();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Reloj.Stop();
+            Reloj.Dispose();
+        }
+    }
+}
