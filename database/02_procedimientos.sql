@@ -419,4 +419,47 @@ BEGIN
     SELECT MIN(b.Fecha) AS Fecha, MAX(b.Fecha) AS FechaMax FROM Bitacoras b HAVING COUNT(*) > 0;
 END $$
 
+-- DiasFeriadosDatos ----------------------------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_DiasFeriados_Guardar $$
+CREATE PROCEDURE stp_DiasFeriados_Guardar(IN ClaveDiaFeriado SMALLINT, IN Fecha DATETIME, IN Comentario VARCHAR(300), IN Estado VARCHAR(20), IN NombreUsuario VARCHAR(100))
+BEGIN
+    IF ClaveDiaFeriado = 0 THEN
+        INSERT INTO DiasFeriados (Fecha, Comentario, Estado, NombreUsuarioCreo, NombreUsuarioActualizo)
+        VALUES (DATE(Fecha), Comentario, Estado, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE DiasFeriados d SET d.Fecha = DATE(Fecha), d.Comentario = Comentario, d.Estado = Estado,
+            d.NombreUsuarioActualizo = NombreUsuario, d.FechaActualizacion = NOW()
+        WHERE d.ClaveDiaFeriado = ClaveDiaFeriado;
+    END IF;
+END $$
+
+-- FechaInicio y FechaFin limitan la fecha del día feriado; el año 1900 (el valor sin asignar) no limita.
+DROP PROCEDURE IF EXISTS stp_DiasFeriados_Cargar $$
+CREATE PROCEDURE stp_DiasFeriados_Cargar(IN ClaveDiaFeriado SMALLINT, IN FechaInicio DATETIME, IN FechaFin DATETIME, IN Estado VARCHAR(20))
+BEGIN
+    SELECT d.ClaveDiaFeriado, d.Fecha, d.Comentario, d.Estado, d.NombreUsuarioCreo, d.NombreUsuarioActualizo, d.FechaCreacion, d.FechaActualizacion
+    FROM DiasFeriados d
+    WHERE (ClaveDiaFeriado = 0 OR d.ClaveDiaFeriado = ClaveDiaFeriado)
+        AND (YEAR(FechaInicio) <= 1900 OR d.Fecha >= DATE(FechaInicio))
+        AND (YEAR(FechaFin) <= 1900 OR d.Fecha <= DATE(FechaFin))
+        AND (Estado = '' OR d.Estado = Estado)
+    ORDER BY d.Fecha;
+END $$
+
+-- Los días feriados entre FechaUno y FechaDos, los dos incluidos.
+DROP PROCEDURE IF EXISTS stp_DiasFeriados_Comparar $$
+CREATE PROCEDURE stp_DiasFeriados_Comparar(IN FechaUno DATETIME, IN FechaDos DATETIME)
+BEGIN
+    SELECT d.ClaveDiaFeriado, d.Fecha, d.Estado FROM DiasFeriados d
+    WHERE d.Fecha BETWEEN DATE(FechaUno) AND DATE(FechaDos)
+    ORDER BY d.Fecha;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_DiasFeriados_Borrar $$
+CREATE PROCEDURE stp_DiasFeriados_Borrar(IN ClaveDiaFeriado SMALLINT)
+BEGIN
+    DELETE FROM DiasFeriados WHERE DiasFeriados.ClaveDiaFeriado = ClaveDiaFeriado;
+END $$
+
 DELIMITER ;

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts MariaDB on this machine only (127.0.0.1, as Debian's package sets it), creates the
-# program's user and loads database/*.sql into the program's database and the tests' database.
+# program's user (who may read the procedures' text, for the backups) and loads database/*.sql into the program's database and the tests' database.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -19,6 +19,7 @@ done
 for equipo in localhost %; do
     mariadb -e "CREATE USER IF NOT EXISTS 'pribeza'@'$equipo' IDENTIFIED BY 'pribeza';
                 GRANT ALL ON pribeza.* TO 'pribeza'@'$equipo';
-                GRANT ALL ON pribeza_pruebas.* TO 'pribeza'@'$equipo';"
+                GRANT ALL ON pribeza_pruebas.* TO 'pribeza'@'$equipo';
+                GRANT SELECT ON mysql.proc TO 'pribeza'@'$equipo';"
 done
 echo "MariaDB listo: bases pribeza y pribeza_pruebas, usuario pribeza/pribeza."

@@ -9,7 +9,7 @@ namespace PribeZa.Tests
     /// <summary>
     /// Answers the modal windows a job opens, the way a user would: the save dialog gets Ruta, the
     /// search dialog chooses the first row that shows Buscar, the preview is counted and closed,
-    /// and message windows are read and closed.
+    /// message windows are read and closed, and questions are answered yes.
     /// </summary>
     public class Dialogos : IDisposable
     {
@@ -62,10 +62,14 @@ namespace PribeZa.Tests
                     ventana.Controls.Find("TxtBusqueda", true)[0].Text = Buscar;
                     ((ToolStrip)ventana.Controls.Find("TsNavegacion", true)[0]).Items["TsbAceptar"].PerformClick();
                 }
-                else if (ventana is MensajesNuevos)
+                else if (ventana is MensajesNuevos || ventana is MensajesNotificacion)
                 {
                     Mensajes.Add(string.Join(" ", Todos(ventana).OfType<Label>().Where(l => l.Visible).Select(l => l.Text)));
-                    ventana.Close();
+                    Button si = (Button)ventana.Controls.Find("btnPreguntaAceptar", true)[0];
+                    if (si.Parent.Visible)
+                        si.PerformClick();
+                    else
+                        ventana.Close();
                 }
                 else if (ventana.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
                 {

@@ -44,12 +44,12 @@ namespace PribeZa
                 string ClaveActual = Listado[0].Contrasena;
 
                 string ClaveActualEncriptada;
-                ClaveActualEncriptada = Funcion.Encriptar(TxtContrasenaActual.Text, "[■→░╬Í├♫Ä█{", "♠¼○ Nb◙¶▲", "sha1", 2, "platermitonasdim", 256);
+                ClaveActualEncriptada = Funcion.Encriptar(TxtContrasenaActual.Text, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
                 if (ClaveActual.Equals(ClaveActualEncriptada))
                 {
                     UI = new UsuarioInfo();
                     UI.ClaveUsuario = Properties.Settings.Default.ClaveUsuario;
-                    UI.Contrasena = Funcion.Encriptar(TxtContrasenaNueva.Text, "[■→░╬Í├♫Ä█{", "♠¼○ Nb◙¶▲", "sha1", 2, "platermitonasdim", 256);
+                    UI.Contrasena = Funcion.Encriptar(TxtContrasenaNueva.Text, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
                     UC.ActualizarContrasena(UI);
                     Funcion.MensajeCronox("Se ha actualizado con éxito la contraseña.", MensajeTipoCronox.Información);
                     this.Close();

@@ -424,7 +424,7 @@ namespace PribeZa
                             UsuarioInfo Informacion = BuscarUsuario();
                             TxtNombre.Text = Informacion.Nombre;
                             NombreActual = Informacion.Nombre;
-                            TxtContrasena.Text = Funcion.Desencriptar(Informacion.Contrasena, "CLAVE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
+                            TxtContrasena.Text = Funcion.Desencriptar(Informacion.Contrasena, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
                             TxtGrupos.Text = Informacion.NombreGrupo;
                             TxtUsuarioCreo.Text = Informacion.NombreUsuarioCreo;
                             if (Informacion.Estado.Equals("Activo"))
@@ -478,7 +478,7 @@ namespace PribeZa
                 Informacion.ClaveUsuario = short.Parse(DgvListaUsuarios.SelectedRows[0].Cells["Clave"].Value.ToString());
             }
             Informacion.Nombre = TxtNombre.Text;
-            Informacion.Contrasena = Funcion.Encriptar(TxtContrasena.Text, "CLAVE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
+            Informacion.Contrasena = Funcion.Encriptar(TxtContrasena.Text, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
             Informacion.NombreGrupo = TxtGrupos.Text;
             if (CbxEstado.Checked)
             {

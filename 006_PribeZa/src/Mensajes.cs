@@ -47,7 +47,7 @@ namespace PribeZa
             // Runs after every panel is hidden, so at most one panel is visible. A window type and
             // message type pair that no case matches leaves all panels hidden.
             AjustarVentanaMensaje(TipoVentana, TipoMensaje, Mensaje, Error,ColorFondo);
-            Funciones Mi_Funciones = new Funciones();
+            FuncionesCronox Mi_Funciones = new FuncionesCronox();
             // Runs after the panel colors have been taken from ColorFondo.
             Mi_Funciones.CambiarColores(this);
         }
@@ -143,7 +143,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
         }
 
@@ -166,7 +166,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
         }
         
@@ -188,7 +188,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
         }
 
@@ -212,7 +212,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
         }
 
@@ -248,7 +248,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
         }
 
@@ -270,7 +270,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
         }
 
@@ -292,7 +292,7 @@ namespace PribeZa
             finally
             {
                 Cursor.Current = Cursors.Default;
-                Funcion.FlushMemory();
+                new FuncionesCronox().FlushMemory();
             }
 
         }
