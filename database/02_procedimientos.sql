@@ -462,4 +462,33 @@ BEGIN
     DELETE FROM DiasFeriados WHERE DiasFeriados.ClaveDiaFeriado = ClaveDiaFeriado;
 END $$
 
+-- BonificacionesDatos (Tipo 0 "Llegar Temprano", 1 "Asistencia") ------------------------
+
+DROP PROCEDURE IF EXISTS stp_Bonificaciones_Guardar $$
+CREATE PROCEDURE stp_Bonificaciones_Guardar(IN ClaveBonificacion INT, IN Nombre VARCHAR(100), IN Tipo INT)
+BEGIN
+    IF ClaveBonificacion = 0 THEN
+        INSERT INTO Bonificaciones (Nombre, Tipo) VALUES (Nombre, Tipo);
+    ELSE
+        UPDATE Bonificaciones b SET b.Nombre = Nombre, b.Tipo = Tipo WHERE b.ClaveBonificacion = ClaveBonificacion;
+    END IF;
+END $$
+
+-- Clave 0, nombre vacío y tipo -1 no filtran; ConsultaNormal busca el nombre exacto, si no, el que lo contiene.
+DROP PROCEDURE IF EXISTS stp_Bonificaciones_Cargar $$
+CREATE PROCEDURE stp_Bonificaciones_Cargar(IN ClaveBonificacion INT, IN Nombre VARCHAR(100), IN Tipo INT, IN ConsultaNormal TINYINT(1))
+BEGIN
+    SELECT b.ClaveBonificacion, b.Nombre, b.Tipo FROM Bonificaciones b
+    WHERE (ClaveBonificacion = 0 OR b.ClaveBonificacion = ClaveBonificacion)
+        AND (Nombre = '' OR (ConsultaNormal AND b.Nombre = Nombre) OR (NOT ConsultaNormal AND b.Nombre LIKE CONCAT('%', Nombre, '%')))
+        AND (Tipo = -1 OR b.Tipo = Tipo)
+    ORDER BY b.Nombre;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Bonificaciones_Borrar $$
+CREATE PROCEDURE stp_Bonificaciones_Borrar(IN ClaveBonificacion INT)
+BEGIN
+    DELETE FROM Bonificaciones WHERE Bonificaciones.ClaveBonificacion = ClaveBonificacion;
+END $$
+
 DELIMITER ;
