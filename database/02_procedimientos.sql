@@ -491,4 +491,280 @@ BEGIN
     DELETE FROM Bonificaciones WHERE Bonificaciones.ClaveBonificacion = ClaveBonificacion;
 END $$
 
+-- EmpleadoDatos ------------------------------------------------------------------------
+
+DROP PROCEDURE IF EXISTS stp_Empleados_Guardar $$
+CREATE PROCEDURE stp_Empleados_Guardar(
+    IN ClaveEmpleado INT,
+    IN NumeroEmpleado INT,
+    IN Nombre VARCHAR(200),
+    IN Domicilio VARCHAR(200),
+    IN Telefono VARCHAR(200),
+    IN Movil VARCHAR(200),
+    IN Ciudad VARCHAR(200),
+    IN Estado VARCHAR(200),
+    IN CodigoPostal VARCHAR(200),
+    IN EstadoCivil INT,
+    IN Sexo INT,
+    IN FechaNacimiento DATETIME,
+    IN SeguroSocial VARCHAR(200),
+    IN CorreoElectronico VARCHAR(200),
+    IN Fotografia LONGBLOB,
+    IN TamanioFotografia INT,
+    IN EstadoEmpresa VARCHAR(200),
+    IN FechaInactivo DATETIME,
+    IN Area VARCHAR(200),
+    IN Departamento VARCHAR(200),
+    IN Puesto VARCHAR(200),
+    IN ClaveHorario INT,
+    IN FormaPago INT,
+    IN FechaIngreso DATETIME,
+    IN Sueldo DOUBLE,
+    IN PagarTiempoExtra INT,
+    IN PorcentajePagarExtra INT,
+    IN LimiteTiempoExtra INT,
+    IN SalidaLaboral TINYINT(1),
+    IN AnioInicioVacaciones INT,
+    IN DiasInicioVacaciones INT,
+    IN DiasVacacionesIncremento1 INT,
+    IN AplicarIncremento1Cada INT,
+    IN AnioSegundoIncremento INT,
+    IN DiasVacacionesIncremento2 INT,
+    IN AplicarIncremento2Cada INT,
+    IN RetardosFalta INT,
+    IN Bonificaciones INT,
+    IN TipoBonificacion INT,
+    IN PorcentajePagarBono INT,
+    IN MinutosHolguraBonificacion DATETIME,
+    IN UsarSoloClave TINYINT(1),
+    IN Comentarios TEXT,
+    IN NombreUsuario VARCHAR(200),
+    IN EmpleadoPassword INT,
+    IN ClaveSupervisor INT,
+    IN Supervisor TINYINT(1),
+    IN TipoBonoTemprano VARCHAR(200),
+    IN TipoBonoAsistencia VARCHAR(200),
+    IN MontoBonoTemprano DOUBLE,
+    IN MontoBonoAsistencia DOUBLE,
+    IN RecibeBonoTemprano TINYINT(1),
+    IN RecibeBonoAsistencia TINYINT(1),
+    IN FechaActualizarHorario DATETIME,
+    IN ActualizarHorario TINYINT(1),
+    IN ClaveHorarioAnterior INT,
+    IN ExtraSinPermiso TINYINT(1),
+    IN RFC VARCHAR(200),
+    IN CURP VARCHAR(200),
+    IN Regimen VARCHAR(200),
+    IN Clabe VARCHAR(200),
+    IN Banco VARCHAR(200),
+    IN TipoContrato VARCHAR(200),
+    IN TipoJornada VARCHAR(200),
+    IN FormaPagoRecibo VARCHAR(200),
+    IN SueldoBase DOUBLE,
+    IN RiesgoPuesto VARCHAR(200),
+    IN SueldoDiario DOUBLE,
+    IN Pais VARCHAR(200),
+    IN ClavePercepcion INT,
+    IN PagarPrima INT,
+    IN ConsiderarTiempoExtra INT,
+    IN NumeroNomipaq VARCHAR(200),
+    IN TipoPeriodoNomipaq VARCHAR(200),
+    IN DiasPeriodoNomipaq INT,
+    IN InicioPeriodoNomipaq DATETIME)
+BEGIN
+    IF ClaveEmpleado = 0 THEN
+        INSERT INTO Empleados (NumeroEmpleado, Nombre, Domicilio, Telefono, Movil, Ciudad, Estado, CodigoPostal, EstadoCivil, Sexo, FechaNacimiento, SeguroSocial, CorreoElectronico, Fotografia, TamanioFotografia, EstadoEmpresa, FechaInactivo, Area, Departamento, Puesto, ClaveHorario, FormaPago, FechaIngreso, Sueldo, PagarTiempoExtra, PorcentajePagarExtra, LimiteTiempoExtra, SalidaLaboral, AnioInicioVacaciones, DiasInicioVacaciones, DiasVacacionesIncremento1, AplicarIncremento1Cada, AnioSegundoIncremento, DiasVacacionesIncremento2, AplicarIncremento2Cada, RetardosFalta, Bonificaciones, TipoBonificacion, PorcentajePagarBono, MinutosHolguraBonificacion, UsarSoloClave, Comentarios, Password, ClaveSupervisor, Supervisor, TipoBonoTemprano, TipoBonoAsistencia, MontoBonoTemprano, MontoBonoAsistencia, RecibeBonoTemprano, RecibeBonoAsistencia, FechaActualizarHorario, ActualizarHorario, ClaveHorarioAnterior, ExtraSinPermiso, RFC, CURP, Regimen, Clabe, Banco, TipoContrato, TipoJornada, FormaPagoRecibo, SueldoBase, RiesgoPuesto, SueldoDiario, Pais, ClavePercepcion, PagarPrima, ConsiderarTiempoExtra, NumeroNomipaq, TipoPeriodoNomipaq, DiasPeriodoNomipaq, InicioPeriodoNomipaq, NombreUsuarioCreo, NombreUsuarioActualizo)
+        VALUES (NumeroEmpleado, Nombre, Domicilio, Telefono, Movil, Ciudad, Estado, CodigoPostal, EstadoCivil, Sexo, FechaNacimiento, SeguroSocial, CorreoElectronico, Fotografia, TamanioFotografia, EstadoEmpresa, FechaInactivo, Area, Departamento, Puesto, ClaveHorario, FormaPago, FechaIngreso, Sueldo, PagarTiempoExtra, PorcentajePagarExtra, LimiteTiempoExtra, SalidaLaboral, AnioInicioVacaciones, DiasInicioVacaciones, DiasVacacionesIncremento1, AplicarIncremento1Cada, AnioSegundoIncremento, DiasVacacionesIncremento2, AplicarIncremento2Cada, RetardosFalta, Bonificaciones, TipoBonificacion, PorcentajePagarBono, TIME(MinutosHolguraBonificacion), UsarSoloClave, Comentarios, EmpleadoPassword, ClaveSupervisor, Supervisor, TipoBonoTemprano, TipoBonoAsistencia, MontoBonoTemprano, MontoBonoAsistencia, RecibeBonoTemprano, RecibeBonoAsistencia, FechaActualizarHorario, ActualizarHorario, ClaveHorarioAnterior, ExtraSinPermiso, RFC, CURP, Regimen, Clabe, Banco, TipoContrato, TipoJornada, FormaPagoRecibo, SueldoBase, RiesgoPuesto, SueldoDiario, Pais, ClavePercepcion, PagarPrima, ConsiderarTiempoExtra, NumeroNomipaq, TipoPeriodoNomipaq, DiasPeriodoNomipaq, InicioPeriodoNomipaq, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE Empleados e SET
+            e.NumeroEmpleado = NumeroEmpleado,
+            e.Nombre = Nombre,
+            e.Domicilio = Domicilio,
+            e.Telefono = Telefono,
+            e.Movil = Movil,
+            e.Ciudad = Ciudad,
+            e.Estado = Estado,
+            e.CodigoPostal = CodigoPostal,
+            e.EstadoCivil = EstadoCivil,
+            e.Sexo = Sexo,
+            e.FechaNacimiento = FechaNacimiento,
+            e.SeguroSocial = SeguroSocial,
+            e.CorreoElectronico = CorreoElectronico,
+            e.Fotografia = Fotografia,
+            e.TamanioFotografia = TamanioFotografia,
+            e.EstadoEmpresa = EstadoEmpresa,
+            e.FechaInactivo = FechaInactivo,
+            e.Area = Area,
+            e.Departamento = Departamento,
+            e.Puesto = Puesto,
+            e.ClaveHorario = ClaveHorario,
+            e.FormaPago = FormaPago,
+            e.FechaIngreso = FechaIngreso,
+            e.Sueldo = Sueldo,
+            e.PagarTiempoExtra = PagarTiempoExtra,
+            e.PorcentajePagarExtra = PorcentajePagarExtra,
+            e.LimiteTiempoExtra = LimiteTiempoExtra,
+            e.SalidaLaboral = SalidaLaboral,
+            e.AnioInicioVacaciones = AnioInicioVacaciones,
+            e.DiasInicioVacaciones = DiasInicioVacaciones,
+            e.DiasVacacionesIncremento1 = DiasVacacionesIncremento1,
+            e.AplicarIncremento1Cada = AplicarIncremento1Cada,
+            e.AnioSegundoIncremento = AnioSegundoIncremento,
+            e.DiasVacacionesIncremento2 = DiasVacacionesIncremento2,
+            e.AplicarIncremento2Cada = AplicarIncremento2Cada,
+            e.RetardosFalta = RetardosFalta,
+            e.Bonificaciones = Bonificaciones,
+            e.TipoBonificacion = TipoBonificacion,
+            e.PorcentajePagarBono = PorcentajePagarBono,
+            e.MinutosHolguraBonificacion = TIME(MinutosHolguraBonificacion),
+            e.UsarSoloClave = UsarSoloClave,
+            e.Comentarios = Comentarios,
+            e.Password = EmpleadoPassword,
+            e.ClaveSupervisor = ClaveSupervisor,
+            e.Supervisor = Supervisor,
+            e.TipoBonoTemprano = TipoBonoTemprano,
+            e.TipoBonoAsistencia = TipoBonoAsistencia,
+            e.MontoBonoTemprano = MontoBonoTemprano,
+            e.MontoBonoAsistencia = MontoBonoAsistencia,
+            e.RecibeBonoTemprano = RecibeBonoTemprano,
+            e.RecibeBonoAsistencia = RecibeBonoAsistencia,
+            e.FechaActualizarHorario = FechaActualizarHorario,
+            e.ActualizarHorario = ActualizarHorario,
+            e.ClaveHorarioAnterior = ClaveHorarioAnterior,
+            e.ExtraSinPermiso = ExtraSinPermiso,
+            e.RFC = RFC,
+            e.CURP = CURP,
+            e.Regimen = Regimen,
+            e.Clabe = Clabe,
+            e.Banco = Banco,
+            e.TipoContrato = TipoContrato,
+            e.TipoJornada = TipoJornada,
+            e.FormaPagoRecibo = FormaPagoRecibo,
+            e.SueldoBase = SueldoBase,
+            e.RiesgoPuesto = RiesgoPuesto,
+            e.SueldoDiario = SueldoDiario,
+            e.Pais = Pais,
+            e.ClavePercepcion = ClavePercepcion,
+            e.PagarPrima = PagarPrima,
+            e.ConsiderarTiempoExtra = ConsiderarTiempoExtra,
+            e.NumeroNomipaq = NumeroNomipaq,
+            e.TipoPeriodoNomipaq = TipoPeriodoNomipaq,
+            e.DiasPeriodoNomipaq = DiasPeriodoNomipaq,
+            e.InicioPeriodoNomipaq = InicioPeriodoNomipaq,
+            e.NombreUsuarioActualizo = NombreUsuario, e.FechaActualizacion = NOW()
+        WHERE e.ClaveEmpleado = ClaveEmpleado;
+    END IF;
+END $$
+
+-- Un texto vacío y una clave 0 no filtran. ConsultaNormal 1 busca el número y el nombre exactos;
+-- si no, el nombre contiene el texto. Claves es una lista de claves separadas por comas.
+-- SinSupervisor deja los empleados que no tienen supervisor; SoloNomipaq, los que tienen número de Nomipaq.
+DROP PROCEDURE IF EXISTS stp_Empleados_Cargar $$
+CREATE PROCEDURE stp_Empleados_Cargar(IN ClaveEmpleado INT, IN NumeroEmpleado INT, IN Nombre VARCHAR(200), IN Area VARCHAR(200),
+    IN Departamento VARCHAR(200), IN Puesto VARCHAR(200), IN NombreHorario VARCHAR(100), IN PorFechaCreado INT, IN FechaInicio DATETIME,
+    IN FechaFin DATETIME, IN ConsultaNormal INT, IN Estado VARCHAR(200), IN Claves VARCHAR(500), IN ClaveSupervisor INT, IN ClaveExcluir INT,
+    IN SinSupervisor TINYINT(1), IN SoloNomipaq INT)
+BEGIN
+    SELECT e.*, IFNULL(h.Nombre, '') AS NombreHorario, IFNULL(h.TipoHorario, '') AS TipoHorario, IFNULL(h.Reemplazar, 0) AS Reemplazar,
+        IFNULL(t.FechaReemplazar, '1900-01-01 00:00:00') AS FechaReemplazar, IFNULL(p.ClaveInterna, '') AS ClaveInterna, IFNULL(p.Concepto, '') AS Concepto,
+        IFNULL((SELECT MIN(d.FechaInicio) FROM DetalleHorarios d WHERE d.ClaveHorario = e.ClaveHorario), e.FechaIngreso) AS FechaInicioHorario
+    FROM Empleados e
+        LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
+        LEFT JOIN HorariosTemporales t ON t.ClaveHorario = e.ClaveHorario
+        LEFT JOIN Percepciones p ON p.ClavePercepcion = e.ClavePercepcion
+    WHERE (ClaveEmpleado = 0 OR e.ClaveEmpleado = ClaveEmpleado)
+        AND (NumeroEmpleado = 0 OR e.NumeroEmpleado = NumeroEmpleado)
+        AND (Nombre = '' OR (ConsultaNormal = 1 AND e.Nombre = Nombre) OR (ConsultaNormal <> 1 AND e.Nombre LIKE CONCAT('%', Nombre, '%')))
+        AND (Area = '' OR e.Area = Area) AND (Departamento = '' OR e.Departamento = Departamento) AND (Puesto = '' OR e.Puesto = Puesto)
+        AND (NombreHorario = '' OR h.Nombre = NombreHorario)
+        AND (PorFechaCreado = 0 OR DATE(e.FechaCreacion) BETWEEN DATE(FechaInicio) AND DATE(FechaFin))
+        AND (Estado = '' OR e.EstadoEmpresa = Estado)
+        AND (Claves = '' OR FIND_IN_SET(e.ClaveEmpleado, Claves) > 0)
+        AND (ClaveSupervisor = 0 OR e.ClaveSupervisor = ClaveSupervisor)
+        AND (ClaveExcluir = 0 OR e.ClaveEmpleado <> ClaveExcluir)
+        AND (NOT SinSupervisor OR e.ClaveSupervisor = 0)
+        AND (SoloNomipaq = 0 OR e.NumeroNomipaq <> '')
+    ORDER BY e.NumeroEmpleado;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Empleados_Borrar $$
+CREATE PROCEDURE stp_Empleados_Borrar(IN ClaveEmpleado INT)
+BEGIN
+    DELETE FROM Empleados WHERE Empleados.ClaveEmpleado = ClaveEmpleado;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Empleados_ActualizarPassword $$
+CREATE PROCEDURE stp_Empleados_ActualizarPassword(IN ClaveEmpleado INT, IN EmpleadoPassword INT)
+BEGIN
+    UPDATE Empleados e SET e.Password = EmpleadoPassword WHERE e.ClaveEmpleado = ClaveEmpleado;
+END $$
+
+-- El horario nuevo rige desde FechaActualizarHorario; el anterior queda en ClaveHorarioAnterior.
+DROP PROCEDURE IF EXISTS stp_Empleado_Actualizar_Horario $$
+CREATE PROCEDURE stp_Empleado_Actualizar_Horario(IN ClaveEmpleado INT, IN FechaActualizarHorario DATETIME, IN ActualizarHorario TINYINT(1),
+    IN ClaveHorario INT, IN ClaveHorarioAnterior INT)
+BEGIN
+    UPDATE Empleados e SET e.FechaActualizarHorario = FechaActualizarHorario, e.ActualizarHorario = ActualizarHorario,
+        e.ClaveHorario = ClaveHorario, e.ClaveHorarioAnterior = ClaveHorarioAnterior, e.FechaActualizacion = NOW()
+    WHERE e.ClaveEmpleado = ClaveEmpleado;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Empleados_Tiempos_Actualizar $$
+CREATE PROCEDURE stp_Empleados_Tiempos_Actualizar(IN ClaveEmpleado INT, IN MinutosHolguraBonificacion DATETIME, IN TipoBonoTemprano VARCHAR(200),
+    IN TipoBonoAsistencia VARCHAR(200), IN MontoBonoTemprano DOUBLE, IN MontoBonoAsistencia DOUBLE, IN RecibeBonoTemprano TINYINT(1),
+    IN RecibeBonoAsistencia TINYINT(1), IN NombreUsuario VARCHAR(100))
+BEGIN
+    UPDATE Empleados e SET e.MinutosHolguraBonificacion = TIME(MinutosHolguraBonificacion), e.TipoBonoTemprano = TipoBonoTemprano,
+        e.TipoBonoAsistencia = TipoBonoAsistencia, e.MontoBonoTemprano = MontoBonoTemprano, e.MontoBonoAsistencia = MontoBonoAsistencia,
+        e.RecibeBonoTemprano = RecibeBonoTemprano, e.RecibeBonoAsistencia = RecibeBonoAsistencia,
+        e.NombreUsuarioActualizo = NombreUsuario, e.FechaActualizacion = NOW()
+    WHERE e.ClaveEmpleado = ClaveEmpleado;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Empleados_Vacaciones_Actualizar $$
+CREATE PROCEDURE stp_Empleados_Vacaciones_Actualizar(IN ClaveEmpleado INT, IN AnioInicioVacaciones INT, IN DiasInicioVacaciones INT,
+    IN DiasVacacionesIncremento1 INT, IN AplicarIncremento1Cada INT, IN AnioSegundoIncremento INT, IN DiasVacacionesIncremento2 INT,
+    IN AplicarIncremento2Cada INT, IN NombreUsuario VARCHAR(100))
+BEGIN
+    UPDATE Empleados e SET e.AnioInicioVacaciones = AnioInicioVacaciones, e.DiasInicioVacaciones = DiasInicioVacaciones,
+        e.DiasVacacionesIncremento1 = DiasVacacionesIncremento1, e.AplicarIncremento1Cada = AplicarIncremento1Cada,
+        e.AnioSegundoIncremento = AnioSegundoIncremento, e.DiasVacacionesIncremento2 = DiasVacacionesIncremento2,
+        e.AplicarIncremento2Cada = AplicarIncremento2Cada, e.NombreUsuarioActualizo = NombreUsuario, e.FechaActualizacion = NOW()
+    WHERE e.ClaveEmpleado = ClaveEmpleado;
+END $$
+
+-- ClavesEmpleados: las claves del equipo del supervisor, separadas por comas; los que dejan de estar en la lista quedan sin supervisor.
+DROP PROCEDURE IF EXISTS stp_Empleados_Actualizar_Supervisor $$
+CREATE PROCEDURE stp_Empleados_Actualizar_Supervisor(IN ClavesEmpleados VARCHAR(500), IN ClaveSupervisor INT, IN NombreUsuario VARCHAR(100))
+BEGIN
+    UPDATE Empleados e SET e.ClaveSupervisor = 0 WHERE e.ClaveSupervisor = ClaveSupervisor AND FIND_IN_SET(e.ClaveEmpleado, ClavesEmpleados) = 0;
+    UPDATE Empleados e SET e.ClaveSupervisor = ClaveSupervisor, e.NombreUsuarioActualizo = NombreUsuario
+    WHERE FIND_IN_SET(e.ClaveEmpleado, ClavesEmpleados) > 0;
+END $$
+
+-- CargarDatosReporte: las listas de los filtros de los reportes.
+DROP PROCEDURE IF EXISTS stp_Cargar_Area $$
+CREATE PROCEDURE stp_Cargar_Area()
+BEGIN
+    SELECT DISTINCT e.Area FROM Empleados e WHERE e.Area <> '' ORDER BY e.Area;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Cargar_Departamento $$
+CREATE PROCEDURE stp_Cargar_Departamento()
+BEGIN
+    SELECT DISTINCT e.Departamento FROM Empleados e WHERE e.Departamento <> '' ORDER BY e.Departamento;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Cargar_Puesto $$
+CREATE PROCEDURE stp_Cargar_Puesto()
+BEGIN
+    SELECT DISTINCT e.Puesto FROM Empleados e WHERE e.Puesto <> '' ORDER BY e.Puesto;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Cargar_Horario $$
+CREATE PROCEDURE stp_Cargar_Horario()
+BEGIN
+    SELECT DISTINCT h.Nombre AS Horario FROM Horarios h ORDER BY h.Nombre;
+END $$
+
 DELIMITER ;
