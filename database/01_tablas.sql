@@ -293,3 +293,41 @@ CREATE TABLE IF NOT EXISTS Percepciones (
     Tipo INT NOT NULL DEFAULT 0,
     TipoActual VARCHAR(20) NOT NULL DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Sin columna AUTO_INCREMENT: los días de un horario nuevo llegan con clave 0 y se guardan
+-- con LAST_INSERT_ID(), que debe seguir siendo la del horario.
+CREATE TABLE IF NOT EXISTS TiemposHorario (
+    ClaveHorario INT NOT NULL,
+    NumeroHorario INT NOT NULL DEFAULT 1,
+    Dia INT NOT NULL,
+    DiaHabilitado INT NOT NULL DEFAULT 1,
+    NombreHorario VARCHAR(100) NOT NULL DEFAULT '',
+    InicioDia TIME NOT NULL DEFAULT '00:00:00',
+    FinDia INT NOT NULL DEFAULT 0,
+    Entrada TIME NOT NULL DEFAULT '00:00:00',
+    Salida INT NOT NULL DEFAULT 0,
+    Comida TINYINT(1) NOT NULL DEFAULT 0,
+    SalidaComer INT NOT NULL DEFAULT 0,
+    RegresoComer INT NOT NULL DEFAULT 0,
+    TotalHoras DOUBLE NOT NULL DEFAULT 0,
+    Descanso INT NOT NULL DEFAULT 0,
+    TiempoComida INT NOT NULL DEFAULT 0,
+    PRIMARY KEY (ClaveHorario, NumeroHorario, Dia)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS TiemposHorarioTemporal (
+    ClaveHorario INT NOT NULL,
+    NumeroHorario INT NOT NULL DEFAULT 1,
+    Dia INT NOT NULL,
+    DiaHabilitado INT NOT NULL DEFAULT 1,
+    NombreHorario VARCHAR(100) NOT NULL DEFAULT '',
+    InicioDia TIME NOT NULL DEFAULT '00:00:00',
+    FinDia INT NOT NULL DEFAULT 0,
+    Entrada TIME NOT NULL DEFAULT '00:00:00',
+    Salida INT NOT NULL DEFAULT 0,
+    Comida TINYINT(1) NOT NULL DEFAULT 0,
+    SalidaComer INT NOT NULL DEFAULT 0,
+    RegresoComer INT NOT NULL DEFAULT 0,
+    TotalHoras DOUBLE NOT NULL DEFAULT 0,
+    PRIMARY KEY (ClaveHorario, NumeroHorario, Dia)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -767,4 +767,192 @@ BEGIN
     SELECT DISTINCT h.Nombre AS Horario FROM Horarios h ORDER BY h.Nombre;
 END $$
 
+-- HorarioDatos, TiemposHorariosDatos y DetalleHorarioDatos ---------------------------------
+
+DROP PROCEDURE IF EXISTS stp_Horarios_Guardar $$
+CREATE PROCEDURE stp_Horarios_Guardar(IN ClaveHorario INT, IN Nombre VARCHAR(100), IN TipoHorario VARCHAR(50), IN CuandoRotar INT,
+    IN NumeroHorarios INT, IN MinutosRetardo INT, IN MinutosFalta INT, IN NombreUsuario VARCHAR(100), IN Reemplazar INT,
+    IN AsistenciaPerfecta INT, IN ContabilizarComoHrsExtra INT)
+BEGIN
+    IF ClaveHorario = 0 THEN
+        INSERT INTO Horarios (Nombre, TipoHorario, CuandoRotar, NumeroHorarios, MinutosRetardo, MinutosFalta, Reemplazar, AsistenciaPerfecta,
+            ContabilizarComoHrsExtra, NombreUsuarioCreo, NombreUsuarioActualizo)
+        VALUES (Nombre, TipoHorario, CuandoRotar, NumeroHorarios, MinutosRetardo, MinutosFalta, Reemplazar, AsistenciaPerfecta,
+            ContabilizarComoHrsExtra, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE Horarios h SET h.Nombre = Nombre, h.TipoHorario = TipoHorario, h.CuandoRotar = CuandoRotar, h.NumeroHorarios = NumeroHorarios,
+            h.MinutosRetardo = MinutosRetardo, h.MinutosFalta = MinutosFalta, h.Reemplazar = Reemplazar, h.AsistenciaPerfecta = AsistenciaPerfecta,
+            h.ContabilizarComoHrsExtra = ContabilizarComoHrsExtra, h.NombreUsuarioActualizo = NombreUsuario, h.FechaActualizacion = NOW()
+        WHERE h.ClaveHorario = ClaveHorario;
+    END IF;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_TiemposHorario_Borrar $$
+CREATE PROCEDURE stp_TiemposHorario_Borrar(IN ClaveHorario INT)
+BEGIN
+    DELETE FROM TiemposHorario WHERE TiemposHorario.ClaveHorario = ClaveHorario;
+END $$
+
+-- Los días de un horario nuevo llegan con clave 0: son del horario que stp_Horarios_Guardar acaba de agregar.
+DROP PROCEDURE IF EXISTS stp_TiemposHorario_Guardar $$
+CREATE PROCEDURE stp_TiemposHorario_Guardar(IN ClaveHorario INT, IN Dia INT, IN DiaHabilitado INT, IN NumeroHorario INT, IN NombreHorario VARCHAR(100), IN InicioDia DATETIME,
+    IN FinDia INT, IN Entrada DATETIME, IN Salida INT, IN Comida TINYINT(1), IN SalidaComer INT, IN RegresoComer INT, IN TotalHoras DOUBLE,
+    IN Descanso INT, IN TiempoComida INT)
+BEGIN
+    INSERT INTO TiemposHorario (ClaveHorario, Dia, DiaHabilitado, NumeroHorario, NombreHorario, InicioDia, FinDia, Entrada, Salida, Comida,
+        SalidaComer, RegresoComer, TotalHoras, Descanso, TiempoComida)
+    VALUES (IF(ClaveHorario = 0, LAST_INSERT_ID(), ClaveHorario), Dia, DiaHabilitado, NumeroHorario, NombreHorario, TIME(InicioDia), FinDia,
+        TIME(Entrada), Salida, Comida, SalidaComer, RegresoComer, TotalHoras, Descanso, TiempoComida);
+END $$
+
+-- Un renglón por horario y día, en orden de horario (HorarioDatos.Cargar junta los renglones seguidos).
+DROP PROCEDURE IF EXISTS stp_Horarios_Cargar $$
+CREATE PROCEDURE stp_Horarios_Cargar(IN ClaveHorario INT, IN Nombre VARCHAR(100), IN TipoHorario VARCHAR(50), IN PorFechaCreado INT,
+    IN FechaInicio DATETIME, IN FechaFin DATETIME, IN ConsultaNormal INT)
+BEGIN
+    SELECT h.ClaveHorario, h.Nombre, h.TipoHorario, h.CuandoRotar, h.NumeroHorarios, h.MinutosRetardo, h.MinutosFalta, h.Reemplazar,
+        h.AsistenciaPerfecta AS Asistencia, h.ContabilizarComoHrsExtra AS DescansoHrsExtra, h.NombreUsuarioCreo, h.NombreUsuarioActualizo,
+        h.FechaCreacion, h.FechaActualizacion, IFNULL(r.FechaReemplazar, '1900-01-01 00:00:00') AS FechaReemplazar,
+        IFNULL(t.Dia, 0) AS Dia, IFNULL(t.DiaHabilitado, 0) AS DiaHabilitado, IFNULL(t.NumeroHorario, 1) AS NumeroHorario,
+        IFNULL(t.NombreHorario, '') AS NombreHorario, IFNULL(t.InicioDia, '00:00:00') AS InicioDia, IFNULL(t.FinDia, 0) AS FinDia,
+        IFNULL(t.Entrada, '00:00:00') AS Entrada, IFNULL(t.Salida, 0) AS Salida, IFNULL(t.Comida, 0) AS Comida,
+        IFNULL(t.SalidaComer, 0) AS SalidaComer, IFNULL(t.RegresoComer, 0) AS RegresoComer, IFNULL(t.TotalHoras, 0) AS TotalHoras,
+        IFNULL(t.Descanso, 0) AS Descanso, IFNULL(t.TiempoComida, 0) AS TiempoComida
+    FROM Horarios h
+        LEFT JOIN TiemposHorario t ON t.ClaveHorario = h.ClaveHorario
+        LEFT JOIN HorariosTemporales r ON r.ClaveHorario = h.ClaveHorario
+    WHERE (ClaveHorario = 0 OR h.ClaveHorario = ClaveHorario)
+        AND (Nombre = '' OR (ConsultaNormal = 1 AND h.Nombre = Nombre) OR (ConsultaNormal <> 1 AND h.Nombre LIKE CONCAT('%', Nombre, '%')))
+        AND (TipoHorario = '' OR h.TipoHorario = TipoHorario)
+        AND (PorFechaCreado = 0 OR DATE(h.FechaCreacion) BETWEEN DATE(FechaInicio) AND DATE(FechaFin))
+    ORDER BY h.ClaveHorario, t.NumeroHorario, t.Dia;
+END $$
+
+-- Un horario que tienen empleados no se borra: regresa cuántos lo tienen (0 = borrado).
+DROP PROCEDURE IF EXISTS stp_Horarios_Borrar $$
+CREATE PROCEDURE stp_Horarios_Borrar(IN ClaveHorario INT)
+BEGIN
+    DECLARE Asignados INT DEFAULT (SELECT COUNT(*) FROM Empleados e WHERE e.ClaveHorario = ClaveHorario);
+    IF Asignados = 0 THEN
+        DELETE FROM TiemposHorario WHERE TiemposHorario.ClaveHorario = ClaveHorario;
+        DELETE FROM TiemposHorarioTemporal WHERE TiemposHorarioTemporal.ClaveHorario = ClaveHorario;
+        DELETE FROM HorariosTemporales WHERE HorariosTemporales.ClaveHorario = ClaveHorario;
+        DELETE FROM DetalleHorarios WHERE DetalleHorarios.ClaveHorario = ClaveHorario;
+        DELETE FROM Horarios WHERE Horarios.ClaveHorario = ClaveHorario;
+    END IF;
+    SELECT Asignados;
+END $$
+
+-- El número de horario (de un horario rotativo) con que el empleado registró por última vez; el parámetro lleva la clave del empleado.
+DROP PROCEDURE IF EXISTS stp_Cargar_NumeroHorario $$
+CREATE PROCEDURE stp_Cargar_NumeroHorario(IN ClaveEmpleado INT)
+BEGIN
+    SELECT IFNULL(MAX(t.NumeroHorario), 1) AS NumeroHorario
+    FROM Empleados e LEFT JOIN TiemposHorario t ON t.ClaveHorario = e.ClaveHorario
+    WHERE e.ClaveEmpleado = ClaveEmpleado;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Horarios_Actualizar_Reemplazar $$
+CREATE PROCEDURE stp_Horarios_Actualizar_Reemplazar(IN ClaveHorario INT, IN Reemplazar INT)
+BEGIN
+    UPDATE Horarios h SET h.Reemplazar = Reemplazar WHERE h.ClaveHorario = ClaveHorario;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_HorariosTemporales_Borrar $$
+CREATE PROCEDURE stp_HorariosTemporales_Borrar(IN ClaveHorario INT)
+BEGIN
+    DELETE FROM TiemposHorarioTemporal WHERE TiemposHorarioTemporal.ClaveHorario = ClaveHorario;
+    DELETE FROM HorariosTemporales WHERE HorariosTemporales.ClaveHorario = ClaveHorario;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_HorariosTemporales_Guardar $$
+CREATE PROCEDURE stp_HorariosTemporales_Guardar(IN ClaveHorario INT, IN Nombre VARCHAR(100), IN TipoHorario VARCHAR(50), IN CuandoRotar INT,
+    IN NumeroHorarios INT, IN MinutosRetardo INT, IN MinutosFalta INT, IN FechaReemplazar DATETIME, IN NombreUsuario VARCHAR(100),
+    IN AsistenciaPerfecta INT, IN ContabilizarComoHrsExtra INT)
+BEGIN
+    INSERT INTO HorariosTemporales (ClaveHorario, Nombre, TipoHorario, CuandoRotar, NumeroHorarios, MinutosRetardo, MinutosFalta, FechaReemplazar,
+        AsistenciaPerfecta, ContabilizarComoHrsExtra, NombreUsuarioActualizo)
+    VALUES (ClaveHorario, Nombre, TipoHorario, CuandoRotar, NumeroHorarios, MinutosRetardo, MinutosFalta, FechaReemplazar,
+        AsistenciaPerfecta, ContabilizarComoHrsExtra, NombreUsuario);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_TiemposHorarioTemporal_Guardar $$
+CREATE PROCEDURE stp_TiemposHorarioTemporal_Guardar(IN ClaveHorario INT, IN Dia INT, IN DiaHabilitado INT, IN NumeroHorario INT, IN NombreHorario VARCHAR(100), IN InicioDia DATETIME,
+    IN FinDia INT, IN Entrada DATETIME, IN Salida INT, IN Comida TINYINT(1), IN SalidaComer INT, IN RegresoComer INT, IN TotalHoras DOUBLE)
+BEGIN
+    INSERT INTO TiemposHorarioTemporal (ClaveHorario, Dia, DiaHabilitado, NumeroHorario, NombreHorario, InicioDia, FinDia, Entrada, Salida, Comida,
+        SalidaComer, RegresoComer, TotalHoras)
+    VALUES (ClaveHorario, Dia, DiaHabilitado, NumeroHorario, NombreHorario, TIME(InicioDia), FinDia, TIME(Entrada), Salida, Comida,
+        SalidaComer, RegresoComer, TotalHoras);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_HorariosTemporales_Cargar $$
+CREATE PROCEDURE stp_HorariosTemporales_Cargar(IN ClaveHorario INT)
+BEGIN
+    SELECT r.ClaveHorario, r.Nombre, r.TipoHorario, r.CuandoRotar, r.NumeroHorarios, r.MinutosRetardo, r.MinutosFalta, r.FechaReemplazar,
+        r.AsistenciaPerfecta AS Asistencia, r.ContabilizarComoHrsExtra AS DescansoHrsExtra, r.NombreUsuarioActualizo,
+        IFNULL(t.Dia, 0) AS Dia, IFNULL(t.DiaHabilitado, 0) AS DiaHabilitado, IFNULL(t.NumeroHorario, 1) AS NumeroHorario,
+        IFNULL(t.NombreHorario, '') AS NombreHorario, IFNULL(t.InicioDia, '00:00:00') AS InicioDia, IFNULL(t.FinDia, 0) AS FinDia,
+        IFNULL(t.Entrada, '00:00:00') AS Entrada, IFNULL(t.Salida, 0) AS Salida, IFNULL(t.Comida, 0) AS Comida,
+        IFNULL(t.SalidaComer, 0) AS SalidaComer, IFNULL(t.RegresoComer, 0) AS RegresoComer, IFNULL(t.TotalHoras, 0) AS TotalHoras
+    FROM HorariosTemporales r LEFT JOIN TiemposHorarioTemporal t ON t.ClaveHorario = r.ClaveHorario
+    WHERE r.ClaveHorario = ClaveHorario
+    ORDER BY r.ClaveHorario, t.NumeroHorario, t.Dia;
+END $$
+
+-- Los tiempos de un día de un horario; NumeroHorario 0 da los de todos sus números.
+DROP PROCEDURE IF EXISTS stp_TiemposHorario_Cargar $$
+CREATE PROCEDURE stp_TiemposHorario_Cargar(IN ClaveHorario INT, IN NumeroHorario INT, IN Dia INT)
+BEGIN
+    SELECT h.TipoHorario, t.Dia, t.DiaHabilitado, t.NumeroHorario, t.InicioDia, t.FinDia, t.Entrada, t.Salida, t.Comida, t.SalidaComer,
+        t.RegresoComer, t.TotalHoras, t.Descanso, t.TiempoComida
+    FROM TiemposHorario t JOIN Horarios h ON h.ClaveHorario = t.ClaveHorario
+    WHERE t.ClaveHorario = ClaveHorario AND (NumeroHorario = 0 OR t.NumeroHorario = NumeroHorario) AND t.Dia = Dia
+    ORDER BY t.NumeroHorario;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_DetalleHorarios_Guardar $$
+CREATE PROCEDURE stp_DetalleHorarios_Guardar(IN ClaveHorario INT, IN DiaDescanso INT, IN Fecha DATETIME)
+BEGIN
+    INSERT INTO DetalleHorarios (ClaveHorario, DiaDescanso, FechaInicio) VALUES (ClaveHorario, DiaDescanso, Fecha);
+END $$
+
+-- Los periodos del horario que tocan el rango (Tipo no filtra).
+DROP PROCEDURE IF EXISTS stp_DetalleHorarios_Cargar $$
+CREATE PROCEDURE stp_DetalleHorarios_Cargar(IN ClaveHorario INT, IN FechaInicio DATETIME, IN FechaFin DATETIME, IN Tipo INT)
+BEGIN
+    SELECT d.ClaveHorario AS Clave, d.DiaDescanso AS Dia, d.FechaInicio AS Inicio, d.FechaFin AS Fin
+    FROM DetalleHorarios d
+    WHERE d.ClaveHorario = ClaveHorario AND d.FechaInicio <= FechaFin AND (YEAR(d.FechaFin) <= 1900 OR d.FechaFin >= FechaInicio)
+    ORDER BY d.FechaInicio;
+END $$
+
+-- Los días de descanso (no laborables) de un número de horario.
+DROP PROCEDURE IF EXISTS stp_DetalleHorarios_Cargar_Dias $$
+CREATE PROCEDURE stp_DetalleHorarios_Cargar_Dias(IN ClaveHorario INT, IN NumeroHorario INT)
+BEGIN
+    SELECT t.Dia AS Dias FROM TiemposHorario t
+    WHERE t.ClaveHorario = ClaveHorario AND t.NumeroHorario = NumeroHorario AND t.DiaHabilitado = 0
+    ORDER BY t.Dia;
+END $$
+
+-- Cierra el periodo abierto del horario en FechaFin.
+DROP PROCEDURE IF EXISTS stp_DetalleHorarios_Actualizar $$
+CREATE PROCEDURE stp_DetalleHorarios_Actualizar(IN ClaveHorario INT, IN FechaFin DATETIME)
+BEGIN
+    UPDATE DetalleHorarios d SET d.FechaFin = FechaFin WHERE d.ClaveHorario = ClaveHorario AND YEAR(d.FechaFin) <= 1900;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Cargar_FechaDetalle $$
+CREATE PROCEDURE stp_Cargar_FechaDetalle(IN ClaveHorario INT)
+BEGIN
+    SELECT d.FechaInicio AS Fecha FROM DetalleHorarios d WHERE d.ClaveHorario = ClaveHorario ORDER BY d.FechaInicio;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_DetalleHorarios_Borrar $$
+CREATE PROCEDURE stp_DetalleHorarios_Borrar(IN ClaveHorario INT)
+BEGIN
+    DELETE FROM DetalleHorarios WHERE DetalleHorarios.ClaveHorario = ClaveHorario;
+END $$
+
 DELIMITER ;

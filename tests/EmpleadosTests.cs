@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
@@ -92,6 +93,41 @@ namespace PribeZa.Tests
             foreach (EmpleadoInfo empleado in control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }))
                 control.Borrar(empleado);
             Assert.Empty(control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }));
+        }
+        [Fact]
+        public void Horario_SeGuardaConSusTiemposYNoSeBorraSiLoTienenEmpleados()
+        {
+            HorarioControl control = new HorarioControl();
+            HorarioInfo horario = new HorarioInfo { Nombre = "Matutino", TipoHorario = "Fijo", NumeroHorarios = 1, MinutosRetardo = 10, MinutosFalta = 30, NombreUsuarioCreo = "Administrador" };
+            horario.Tiempos = new List<TiemposHorarioInfo>();
+            for (int dia = 0; dia < 7; dia++)
+                horario.Tiempos.Add(new TiemposHorarioInfo
+                {
+                    Dia = dia, NumeroHorario = 1, DiaHabilitado = dia < 5 ? 1 : 0, InicioDia = new DateTime(1900, 1, 1, 6, 0, 0),
+                    Entrada = new DateTime(1900, 1, 1, 8, 0, 0), Salida = 17, Comida = true, SalidaComer = 13, RegresoComer = 14, TotalHoras = 8
+                });
+            control.Guardar(horario);
+
+            HorarioInfo guardado = control.Cargar(new HorarioInfo { Nombre = "Matutino", ConsultaNormal = 1, CargarTiemposHorario = 1 }).Single();
+            Assert.Equal(10, guardado.MinutosRetardo);
+            Assert.Equal(7, guardado.Tiempos.Count);
+            Assert.Equal(new DateTime(1900, 1, 1, 8, 0, 0), guardado.Tiempos[2].Entrada);
+            Assert.Equal(0, guardado.Tiempos[6].DiaHabilitado);
+
+            // The absence report asks for one day's times (Filtros.3).
+            TiemposHorarioInfo miercoles = new TiemposHorariosControl().Cargar(new TiemposHorarioInfo { ClaveHorario = guardado.ClaveHorario, NumeroHorario = 1, Dia = 2 }).Single();
+            Assert.Equal(17, miercoles.Salida);
+            Assert.Equal("Fijo", miercoles.TipoHorario);
+
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 801, Nombre = "Turno Matutino", ClaveHorario = guardado.ClaveHorario, FotografiaGuardar = new Bitmap(8, 8) });
+            EmpleadoInfo asignado = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 801, ConsultaNormal = 1 }).Single();
+            Assert.Equal("Matutino", asignado.NombreHorario);
+            Assert.Equal(1, control.Borrar(new HorarioInfo { ClaveHorario = guardado.ClaveHorario }));
+
+            empleados.Borrar(asignado);
+            Assert.Equal(0, control.Borrar(new HorarioInfo { ClaveHorario = guardado.ClaveHorario }));
+            Assert.Empty(control.Cargar(new HorarioInfo { Nombre = "Matutino", ConsultaNormal = 1, CargarTiemposHorario = 1 }));
         }
     }
 }
