@@ -84,12 +84,6 @@ namespace PribeZa.Tests
             Assert.Equal("Rosa Elena Tapia", control.Cargar(new EmpleadoInfo { EstadoEmpresa = "Activo" }).Single().Nombre);
             Assert.Equal(new[] { "Almacén", "Producción" }, new CargarControlReporte().GetAreas().ToArray());
 
-            // The schedule change from a date (CambiarHorarios) keeps the previous schedule.
-            control.ActualizarHorario(new EmpleadoInfo { ClaveEmpleado = rosa.ClaveEmpleado, ClaveHorario = 3, ClaveHorarioAnterior = rosa.ClaveHorario, ActualizarHorario = true, FechaActualizarHorario = new DateTime(2026, 1, 5) });
-            rosa = control.Cargar(new EmpleadoInfo { ClaveEmpleado = rosa.ClaveEmpleado }).Single();
-            Assert.Equal(3, rosa.ClaveHorario);
-            Assert.Equal(new DateTime(2026, 1, 5), rosa.FechaActualizarHorario);
-
             foreach (EmpleadoInfo empleado in control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }))
                 control.Borrar(empleado);
             Assert.Empty(control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }));
@@ -128,6 +122,32 @@ namespace PribeZa.Tests
             empleados.Borrar(asignado);
             Assert.Equal(0, control.Borrar(new HorarioInfo { ClaveHorario = guardado.ClaveHorario }));
             Assert.Empty(control.Cargar(new HorarioInfo { Nombre = "Matutino", ConsultaNormal = 1, CargarTiemposHorario = 1 }));
+        }
+        [Fact]
+        public void CambiarHorarios_DesdeUnaFechaGuardaElHorarioAnterior()
+        {
+            HorarioControl horarios = new HorarioControl();
+            foreach (string nombre in new[] { "Diurno", "Nocturno" })
+                horarios.Guardar(new HorarioInfo { Nombre = nombre, TipoHorario = "Fijo", Tiempos = new List<TiemposHorarioInfo> { new TiemposHorarioInfo { Dia = 0, NumeroHorario = 1 } } });
+            int diurno = horarios.Cargar(new HorarioInfo { Nombre = "Diurno", ConsultaNormal = 1, CargarTiemposHorario = 1 }).Single().ClaveHorario;
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 901, Nombre = "Ana Cambio", ClaveHorario = diurno, FotografiaGuardar = new Bitmap(8, 8) });
+
+            using (new Dialogos { Buscar = "Ana Cambio" })
+            using (CambiarHorarios cambiar = new CambiarHorarios())
+            {
+                cambiar.Show();
+                Pulsar(cambiar, "TsbCargar");
+                Control<ComboBox>(cambiar, "DdlHorarios").SelectedItem = "Nocturno";
+                Control<DateTimePicker>(cambiar, "DtpFecha").Value = new DateTime(2026, 1, 5);
+                Pulsar(cambiar, "TsbGuardar");
+            }
+            EmpleadoInfo ana = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 901, ConsultaNormal = 1 }).Single();
+            Assert.Equal("Nocturno", ana.NombreHorario);
+            Assert.Equal(diurno, ana.ClaveHorarioAnterior);
+            Assert.True(ana.ActualizarHorario);
+            Assert.Equal(new DateTime(2026, 1, 5), ana.FechaActualizarHorario);
+            empleados.Borrar(ana);
         }
     }
 }
