@@ -331,3 +331,12 @@ CREATE TABLE IF NOT EXISTS TiemposHorarioTemporal (
     TotalHoras DOUBLE NOT NULL DEFAULT 0,
     PRIMARY KEY (ClaveHorario, NumeroHorario, Dia)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Templates (
+    ClaveTemplate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveEmpleado INT NOT NULL,
+    Template LONGBLOB NOT NULL,
+    TamanioTemplate INT NOT NULL DEFAULT 0,
+    Dedo INT NOT NULL DEFAULT 0,
+    TipoLector INT NOT NULL DEFAULT 0
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

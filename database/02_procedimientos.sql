@@ -955,4 +955,41 @@ BEGIN
     DELETE FROM DetalleHorarios WHERE DetalleHorarios.ClaveHorario = ClaveHorario;
 END $$
 
+-- TemplateDatos: las huellas de los empleados ---------------------------------------------
+
+-- Una huella por empleado, dedo y lector: guardar otra vez el mismo dedo la reemplaza.
+DROP PROCEDURE IF EXISTS stp_Templates_Guardar $$
+CREATE PROCEDURE stp_Templates_Guardar(IN Template LONGBLOB, IN ClaveTemplate INT, IN TamanioTemplate INT, IN Dedo INT, IN ClaveEmpleado INT, IN TipoLector INT)
+BEGIN
+    IF ClaveTemplate = 0 THEN
+        DELETE FROM Templates WHERE Templates.ClaveEmpleado = ClaveEmpleado AND Templates.Dedo = Dedo AND Templates.TipoLector = TipoLector;
+        INSERT INTO Templates (ClaveEmpleado, Template, TamanioTemplate, Dedo, TipoLector) VALUES (ClaveEmpleado, Template, TamanioTemplate, Dedo, TipoLector);
+    ELSE
+        UPDATE Templates t SET t.Template = Template, t.TamanioTemplate = TamanioTemplate, t.Dedo = Dedo, t.ClaveEmpleado = ClaveEmpleado, t.TipoLector = TipoLector
+        WHERE t.ClaveTemplate = ClaveTemplate;
+    END IF;
+END $$
+
+-- Clave 0 y dedo o lector -1 no filtran. Lleva los datos del empleado que el reloj muestra al reconocerlo.
+DROP PROCEDURE IF EXISTS stp_Templates_Cargar $$
+CREATE PROCEDURE stp_Templates_Cargar(IN ClaveTemplate INT, IN Dedo INT, IN ClaveEmpleado INT, IN TipoLector INT)
+BEGIN
+    SELECT t.ClaveTemplate, t.ClaveEmpleado, t.Template, t.TamanioTemplate, t.Dedo, t.TipoLector, e.NumeroEmpleado, e.Nombre, e.FechaNacimiento,
+        e.EstadoEmpresa, e.Puesto, e.TamanioFotografia, e.Fotografia, e.UsarSoloClave, e.ClaveHorario, e.SalidaLaboral, e.FormaPago,
+        e.RetardosFalta AS RetardosFaltas, IFNULL(h.Reemplazar, 0) AS Reemplazar, IFNULL(r.FechaReemplazar, '1900-01-01 00:00:00') AS FechaReemplazar
+    FROM Templates t
+        JOIN Empleados e ON e.ClaveEmpleado = t.ClaveEmpleado
+        LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
+        LEFT JOIN HorariosTemporales r ON r.ClaveHorario = e.ClaveHorario
+    WHERE (ClaveTemplate = 0 OR t.ClaveTemplate = ClaveTemplate) AND (Dedo = -1 OR t.Dedo = Dedo)
+        AND (ClaveEmpleado = 0 OR t.ClaveEmpleado = ClaveEmpleado) AND (TipoLector = -1 OR t.TipoLector = TipoLector)
+    ORDER BY t.ClaveEmpleado, t.Dedo;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Templates_Borrar $$
+CREATE PROCEDURE stp_Templates_Borrar(IN ClaveTemplate INT)
+BEGIN
+    DELETE FROM Templates WHERE Templates.ClaveTemplate = ClaveTemplate;
+END $$
+
 DELIMITER ;

@@ -149,5 +149,26 @@ namespace PribeZa.Tests
             Assert.Equal(new DateTime(2026, 1, 5), ana.FechaActualizarHorario);
             empleados.Borrar(ana);
         }
+        [Fact]
+        public void Huellas_SeGuardanPorLectorYDedoConLosDatosDelEmpleado()
+        {
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 951, Nombre = "Luis Huella", Puesto = "Chofer", FotografiaGuardar = new Bitmap(8, 8) });
+            EmpleadoInfo luis = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 951, ConsultaNormal = 1 }).Single();
+            TemplateControl huellas = new TemplateControl();
+            huellas.Guardar(new TemplateInfo { ClaveEmpleado = luis.ClaveEmpleado, Dedo = 1, TipoLector = 0, TemplateBiomini = new byte[] { 1, 2, 3, 4 }, TamanioTemplate = 4 });
+            huellas.Guardar(new TemplateInfo { ClaveEmpleado = luis.ClaveEmpleado, Dedo = 1, TipoLector = 0, TemplateBiomini = new byte[] { 9, 8, 7 }, TamanioTemplate = 3 });
+            huellas.Guardar(new TemplateInfo { ClaveEmpleado = luis.ClaveEmpleado, Dedo = 2, TipoLector = 2, TemplateDigitalPersona = "<Fmd>huella</Fmd>", TamanioTemplate = 17 });
+
+            TemplateInfo biomini = huellas.Cargar(new TemplateInfo { TipoLector = 0 }).Single();
+            Assert.Equal(new byte[] { 9, 8, 7 }, biomini.TemplateBiomini);
+            Assert.Equal("Luis Huella", biomini.Nombre);
+            Assert.Equal(951, biomini.NumeroEmpleado);
+            Assert.Equal("<Fmd>huella</Fmd>", huellas.Cargar(new TemplateInfo { TipoLector = 2 }).Single().TemplateDigitalPersona);
+
+            huellas.Borrar(biomini);
+            Assert.Empty(huellas.Cargar(new TemplateInfo { TipoLector = 0 }));
+            empleados.Borrar(luis);
+        }
     }
 }
