@@ -98,7 +98,7 @@ namespace PribeZa.Tests
                 horario.Tiempos.Add(new TiemposHorarioInfo
                 {
                     Dia = dia, NumeroHorario = 1, DiaHabilitado = dia < 5 ? 1 : 0, InicioDia = new DateTime(1900, 1, 1, 6, 0, 0),
-                    Entrada = new DateTime(1900, 1, 1, 8, 0, 0), Salida = 17, Comida = true, SalidaComer = 13, RegresoComer = 14, TotalHoras = 8
+                    FinDia = 960, Entrada = new DateTime(1900, 1, 1, 8, 0, 0), Salida = 540, Comida = true, SalidaComer = 300, RegresoComer = 360, TotalHoras = 8
                 });
             control.Guardar(horario);
 
@@ -110,7 +110,7 @@ namespace PribeZa.Tests
 
             // The absence report asks for one day's times (Filtros.3).
             TiemposHorarioInfo miercoles = new TiemposHorariosControl().Cargar(new TiemposHorarioInfo { ClaveHorario = guardado.ClaveHorario, NumeroHorario = 1, Dia = 2 }).Single();
-            Assert.Equal(17, miercoles.Salida);
+            Assert.Equal(540, miercoles.Salida);
             Assert.Equal("Fijo", miercoles.TipoHorario);
 
             EmpleadoControl empleados = new EmpleadoControl();
