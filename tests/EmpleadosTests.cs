@@ -89,40 +89,63 @@ namespace PribeZa.Tests
             Assert.Empty(control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }));
         }
         [Fact]
-        public void Horario_SeGuardaConSusTiemposYNoSeBorraSiLoTienenEmpleados()
+        public void Horarios_GuardaSusTiemposUnCambioFuturoYNoSeBorraEnUso()
         {
             HorarioControl control = new HorarioControl();
-            HorarioInfo horario = new HorarioInfo { Nombre = "Matutino", TipoHorario = "Fijo", NumeroHorarios = 1, MinutosRetardo = 10, MinutosFalta = 30, NombreUsuarioCreo = "Administrador" };
-            horario.Tiempos = new List<TiemposHorarioInfo>();
-            for (int dia = 0; dia < 7; dia++)
-                horario.Tiempos.Add(new TiemposHorarioInfo
-                {
-                    Dia = dia, NumeroHorario = 1, DiaHabilitado = dia < 5 ? 1 : 0, InicioDia = new DateTime(1900, 1, 1, 6, 0, 0),
-                    FinDia = 960, Entrada = new DateTime(1900, 1, 1, 8, 0, 0), Salida = 540, Comida = true, SalidaComer = 300, RegresoComer = 360, TotalHoras = 8
-                });
-            control.Guardar(horario);
+            Func<HorarioInfo> mixto = () => control.Cargar(new HorarioInfo { Nombre = "Mixto", ConsultaNormal = 1, CargarTiemposHorario = 1 }).SingleOrDefault();
+            using (Dialogos dialogos = new Dialogos())
+            using (Horarios horarios = new Horarios())
+            {
+                horarios.Show();
+                Control<TextBox>(horarios, "TxtNombre").Text = "Mixto";
+                Control<ComboBox>(horarios, "DdlTipoHorario").SelectedItem = "Rotativo";
+                Control<NumericUpDown>(horarios, "NudNumeroHorarios").Value = 2;
+                Control<ComboBox>(horarios, "DdlCuandoRotar").SelectedIndex = 1;
+                DataGridViewRow lunes = Control<DataGridView>(horarios, "DgvTiempos").Rows[0];
+                lunes.Cells["Entrada"].Value = "07:00";
+                lunes.Cells["Salida"].Value = "15:00";
+                lunes.Cells["Comida"].Value = true;
+                lunes.Cells["SalidaComer"].Value = "12:00";
+                lunes.Cells["RegresoComer"].Value = "13:00";
+                Pulsar(horarios, "TsbGuardar");
 
-            HorarioInfo guardado = control.Cargar(new HorarioInfo { Nombre = "Matutino", ConsultaNormal = 1, CargarTiemposHorario = 1 }).Single();
-            Assert.Equal(10, guardado.MinutosRetardo);
-            Assert.Equal(7, guardado.Tiempos.Count);
-            Assert.Equal(new DateTime(1900, 1, 1, 8, 0, 0), guardado.Tiempos[2].Entrada);
-            Assert.Equal(0, guardado.Tiempos[6].DiaHabilitado);
+                HorarioInfo guardado = mixto();
+                Assert.Equal(14, guardado.Tiempos.Count);
+                TiemposHorarioInfo primero = guardado.Tiempos.Single(t => t.NumeroHorario == 1 && t.Dia == 0);
+                // The clock reads the exit and meal times as minutes after the entry.
+                Assert.Equal(new DateTime(1900, 1, 1, 7, 0, 0), primero.Entrada);
+                Assert.Equal(480, primero.Salida);
+                Assert.Equal(300, primero.SalidaComer);
+                Assert.Equal(7, primero.TotalHoras);
+                Assert.Equal(0, guardado.Tiempos.Single(t => t.NumeroHorario == 2 && t.Dia == 6).DiaHabilitado);
 
-            // The absence report asks for one day's times (Filtros.3).
-            TiemposHorarioInfo miercoles = new TiemposHorariosControl().Cargar(new TiemposHorarioInfo { ClaveHorario = guardado.ClaveHorario, NumeroHorario = 1, Dia = 2 }).Single();
-            Assert.Equal(540, miercoles.Salida);
-            Assert.Equal("Fijo", miercoles.TipoHorario);
+                // A change from a later date waits as the temporary schedule.
+                Control<ComboBox>(horarios, "DdlHorarios").SelectedItem = "Mixto";
+                Control<NumericUpDown>(horarios, "NudMinutosRetardo").Value = 15;
+                Control<CheckBox>(horarios, "CbxReemplazar").Checked = true;
+                Control<DateTimePicker>(horarios, "DtpReemplazar").Value = DateTime.Today.AddDays(3);
+                Pulsar(horarios, "TsbGuardar");
+                guardado = mixto();
+                Assert.Equal(0, guardado.MinutosRetardo);
+                Assert.Equal(1, guardado.Reemplazar);
+                HorarioInfo temporal = control.CargarTemporal(new HorarioInfo { ClaveHorario = guardado.ClaveHorario }).Single();
+                Assert.Equal(15, temporal.MinutosRetardo);
+                Assert.Equal(DateTime.Today.AddDays(3), temporal.FechaReemplazar);
 
-            EmpleadoControl empleados = new EmpleadoControl();
-            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 801, Nombre = "Turno Matutino", ClaveHorario = guardado.ClaveHorario, FotografiaGuardar = new Bitmap(8, 8) });
-            EmpleadoInfo asignado = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 801, ConsultaNormal = 1 }).Single();
-            Assert.Equal("Matutino", asignado.NombreHorario);
-            Assert.Equal(1, control.Borrar(new HorarioInfo { ClaveHorario = guardado.ClaveHorario }));
+                EmpleadoControl empleados = new EmpleadoControl();
+                empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 801, Nombre = "Turno Mixto", ClaveHorario = guardado.ClaveHorario, FotografiaGuardar = new Bitmap(8, 8) });
+                Control<ComboBox>(horarios, "DdlHorarios").SelectedItem = "Mixto";
+                Pulsar(horarios, "TsbEliminar");
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("lo tienen 1 empleados"));
+                Assert.NotNull(mixto());
 
-            empleados.Borrar(asignado);
-            Assert.Equal(0, control.Borrar(new HorarioInfo { ClaveHorario = guardado.ClaveHorario }));
-            Assert.Empty(control.Cargar(new HorarioInfo { Nombre = "Matutino", ConsultaNormal = 1, CargarTiemposHorario = 1 }));
+                empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 801, ConsultaNormal = 1 }).Single());
+                Control<ComboBox>(horarios, "DdlHorarios").SelectedItem = "Mixto";
+                Pulsar(horarios, "TsbEliminar");
+                Assert.Null(mixto());
+            }
         }
+
         [Fact]
         public void CambiarHorarios_DesdeUnaFechaGuardaElHorarioAnterior()
         {

@@ -451,7 +451,7 @@ namespace PribeZa
                         bool Falta = Normales + Extra == 0 && !Descanso && !Feriado && !Permiso;
                         Fila++;
                         Hoja.Cells[Fila, 1].Value = Dia.ToString("dd/MM/yyyy");
-                        Hoja.Cells[Fila, 2].Value = Funcion.DiaSemana(Dia.DayOfWeek, true);
+                        Hoja.Cells[Fila, 2].Value = Funcion.DiaSemana(Dia.DayOfWeek, false);
                         Hoja.Cells[Fila, 3].Value = Normales;
                         Hoja.Cells[Fila, 4].Value = Extra;
                         Hoja.Cells[Fila, 5].Value = Descanso ? "Sí" : string.Empty;
