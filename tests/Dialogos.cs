@@ -85,4 +85,31 @@ namespace PribeZa.Tests
             Reloj.Dispose();
         }
     }
+
+    /// <summary>
+    /// What the window tests share: the administrator's session (group 1, as ValidarUsuario
+    /// leaves it) with the program's Mexican date format, finding a control by name, and pressing
+    /// a button of a window's toolbars.
+    /// </summary>
+    public static class Ventanas
+    {
+        public static void IniciarSesion()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+            Properties.Settings.Default.ClaveGrupo = 1;
+            Properties.Settings.Default.NombreUsuario = "Administrador";
+        }
+
+        public static T Control<T>(Control ventana, string nombre) where T : Control
+        {
+            return (T)ventana.Controls.Find(nombre, true)[0];
+        }
+
+        public static void Pulsar(Control ventana, string boton)
+        {
+            foreach (ToolStrip barra in ventana.Controls.Find("TsOperaciones", true).Concat(ventana.Controls.Find("TsNavegacion", true)))
+                if (barra.Items[boton] != null)
+                    barra.Items[boton].PerformClick();
+        }
+    }
 }

@@ -9,6 +9,8 @@ using Xunit;
 
 namespace PribeZa.Tests
 {
+    using static Ventanas;
+
     /// <summary>
     /// The Employees menu windows, used as the administrator would, read back through the
     /// business classes.
@@ -18,19 +20,7 @@ namespace PribeZa.Tests
     {
         public EmpleadosTests()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX");
-            Properties.Settings.Default.ClaveGrupo = 1;
-            Properties.Settings.Default.NombreUsuario = "Administrador";
-        }
-
-        static T Control<T>(Control ventana, string nombre) where T : Control
-        {
-            return (T)ventana.Controls.Find(nombre, true)[0];
-        }
-
-        static void Pulsar(Control ventana, string boton)
-        {
-            Control<ToolStrip>(ventana, "TsOperaciones").Items[boton].PerformClick();
+            Ventanas.IniciarSesion();
         }
 
         [Fact]

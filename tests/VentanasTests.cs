@@ -7,6 +7,8 @@ using Xunit;
 
 namespace PribeZa.Tests
 {
+    using static Ventanas;
+
     /// <summary>
     /// The shared dialogs and the reports window, opened under Xvfb with the administrator's
     /// session (group 1, as ValidarUsuario leaves it) and the program's Mexican date format.
@@ -16,19 +18,7 @@ namespace PribeZa.Tests
     {
         public VentanasTests()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX");
-            Properties.Settings.Default.ClaveGrupo = 1;
-            Properties.Settings.Default.NombreUsuario = "Administrador";
-        }
-
-        static T Control<T>(Control ventana, string nombre) where T : Control
-        {
-            return (T)ventana.Controls.Find(nombre, true)[0];
-        }
-
-        static void Pulsar(Control ventana, string barra, string boton)
-        {
-            Control<ToolStrip>(ventana, barra).Items[boton].PerformClick();
+            Ventanas.IniciarSesion();
         }
 
         [Fact]
@@ -77,10 +67,10 @@ namespace PribeZa.Tests
             using (Filtros filtros = new Filtros("Usuarios", false))
             {
                 filtros.Show();
-                Pulsar(filtros, "TsOperaciones", "TsbVerReporte");
+                Pulsar(filtros, "TsbVerReporte");
                 Assert.Equal(1, dialogos.Paginas);
 
-                Pulsar(filtros, "TsOperaciones", "TsbExportarExcel");
+                Pulsar(filtros, "TsbExportarExcel");
                 string[] lineas = File.ReadAllLines(ruta);
                 Assert.Equal("\"Nombre del Usuario\",\"Nombre del Grupo\",\"Estado\",", lineas[0]);
                 Assert.Contains("\"Administrador\",\"Administradores\",\"Activo\",", lineas);
@@ -100,10 +90,10 @@ namespace PribeZa.Tests
                 DataGridView elegidos = Control<DataGridView>(filtros, "DgvGenerico");
                 Assert.Equal("Administradores", elegidos.Rows[0].Cells[1].Value);
 
-                Pulsar(filtros, "TsOperaciones", "TsbVerReporte");
+                Pulsar(filtros, "TsbVerReporte");
                 Assert.Equal(1, dialogos.Paginas);
 
-                Pulsar(filtros, "TsOperaciones", "TsbExportarExcel");
+                Pulsar(filtros, "TsbExportarExcel");
                 string texto = File.ReadAllText(ruta);
                 Assert.Contains("\"Nombre del grupo:\",\"Administradores\",", texto);
                 Assert.Contains("\"Configuración General\",\"Si\"", texto);
