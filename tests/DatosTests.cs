@@ -5,16 +5,13 @@ using Xunit;
 
 namespace PribeZa.Tests
 {
+    using static Ventanas;
+
     [Collection("BaseDatos")]
     public class DatosTests
     {
         const string ClaveAcceso = "PASSPHRASE_PLACEHOLDER";
         readonly FuncionesCronox Funcion = new FuncionesCronox();
-
-        string CifrarComoAcceso(string texto)
-        {
-            return Funcion.Encriptar(texto, ClaveAcceso, "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
-        }
 
         [Fact]
         public void ConfiguracionGeneral_SeGuardaYSeCarga()

@@ -89,7 +89,8 @@ namespace PribeZa.Tests
     /// <summary>
     /// What the window tests share: the administrator's session (group 1, as ValidarUsuario
     /// leaves it) with the program's Mexican date format, finding a control by name, and pressing
-    /// a button of a window's toolbars.
+    /// a button of a window's toolbars, and
+    /// the login's encryption of a password.
     /// </summary>
     public static class Ventanas
     {
@@ -103,6 +104,12 @@ namespace PribeZa.Tests
         public static T Control<T>(Control ventana, string nombre) where T : Control
         {
             return (T)ventana.Controls.Find(nombre, true)[0];
+        }
+
+        /// <summary>The login's own encryption of a password (ValidarUsuario.ValidarContrasena).</summary>
+        public static string CifrarComoAcceso(string texto)
+        {
+            return new FuncionesCronox().Encriptar(texto, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
         }
 
         public static void Pulsar(Control ventana, string boton)
