@@ -992,4 +992,15 @@ BEGIN
     DELETE FROM Templates WHERE Templates.ClaveTemplate = ClaveTemplate;
 END $$
 
+-- Percepciones: clave 0, tipo 0 y clave interna vacía no filtran; Diferente 1 excluye la clave dada.
+DROP PROCEDURE IF EXISTS stp_Percepciones_Cargar $$
+CREATE PROCEDURE stp_Percepciones_Cargar(IN ClavePercepcion INT, IN Tipo INT, IN ClaveInterna VARCHAR(20), IN Diferente INT)
+BEGIN
+    SELECT p.ClavePercepcion, p.ClaveInterna, p.Concepto, p.Tipo, p.TipoActual FROM Percepciones p
+    WHERE (ClavePercepcion = 0 OR (Diferente = 0 AND p.ClavePercepcion = ClavePercepcion) OR (Diferente <> 0 AND p.ClavePercepcion <> ClavePercepcion))
+        AND (Tipo = 0 OR p.Tipo = Tipo)
+        AND (ClaveInterna = '' OR p.ClaveInterna = ClaveInterna)
+    ORDER BY p.ClavePercepcion;
+END $$
+
 DELIMITER ;

@@ -79,6 +79,68 @@ namespace PribeZa.Tests
             Assert.Empty(control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }));
         }
         [Fact]
+        public void Empleados_AltaConFotoHorarioBonoYEquipoSeCargaYSeBorra()
+        {
+            HorarioControl horarios = new HorarioControl();
+            horarios.Guardar(new HorarioInfo { Nombre = "Oficina", TipoHorario = "Fijo", Tiempos = new List<TiemposHorarioInfo> { new TiemposHorarioInfo { Dia = 0, NumeroHorario = 1 } } });
+            new BonificacionesControl().Guardar(new BonificacionesInfo { Nombre = "Puntual", Tipo = 0 });
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 611, Nombre = "Pedro Equipo", FotografiaGuardar = new Bitmap(8, 8) });
+            string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "foto.png");
+            Bitmap foto = new Bitmap(300, 200);
+            using (Graphics g = Graphics.FromImage(foto))
+                g.Clear(Color.Red);
+            foto.Save(ruta);
+
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta })
+            using (Empleados ventana = new Empleados())
+            {
+                ventana.Show();
+                Pulsar(ventana, "TsbNuevo");
+                Assert.Equal("612", Control<TextBox>(ventana, "TxtNumeroEmpleado").Text);
+                Control<TextBox>(ventana, "TxtNombre").Text = "Julia Campos";
+                foreach (string nombre in new[] { "TxtDireccion", "TxtCiudad", "TxtTelefono", "TxtCodigoPostal", "TxtDepartamento", "TxtPuesto" })
+                    Control<TextBox>(ventana, nombre).Text = "1";
+                Control<ComboBox>(ventana, "DdlEstados").SelectedItem = "Jalisco";
+                Control<ComboBox>(ventana, "cmbRegimenFiscal").SelectedIndex = 0;
+                Control<TextBox>(ventana, "TxtRetardosFalta").Text = "3";
+                Control<ComboBox>(ventana, "DdlPeriodoSueldo").SelectedItem = "Semanal";
+                Control<TextBox>(ventana, "TxtSueldo").Text = "1400";
+                dialogos.Buscar = "Oficina";
+                // The schedule is chosen with a double click on its box, the photo with a click on it.
+                Action<string, string> raton = (nombre, evento) => typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Control<Control>(ventana, nombre), new object[] { EventArgs.Empty });
+                raton("TxtHorario", "OnDoubleClick");
+                raton("PbxFotografia", "OnClick");
+                Control<CheckBox>(ventana, "CbxBonoTemprano").Checked = true;
+                Control<CheckBox>(ventana, "CbxSupervisor").Checked = true;
+                dialogos.Buscar = "Pedro Equipo";
+                Control<TabControl>(ventana, "TabMetadatos").SelectedTab = Control<TabPage>(ventana, "TabColaboradores");
+                Control<Button>(ventana, "BtnCargar").PerformClick();
+                Pulsar(ventana, "TsbGuardar");
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Se ha guardado con éxito el empleado."));
+
+                EmpleadoInfo julia = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 612, ConsultaNormal = 1 }).Single();
+                Assert.Equal("Oficina", julia.NombreHorario);
+                Assert.Equal(25, julia.Sueldo, 6);
+                Assert.Equal("Puntual", julia.TipoBonoTemprano);
+                Assert.True(((Bitmap)julia.Fotografia).GetPixel(60, 75).R > 200 && ((Bitmap)julia.Fotografia).GetPixel(60, 75).G < 60);
+                Assert.Equal(julia.ClaveEmpleado, empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 611, ConsultaNormal = 1 }).Single().ClaveSupervisor);
+
+                // Searching shows the employee in the detail tabs, ready to edit.
+                dialogos.Buscar = "Julia";
+                Pulsar(ventana, "TsbBuscar");
+                Assert.Equal("Oficina", Control<TextBox>(ventana, "TxtHorario").Text);
+                Assert.Equal(25.0.ToString("C2"), Control<TextBox>(ventana, "TxtSueldo").Text);
+                Assert.Equal(1, Control<DataGridView>(ventana, "DgvColaboradores").RowCount);
+
+                Pulsar(ventana, "TsbEliminar");
+                Assert.Empty(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 612, ConsultaNormal = 1 }));
+            }
+            empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 611, ConsultaNormal = 1 }).Single());
+            horarios.Borrar(horarios.Cargar(new HorarioInfo { Nombre = "Oficina", ConsultaNormal = 1 }).Single());
+            new BonificacionesControl().Borrar(new BonificacionesControl().Cargar(new BonificacionesInfo()).Single());
+        }
+        [Fact]
         public void Horarios_GuardaSusTiemposUnCambioFuturoYNoSeBorraEnUso()
         {
             HorarioControl control = new HorarioControl();

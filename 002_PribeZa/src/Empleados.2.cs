@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using PribeZa.SPRO;
-
 using PresentationControls;
 using System.Drawing;
 
@@ -108,8 +106,8 @@ namespace PribeZa
             empleado.UsarSoloClave = CbxUsarSoloClave.Checked;
 
             empleado.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
-            // The export number is optional here, but the three checks below also require it to be
-            // present. A blank number therefore always ends in one of the alert messages.
+            // The export number is optional; once it is given, the period type, days and start
+            // below are required too.
             if (txtNumeroNomipaq.Text != string.Empty)
             {
                 empleado.NumeroNomipaq = txtNumeroNomipaq.Text;
@@ -118,7 +116,7 @@ namespace PribeZa
             {
                 empleado.TipoPeriodoNomipaq = txtTipoPeriodoNomipaq.Text;
             }
-            else
+            else if (txtNumeroNomipaq.Text != string.Empty)
             {
                 Funcion.MensajeCronox("Ingrese el tipo de periodo para Nomipaq", MensajeTipoCronox.Alerta);
                 return false;
@@ -127,7 +125,7 @@ namespace PribeZa
             {
                 empleado.DiasPeriodoNomipaq = int.Parse(txtDiasPeriodoNomipaq.Text);
             }
-            else
+            else if (txtNumeroNomipaq.Text != string.Empty)
             {
                 Funcion.MensajeCronox("Ingrese los días del periodo para Nomipaq", MensajeTipoCronox.Alerta);
                 return false;
@@ -138,7 +136,7 @@ namespace PribeZa
             {
                 empleado.InicioPeriodoNomipaq = dtpInicioPeriodoNomipaq.Value;
             }
-            else
+            else if (txtNumeroNomipaq.Text != string.Empty)
             {
                 Funcion.MensajeCronox("Ingrese la fecha del inicio del periodo para Nomipaq", MensajeTipoCronox.Alerta);
                 return false;
