@@ -116,6 +116,11 @@ namespace PribeZa.Tests
                 dialogos.Buscar = "Pedro Equipo";
                 Control<TabControl>(ventana, "TabMetadatos").SelectedTab = Control<TabPage>(ventana, "TabColaboradores");
                 Control<Button>(ventana, "BtnCargar").PerformClick();
+                // The Nomipaq data is optional, but complete once its number is given.
+                Control<TextBox>(ventana, "txtNumeroNomipaq").Text = "5";
+                Pulsar(ventana, "TsbGuardar");
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Ingrese el tipo de periodo para Nomipaq"));
+                Control<TextBox>(ventana, "txtNumeroNomipaq").Text = "";
                 Pulsar(ventana, "TsbGuardar");
                 Assert.Contains(dialogos.Mensajes, m => m.Contains("Se ha guardado con éxito el empleado."));
 
@@ -223,6 +228,101 @@ namespace PribeZa.Tests
             Assert.True(ana.ActualizarHorario);
             Assert.Equal(new DateTime(2026, 1, 5), ana.FechaActualizarHorario);
             empleados.Borrar(ana);
+        }
+        static int Presentaciones;
+
+        /// <summary>Puts a finger on the reader stand-ins: stripes or rings, in a file of its own.</summary>
+        static void Presentar(string carpeta, bool anillos)
+        {
+            string ruta = System.IO.Path.Combine(carpeta, "dedo" + ++Presentaciones + ".png");
+            using (Bitmap dedo = new Bitmap(256, 256))
+            {
+                for (int y = 0; y < 256; y++)
+                    for (int x = 0; x < 256; x++)
+                    {
+                        int valor = anillos ? (int)Math.Sqrt((x - 128) * (x - 128) + (y - 128) * (y - 128)) : x;
+                        dedo.SetPixel(x, y, valor / 12 % 2 == 0 ? Color.Black : Color.White);
+                    }
+                dedo.Save(ruta);
+            }
+            Environment.SetEnvironmentVariable("PRIBEZA_HUELLA", ruta);
+        }
+
+        static void Esperar(Func<bool> condicion)
+        {
+            for (int i = 0; i < 100 && !condicion(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(condicion());
+        }
+
+        [Theory]
+        [InlineData(TipoLector.BioMini)]
+        [InlineData(TipoLector.Biopod)]
+        [InlineData(TipoLector.DigitalPersona)]
+        public void Asistente_EnrolaConCadaLectorYElLectorReconoceSoloEseDedo(TipoLector lector)
+        {
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 961, Nombre = "Eva Dedos", EstadoEmpresa = "Activo", FotografiaGuardar = new Bitmap(8, 8) });
+            string ruta = System.IO.Path.GetTempPath();
+            Properties.Settings.Default.TipoLector = (short)lector;
+            using (new Dialogos())
+            using (Asistente asistente = new Asistente())
+            {
+                asistente.Show();
+                Control<ComboBox>(asistente, "DdlEmpleados").SelectedItem = "961 - Eva Dedos";
+                // The same finger twice (as fingers 0 and 1), then another one (as finger 2).
+                for (int dedo = 0; dedo < 3; dedo++)
+                {
+                    Control<ComboBox>(asistente, "DdlDedo").SelectedIndex = dedo;
+                    Pulsar(asistente, "TsbCapturar");
+                    Presentar(ruta, dedo == 2);
+                    Esperar(() => ((ToolStrip)asistente.Controls["TsOperaciones"]).Items["TsbGuardar"].Enabled);
+                    Pulsar(asistente, "TsbGuardar");
+                }
+                Assert.Equal(3, Control<DataGridView>(asistente, "DgvHuellas").RowCount);
+            }
+
+            List<TemplateInfo> huellas = new TemplateControl().Cargar(new TemplateInfo { TipoLector = (int)lector });
+            Func<TemplateInfo, bool> mismoDedo;
+            if (lector == TipoLector.BioMini)
+                mismoDedo = h =>
+                {
+                    int indice;
+                    new Suprema.UFMatcher().Identify(h.TemplateBiomini, h.TamanioTemplate, new[] { huellas[0].TemplateBiomini }, new[] { huellas[0].TamanioTemplate }, 1, 5000, out indice);
+                    return indice == 0;
+                };
+            else if (lector == TipoLector.DigitalPersona)
+                mismoDedo = h => DPUruNet.Comparison.Compare(DPUruNet.Fmd.DeserializeXml(huellas[0].TemplateDigitalPersona), 0, DPUruNet.Fmd.DeserializeXml(h.TemplateDigitalPersona), 0).Score < 21474;
+            else
+                mismoDedo = h =>
+                {
+                    // The Biopod verifies a finger on the sensor against the templates it is given.
+                    EvolucionDotNet biopod = new EvolucionDotNet();
+                    biopod.OpenSensor("", 1);
+                    IntPtr lista = System.Runtime.InteropServices.Marshal.AllocHGlobal(IntPtr.Size);
+                    System.Runtime.InteropServices.Marshal.WriteIntPtr(lista, huellas[0].TemplateBiopod);
+                    int resultado = 0;
+                    biopod.SetAsyncEventNotification((c, m) =>
+                    {
+                        while (biopod.GetNextMessage() == IntPtr.Zero) { }
+                        EvolucionDotNet.tsAT_VERIFY_RESULTS_W r = new EvolucionDotNet.tsAT_VERIFY_RESULTS_W();
+                        EvolucionDotNet.tsAT_RETURN_TEMPLATE t = new EvolucionDotNet.tsAT_RETURN_TEMPLATE { uiTemplateBfrSize = 256, pTemplateBfr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256) };
+                        resultado = biopod.EndVerify(ref r, ref t);
+                    }, IntPtr.Zero);
+                    biopod.BeginVerify(null, new IntPtr(1), lista, 1);
+                    Presentar(ruta, h.Dedo == 2);
+                    Esperar(() => resultado != 0);
+                    biopod.CloseSensor();
+                    return resultado == 1;
+                };
+            Assert.True(mismoDedo(huellas[1]));
+            Assert.False(mismoDedo(huellas[2]));
+            empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 961, ConsultaNormal = 1 }).Single());
+            foreach (TemplateInfo huella in huellas)
+                new TemplateControl().Borrar(huella);
         }
         [Fact]
         public void Huellas_SeGuardanPorLectorYDedoConLosDatosDelEmpleado()
