@@ -656,7 +656,8 @@ BEGIN
     END IF;
 END $$
 
--- Un texto vacío y una clave 0 no filtran. ConsultaNormal 1 busca el número y el nombre exactos;
+-- Un texto vacío o nulo y una clave 0 no filtran; las fechas, desde 1900-01-01, tampoco (PorFechaCreado 1
+-- filtra por fecha de alta, si no por la de actualización). ConsultaNormal 1 busca el número y el nombre exactos;
 -- si no, el nombre contiene el texto. Claves es una lista de claves separadas por comas.
 -- SinSupervisor deja los empleados que no tienen supervisor; SoloNomipaq, los que tienen número de Nomipaq.
 DROP PROCEDURE IF EXISTS stp_Empleados_Cargar $$
@@ -675,9 +676,9 @@ BEGIN
     WHERE (ClaveEmpleado = 0 OR e.ClaveEmpleado = ClaveEmpleado)
         AND (NumeroEmpleado = 0 OR e.NumeroEmpleado = NumeroEmpleado)
         AND (Nombre = '' OR (ConsultaNormal = 1 AND e.Nombre = Nombre) OR (ConsultaNormal <> 1 AND e.Nombre LIKE CONCAT('%', Nombre, '%')))
-        AND (Area = '' OR e.Area = Area) AND (Departamento = '' OR e.Departamento = Departamento) AND (Puesto = '' OR e.Puesto = Puesto)
-        AND (NombreHorario = '' OR h.Nombre = NombreHorario)
-        AND (PorFechaCreado = 0 OR DATE(e.FechaCreacion) BETWEEN DATE(FechaInicio) AND DATE(FechaFin))
+        AND (IFNULL(Area, '') = '' OR e.Area = Area) AND (IFNULL(Departamento, '') = '' OR e.Departamento = Departamento)
+        AND (IFNULL(Puesto, '') = '' OR e.Puesto = Puesto) AND (IFNULL(NombreHorario, '') = '' OR h.Nombre = NombreHorario)
+        AND (DATE(FechaInicio) <= '1900-01-01' OR DATE(IF(PorFechaCreado = 1, e.FechaCreacion, e.FechaActualizacion)) BETWEEN DATE(FechaInicio) AND DATE(FechaFin))
         AND (Estado = '' OR e.EstadoEmpresa = Estado)
         AND (Claves = '' OR FIND_IN_SET(e.ClaveEmpleado, Claves) > 0)
         AND (ClaveSupervisor = 0 OR e.ClaveSupervisor = ClaveSupervisor)

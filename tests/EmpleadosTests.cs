@@ -146,6 +146,39 @@ namespace PribeZa.Tests
             new BonificacionesControl().Borrar(new BonificacionesControl().Cargar(new BonificacionesInfo()).Single());
         }
         [Fact]
+        public void ReportesDeEmpleadosYHorarios_EnVistaPreviaYCsv()
+        {
+            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Reporte", TipoHorario = "Fijo", MinutosRetardo = 7, Tiempos = new List<TiemposHorarioInfo> { new TiemposHorarioInfo { Dia = 0, NumeroHorario = 1 } } });
+            HorarioInfo horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Reporte", ConsultaNormal = 1 }).Single();
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 971, Nombre = "Irma Reporte", Area = "Ventas", Puesto = "Cajera", ClaveHorario = horario.ClaveHorario, FotografiaGuardar = new Bitmap(8, 8) });
+            string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reporte_" + Guid.NewGuid().ToString("N") + ".csv");
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Irma Reporte" })
+            using (Filtros filtros = new Filtros("Empleados", false))
+            {
+                filtros.Show();
+                Control<Button>(filtros, "BtnCargar").PerformClick();
+                Pulsar(filtros, "TsbVerReporte");
+                Assert.Equal(1, dialogos.Paginas);
+                Pulsar(filtros, "TsbExportarExcel");
+                Assert.Contains("Irma Reporte", System.IO.File.ReadAllText(ruta));
+            }
+            ruta = ruta.Replace(".csv", "_horarios.csv");
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Reporte" })
+            using (Filtros filtros = new Filtros("Horarios", true))
+            {
+                filtros.Show();
+                Control<Button>(filtros, "BtnCargarGenerico").PerformClick();
+                Pulsar(filtros, "TsbVerReporte");
+                Assert.Equal(1, dialogos.Paginas);
+                Pulsar(filtros, "TsbExportarExcel");
+                Assert.Contains("Reporte", System.IO.File.ReadAllText(ruta));
+            }
+            empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 971, ConsultaNormal = 1 }).Single());
+            new HorarioControl().Borrar(horario);
+        }
+
+        [Fact]
         public void Horarios_GuardaSusTiemposUnCambioFuturoYNoSeBorraEnUso()
         {
             HorarioControl control = new HorarioControl();
