@@ -340,3 +340,41 @@ CREATE TABLE IF NOT EXISTS Templates (
     Dedo INT NOT NULL DEFAULT 0,
     TipoLector INT NOT NULL DEFAULT 0
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Las checadas (eventos) de los empleados, con el horario que regía al registrarlas.
+CREATE TABLE IF NOT EXISTS Registros (
+    ClaveRegistro INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveEmpleado INT NOT NULL,
+    TipoEvento INT NOT NULL DEFAULT 0,
+    Fecha DATETIME NOT NULL,
+    Justificacion TINYINT(1) NOT NULL DEFAULT 0,
+    InicioDia TIME NOT NULL DEFAULT '00:00:00',
+    FinDia INT NOT NULL DEFAULT 0,
+    HoraInicio DATETIME NOT NULL DEFAULT '1900-01-01 00:00:00',
+    HoraFin INT NOT NULL DEFAULT 0,
+    Comida TINYINT(1) NOT NULL DEFAULT 0,
+    SalidaComer INT NOT NULL DEFAULT 0,
+    RegresoComer INT NOT NULL DEFAULT 0,
+    NumeroHorarioActual INT NOT NULL DEFAULT 1,
+    TipoHorario VARCHAR(20) NOT NULL DEFAULT '',
+    HoraReal DATETIME NOT NULL DEFAULT '1900-01-01 00:00:00',
+    Estado VARCHAR(20) NOT NULL DEFAULT '',
+    FueraLimiteFin TINYINT(1) NOT NULL DEFAULT 0,
+    Retardo TINYINT(1) NOT NULL DEFAULT 0,
+    Falta TINYINT(1) NOT NULL DEFAULT 0,
+    Motivo INT NOT NULL DEFAULT 0,
+    InicioActividades DATETIME NOT NULL DEFAULT '1900-01-01 00:00:00',
+    FinActividades DATETIME NOT NULL DEFAULT '1900-01-01 00:00:00',
+    Estatus INT NOT NULL DEFAULT 0,
+    KEY (ClaveEmpleado, Fecha)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Justificaciones (
+    ClaveJustificacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveRegistro INT NOT NULL,
+    MotivoJustificacion VARCHAR(500) NOT NULL DEFAULT '',
+    FechaHoraReal DATETIME NOT NULL,
+    NombreUsuarioCreo VARCHAR(100) NOT NULL DEFAULT '',
+    FechaActualizacion DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+    UNIQUE KEY (ClaveRegistro)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1004,4 +1004,61 @@ BEGIN
     ORDER BY p.ClavePercepcion;
 END $$
 
+-- Registros: clave 0 inserta. Las dos formas de llamarlo (con y sin @Estatus) caben: el conector
+-- sólo pasa los parámetros que el procedimiento declara, y Estatus queda en 0 al insertar.
+DROP PROCEDURE IF EXISTS stp_Registros_Guardar $$
+CREATE PROCEDURE stp_Registros_Guardar(IN ClaveRegistro INT, IN ClaveEmpleado INT, IN TipoEvento INT, IN Fecha DATETIME,
+    IN Justificacion TINYINT(1), IN InicioDia DATETIME, IN FinDia INT, IN HoraInicio DATETIME, IN HoraFin INT, IN Comida TINYINT(1),
+    IN SalidaComer INT, IN RegresoComer INT, IN NumeroHorarioActual INT, IN TipoHorario VARCHAR(20), IN HoraReal DATETIME,
+    IN Estado VARCHAR(20), IN FueraLimiteFin TINYINT(1), IN Retardo TINYINT(1), IN Falta TINYINT(1), IN Motivo INT,
+    IN InicioActividades DATETIME, IN FinActividades DATETIME)
+BEGIN
+    IF ClaveRegistro = 0 THEN
+        INSERT INTO Registros (ClaveEmpleado, TipoEvento, Fecha, Justificacion, InicioDia, FinDia, HoraInicio, HoraFin, Comida, SalidaComer,
+            RegresoComer, NumeroHorarioActual, TipoHorario, HoraReal, Estado, FueraLimiteFin, Retardo, Falta, Motivo, InicioActividades, FinActividades)
+        VALUES (ClaveEmpleado, TipoEvento, Fecha, Justificacion, TIME(InicioDia), FinDia, HoraInicio, HoraFin, Comida, SalidaComer,
+            RegresoComer, NumeroHorarioActual, TipoHorario, HoraReal, Estado, FueraLimiteFin, Retardo, Falta, Motivo, InicioActividades, FinActividades);
+    ELSE
+        UPDATE Registros r SET r.ClaveEmpleado = ClaveEmpleado, r.TipoEvento = TipoEvento, r.Fecha = Fecha, r.Justificacion = Justificacion,
+            r.InicioDia = TIME(InicioDia), r.FinDia = FinDia, r.HoraInicio = HoraInicio, r.HoraFin = HoraFin, r.Comida = Comida,
+            r.SalidaComer = SalidaComer, r.RegresoComer = RegresoComer, r.NumeroHorarioActual = NumeroHorarioActual, r.TipoHorario = TipoHorario,
+            r.HoraReal = HoraReal, r.Estado = Estado, r.FueraLimiteFin = FueraLimiteFin, r.Retardo = Retardo, r.Falta = Falta, r.Motivo = Motivo,
+            r.InicioActividades = InicioActividades, r.FinActividades = FinActividades
+        WHERE r.ClaveRegistro = ClaveRegistro;
+    END IF;
+END $$
+
+-- La justificación de una checada; clave de registro 0 es la checada recién insertada.
+DROP PROCEDURE IF EXISTS stp_Justificaciones_Guardar $$
+CREATE PROCEDURE stp_Justificaciones_Guardar(IN ClaveJustificacion INT, IN ClaveRegistro INT, IN MotivoJustificacion VARCHAR(500),
+    IN NombreUsuario VARCHAR(100), IN FechaHoraReal DATETIME)
+BEGIN
+    DECLARE Registro INT DEFAULT IF(ClaveRegistro = 0, LAST_INSERT_ID(), ClaveRegistro);
+    INSERT INTO Justificaciones (ClaveRegistro, MotivoJustificacion, FechaHoraReal, NombreUsuarioCreo)
+    VALUES (Registro, MotivoJustificacion, FechaHoraReal, NombreUsuario)
+    ON DUPLICATE KEY UPDATE MotivoJustificacion = VALUES(MotivoJustificacion), FechaHoraReal = VALUES(FechaHoraReal),
+        NombreUsuarioCreo = VALUES(NombreUsuarioCreo), FechaActualizacion = NOW();
+    UPDATE Registros r SET r.Justificacion = 1 WHERE r.ClaveRegistro = Registro;
+END $$
+
+-- Clave 0, tipo -1 y fecha de inicio 1900-01-01 no filtran; Justificacion deja sólo las justificadas y
+-- UltimoRegistro sólo la última checada de cada empleado en el rango.
+DROP PROCEDURE IF EXISTS stp_Registros_Cargar $$
+CREATE PROCEDURE stp_Registros_Cargar(IN ClaveRegistro INT, IN ClaveEmpleado INT, IN Justificacion TINYINT(1), IN TipoEvento INT,
+    IN FechaInicio DATETIME, IN FechaFin DATETIME, IN UltimoRegistro TINYINT(1))
+BEGIN
+    SELECT r.ClaveRegistro, r.ClaveEmpleado, e.Nombre, e.NumeroEmpleado, r.TipoEvento, r.Fecha, r.Justificacion, r.NumeroHorarioActual,
+        r.InicioDia, r.FinDia, r.HoraInicio, r.HoraFin, r.HoraReal, r.Retardo, r.Falta,
+        j.MotivoJustificacion, j.FechaHoraReal, j.FechaActualizacion
+    FROM Registros r
+        JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+        LEFT JOIN Justificaciones j ON j.ClaveRegistro = r.ClaveRegistro
+    WHERE (ClaveRegistro = 0 OR r.ClaveRegistro = ClaveRegistro) AND (ClaveEmpleado = 0 OR r.ClaveEmpleado = ClaveEmpleado)
+        AND (NOT Justificacion OR r.Justificacion = 1) AND (TipoEvento = -1 OR r.TipoEvento = TipoEvento)
+        AND (DATE(FechaInicio) <= '1900-01-01' OR r.Fecha BETWEEN FechaInicio AND FechaFin)
+        AND (NOT UltimoRegistro OR r.Fecha = (SELECT MAX(u.Fecha) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado
+            AND (DATE(FechaInicio) <= '1900-01-01' OR u.Fecha BETWEEN FechaInicio AND FechaFin)))
+    ORDER BY r.Fecha, r.ClaveRegistro;
+END $$
+
 DELIMITER ;

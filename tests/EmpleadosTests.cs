@@ -179,6 +179,37 @@ namespace PribeZa.Tests
         }
 
         [Fact]
+        public void ConteoDePersonas_CuentaLasChecadasDeCadaDiaEnElLibro()
+        {
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 981, Nombre = "Olga Conteo", FotografiaGuardar = new Bitmap(8, 8) });
+            EmpleadoInfo olga = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 981, ConsultaNormal = 1 }).Single();
+            foreach (int hora in new[] { 8, 17 })
+                new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = olga.ClaveEmpleado, TipoEvento = hora == 8 ? 0 : 1, Fecha = DateTime.Today.AddHours(hora) });
+            DateTime antes = DateTime.Now.AddSeconds(-1);
+            // The workbook is written to the temporary folder and handed to the system to open (no
+            // spreadsheet program here: that last step reports an error).
+            using (new Dialogos())
+            using (Filtros filtros = new Filtros("Conteo de Personas", false))
+            {
+                filtros.Show();
+                Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = DateTime.Today.AddDays(-1);
+                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = DateTime.Today;
+                Pulsar(filtros, "TsbVerReporte");
+            }
+            System.IO.FileInfo libro = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("*.xlsx").Where(f => f.LastWriteTime >= antes).Single();
+            using (OfficeOpenXml.ExcelPackage paquete = new OfficeOpenXml.ExcelPackage(libro))
+            {
+                OfficeOpenXml.ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
+                // Yesterday: no punches; today: Olga twice.
+                Assert.Equal(0, Convert.ToInt32(hoja.Cells[4, 3].Value));
+                Assert.Equal("Olga Conteo", hoja.Cells[8, 2].Value);
+                Assert.Equal(2, Convert.ToInt32(hoja.Cells[10, 3].Value));
+            }
+            empleados.Borrar(olga);
+        }
+
+        [Fact]
         public void Horarios_GuardaSusTiemposUnCambioFuturoYNoSeBorraEnUso()
         {
             HorarioControl control = new HorarioControl();
