@@ -1061,4 +1061,107 @@ BEGIN
     ORDER BY r.Fecha, r.ClaveRegistro;
 END $$
 
+-- Sanciones: clave 0 inserta.
+DROP PROCEDURE IF EXISTS stp_Sanciones_Guardar $$
+CREATE PROCEDURE stp_Sanciones_Guardar(IN ClaveSancion INT, IN ClaveEmpleado INT, IN Motivo VARCHAR(500), IN Fecha DATETIME, IN TipoSancion INT,
+    IN HoraInicio DATETIME, IN Duracion INT, IN Limite DATETIME, IN PersonaAutoriza VARCHAR(200), IN NombreUsuario VARCHAR(100), IN Comentario VARCHAR(500))
+BEGIN
+    IF ClaveSancion = 0 THEN
+        INSERT INTO Sanciones (ClaveEmpleado, Motivo, Fecha, TipoSancion, HoraInicio, Duracion, Limite, PersonaAutoriza, Comentario, NombreUsuarioCreo, NombreUsuarioActualizo)
+        VALUES (ClaveEmpleado, Motivo, Fecha, TipoSancion, TIME(HoraInicio), Duracion, TIME(Limite), PersonaAutoriza, Comentario, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE Sanciones s SET s.ClaveEmpleado = ClaveEmpleado, s.Motivo = Motivo, s.Fecha = Fecha, s.TipoSancion = TipoSancion, s.HoraInicio = TIME(HoraInicio),
+            s.Duracion = Duracion, s.Limite = TIME(Limite), s.PersonaAutoriza = PersonaAutoriza, s.Comentario = Comentario,
+            s.NombreUsuarioActualizo = NombreUsuario, s.FechaActualizacion = NOW()
+        WHERE s.ClaveSancion = ClaveSancion;
+    END IF;
+END $$
+
+-- Clave 0, tipo -1, persona vacía y fecha de inicio 1900-01-01 no filtran; las fechas acotan el día de la sanción.
+DROP PROCEDURE IF EXISTS stp_Sanciones_Cargar $$
+CREATE PROCEDURE stp_Sanciones_Cargar(IN ClaveSancion INT, IN ClaveEmpleado INT, IN FechaInicio DATETIME, IN FechaFin DATETIME,
+    IN ConsultaNormal INT, IN PersonaAutoriza VARCHAR(200), IN TipoSancion INT)
+BEGIN
+    SELECT s.ClaveSancion, s.ClaveEmpleado, e.Nombre, s.Motivo, s.Fecha, s.TipoSancion, s.HoraInicio, s.Duracion, s.Limite, s.PersonaAutoriza,
+        s.Comentario, s.NombreUsuarioCreo, s.NombreUsuarioActualizo, s.FechaCreacion, s.FechaActualizacion
+    FROM Sanciones s JOIN Empleados e ON e.ClaveEmpleado = s.ClaveEmpleado
+    WHERE (ClaveSancion = 0 OR s.ClaveSancion = ClaveSancion) AND (ClaveEmpleado = 0 OR s.ClaveEmpleado = ClaveEmpleado)
+        AND (DATE(FechaInicio) <= '1900-01-01' OR DATE(s.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin))
+        AND (PersonaAutoriza = '' OR (ConsultaNormal = 1 AND s.PersonaAutoriza = PersonaAutoriza) OR (ConsultaNormal <> 1 AND s.PersonaAutoriza LIKE CONCAT('%', PersonaAutoriza, '%')))
+        AND (TipoSancion = -1 OR s.TipoSancion = TipoSancion)
+    ORDER BY s.Fecha, s.ClaveSancion;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Sanciones_Borrar $$
+CREATE PROCEDURE stp_Sanciones_Borrar(IN ClaveSancion INT)
+BEGIN
+    DELETE FROM Sanciones WHERE Sanciones.ClaveSancion = ClaveSancion;
+END $$
+
+-- Los tipos de las sanciones del empleado en ese día.
+DROP PROCEDURE IF EXISTS stp_Sanciones_Comparar $$
+CREATE PROCEDURE stp_Sanciones_Comparar(IN ClaveEmpleado INT, IN FechaInicio DATETIME)
+BEGIN
+    SELECT s.TipoSancion FROM Sanciones s WHERE s.ClaveEmpleado = ClaveEmpleado AND DATE(s.Fecha) = DATE(FechaInicio);
+END $$
+
+-- Permisos: clave 0 inserta.
+DROP PROCEDURE IF EXISTS stp_Permisos_Guardar $$
+CREATE PROCEDURE stp_Permisos_Guardar(IN ClavePermiso INT, IN ClaveEmpleado INT, IN Motivo VARCHAR(500), IN FechaInicio DATETIME, IN FechaFin DATETIME,
+    IN TipoPermiso INT, IN PorcentajePagarIncapacidad INT, IN HoraInicio DATETIME, IN Duracion INT, IN Limite DATETIME, IN NumeroDias INT,
+    IN PersonaAutoriza VARCHAR(200), IN NombreUsuario VARCHAR(100), IN TipoIncapacidad INT)
+BEGIN
+    IF ClavePermiso = 0 THEN
+        INSERT INTO Permisos (ClaveEmpleado, Motivo, FechaInicio, FechaFin, TipoPermiso, PorcentajePagarIncapacidad, HoraInicio, Duracion, Limite,
+            NumeroDias, PersonaAutoriza, TipoIncapacidad, NombreUsuarioCreo, NombreUsuarioActualizo)
+        VALUES (ClaveEmpleado, Motivo, FechaInicio, FechaFin, TipoPermiso, PorcentajePagarIncapacidad, TIME(HoraInicio), Duracion, TIME(Limite),
+            NumeroDias, PersonaAutoriza, TipoIncapacidad, NombreUsuario, NombreUsuario);
+    ELSE
+        UPDATE Permisos p SET p.ClaveEmpleado = ClaveEmpleado, p.Motivo = Motivo, p.FechaInicio = FechaInicio, p.FechaFin = FechaFin,
+            p.TipoPermiso = TipoPermiso, p.PorcentajePagarIncapacidad = PorcentajePagarIncapacidad, p.HoraInicio = TIME(HoraInicio),
+            p.Duracion = Duracion, p.Limite = TIME(Limite), p.NumeroDias = NumeroDias, p.PersonaAutoriza = PersonaAutoriza,
+            p.TipoIncapacidad = TipoIncapacidad, p.NombreUsuarioActualizo = NombreUsuario, p.FechaActualizacion = NOW()
+        WHERE p.ClavePermiso = ClavePermiso;
+    END IF;
+END $$
+
+-- Clave 0, tipo -1, persona vacía y fecha de inicio 1900-01-01 no filtran; las fechas dejan los permisos que
+-- tocan ese rango.
+DROP PROCEDURE IF EXISTS stp_Permisos_Cargar $$
+CREATE PROCEDURE stp_Permisos_Cargar(IN ClavePermiso INT, IN ClaveEmpleado INT, IN FechaInicio DATETIME, IN FechaFin DATETIME,
+    IN ConsultaNormal INT, IN PersonaAutoriza VARCHAR(200), IN TipoPermiso INT)
+BEGIN
+    SELECT p.ClavePermiso, p.ClaveEmpleado, e.Nombre, p.Motivo, p.FechaInicio, p.FechaFin, p.TipoPermiso, p.PorcentajePagarIncapacidad,
+        p.HoraInicio, p.Duracion, p.Limite, p.NumeroDias, p.PersonaAutoriza, p.TipoIncapacidad, p.NombreUsuarioCreo, p.NombreUsuarioActualizo,
+        p.FechaCreacion, p.FechaActualizacion
+    FROM Permisos p JOIN Empleados e ON e.ClaveEmpleado = p.ClaveEmpleado
+    WHERE (ClavePermiso = 0 OR p.ClavePermiso = ClavePermiso) AND (ClaveEmpleado = 0 OR p.ClaveEmpleado = ClaveEmpleado)
+        AND (DATE(FechaInicio) <= '1900-01-01' OR (DATE(p.FechaInicio) <= DATE(FechaFin) AND DATE(p.FechaFin) >= DATE(FechaInicio)))
+        AND (PersonaAutoriza = '' OR (ConsultaNormal = 1 AND p.PersonaAutoriza = PersonaAutoriza) OR (ConsultaNormal <> 1 AND p.PersonaAutoriza LIKE CONCAT('%', PersonaAutoriza, '%')))
+        AND (TipoPermiso = -1 OR p.TipoPermiso = TipoPermiso)
+    ORDER BY p.FechaInicio, p.ClavePermiso;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Permisos_Borrar $$
+CREATE PROCEDURE stp_Permisos_Borrar(IN ClavePermiso INT)
+BEGIN
+    DELETE FROM Permisos WHERE Permisos.ClavePermiso = ClavePermiso;
+END $$
+
+-- Los tipos de los permisos del empleado que cubren ese día.
+DROP PROCEDURE IF EXISTS stp_Permiso_Comparar $$
+CREATE PROCEDURE stp_Permiso_Comparar(IN ClaveEmpleado INT, IN FechaInicio DATETIME)
+BEGIN
+    SELECT p.TipoPermiso FROM Permisos p
+    WHERE p.ClaveEmpleado = ClaveEmpleado AND DATE(FechaInicio) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin);
+END $$
+
+-- Los días que cubren los permisos del empleado.
+DROP PROCEDURE IF EXISTS stp_Permisos_Cargar_Dias $$
+CREATE PROCEDURE stp_Permisos_Cargar_Dias(IN ClaveEmpleado INT)
+BEGIN
+    SELECT p.FechaInicio AS Inicio, p.FechaFin AS Fin, p.TipoPermiso AS Tipo, p.TipoIncapacidad FROM Permisos p
+    WHERE p.ClaveEmpleado = ClaveEmpleado ORDER BY p.FechaInicio;
+END $$
+
 DELIMITER ;

@@ -7,11 +7,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Web.Services;
 using System.Data.SqlClient;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Encoder;
-using ThoughtWorks.QRCode.Codec.Reader;
-using ThoughtWorks.QRCode.Codec.Util;
 
 namespace PribeZa
 {
@@ -1279,7 +1274,7 @@ namespace PribeZa
                 }
                 else if (this.McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Wednesday || this.McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Wednesday)
                 {
-                    if (Properties.Settings.Default.Jueves)
+                    if (Properties.Settings.Default.Miercoles)
                     {
                         selecionInvalida = true;
                     }

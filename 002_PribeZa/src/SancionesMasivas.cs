@@ -457,7 +457,7 @@ namespace PribeZa
                 }
                 else if (McaFecha.SelectionStart.DayOfWeek == DayOfWeek.Wednesday || McaFecha.SelectionEnd.DayOfWeek == DayOfWeek.Wednesday)
                 {
-                    if (Properties.Settings.Default.Jueves)
+                    if (Properties.Settings.Default.Miercoles)
                         Incorrecto = true;
                 }
             }

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PribeZa.Tests
+{
+    using static Ventanas;
+
+    /// <summary>
+    /// The attendance events of the Events menu (sanctions, permits, justifications, acts), used
+    /// as the administrator would, read back through the business classes.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class EventosTests
+    {
+        public EventosTests()
+        {
+            IniciarSesion();
+        }
+
+        /// <summary>An employee with a fixed schedule, 9:00 to 18:00 every day.</summary>
+        static EmpleadoInfo Empleado(int numero, string nombre)
+        {
+            List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 }).ToList();
+            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Horario " + nombre, TipoHorario = "Fijo", Tiempos = dias });
+            int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Horario " + nombre, ConsultaNormal = 1 }).Single().ClaveHorario;
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = numero, Nombre = nombre, EstadoEmpresa = "Activo", ClaveHorario = horario, FotografiaGuardar = new Bitmap(8, 8) });
+            return empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = numero, ConsultaNormal = 1 }).Single();
+        }
+
+        /// <summary>Removes the employee and its schedule; its events go unseen with it.</summary>
+        static void Borrar(EmpleadoInfo empleado)
+        {
+            new EmpleadoControl().Borrar(empleado);
+            new HorarioControl().Borrar(new HorarioInfo { ClaveHorario = empleado.ClaveHorario });
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Sanciones_SeGuardaYNoSeEmpalmaOtraElMismoDia(bool masivas)
+        {
+            EmpleadoInfo empleado = Empleado(1101, "Raul Sancion");
+            DateTime dia = new DateTime(2026, 3, 4);
+            using (Dialogos dialogos = new Dialogos { Buscar = "Raul Sancion" })
+            using (Form sanciones = masivas ? (Form)new SancionesMasivas() : new Sanciones())
+            {
+                sanciones.Show();
+                Control<Button>(sanciones, "BtnBuscarEmpleados").PerformClick();
+                // The same day twice, then another Wednesday once Wednesdays take no sanctions.
+                for (int vez = 0; vez < 3; vez++)
+                {
+                    Properties.Settings.Default.Miercoles = vez == 2;
+                    Pulsar(sanciones, "TsbNuevo");
+                    Control<ComboBox>(sanciones, "DdlTipo").SelectedIndex = 3;
+                    Control<MonthCalendar>(sanciones, "McaFecha").SetDate(dia.AddDays(vez == 2 ? 7 : 0));
+                    Control<TextBox>(sanciones, "TxtMotivo").Text = "Faltó sin aviso";
+                    Control<TextBox>(sanciones, "TxtPersona").Text = "Gerente";
+                    Control<TextBox>(sanciones, "txtComentario").Text = "Primera vez";
+                    Pulsar(sanciones, "TsbGuardar");
+                }
+                Properties.Settings.Default.Miercoles = false;
+                Assert.Single(dialogos.Mensajes, m => m.Contains("Se ha guardado con éxito la sanción."));
+            }
+            SancionInfo sancion = new SancionControl().Cargar(new SancionInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single();
+            Assert.Equal(dia, sancion.Fecha.Date);
+            Assert.Equal(3, sancion.TipoSancion);
+            Assert.Equal("Raul Sancion", sancion.Nombre);
+            Borrar(empleado);
+        }
+    }
+}
