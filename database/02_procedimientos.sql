@@ -1019,11 +1019,8 @@ BEGIN
         VALUES (ClaveEmpleado, TipoEvento, Fecha, Justificacion, TIME(InicioDia), FinDia, HoraInicio, HoraFin, Comida, SalidaComer,
             RegresoComer, NumeroHorarioActual, TipoHorario, HoraReal, Estado, FueraLimiteFin, Retardo, Falta, Motivo, InicioActividades, FinActividades);
     ELSE
-        UPDATE Registros r SET r.ClaveEmpleado = ClaveEmpleado, r.TipoEvento = TipoEvento, r.Fecha = Fecha, r.Justificacion = Justificacion,
-            r.InicioDia = TIME(InicioDia), r.FinDia = FinDia, r.HoraInicio = HoraInicio, r.HoraFin = HoraFin, r.Comida = Comida,
-            r.SalidaComer = SalidaComer, r.RegresoComer = RegresoComer, r.NumeroHorarioActual = NumeroHorarioActual, r.TipoHorario = TipoHorario,
-            r.HoraReal = HoraReal, r.Estado = Estado, r.FueraLimiteFin = FueraLimiteFin, r.Retardo = Retardo, r.Falta = Falta, r.Motivo = Motivo,
-            r.InicioActividades = InicioActividades, r.FinActividades = FinActividades
+        -- Una checada ya guardada sólo cambia en lo que sus lectores devuelven (su justificación).
+        UPDATE Registros r SET r.TipoEvento = TipoEvento, r.Fecha = Fecha, r.Justificacion = Justificacion, r.Retardo = Retardo, r.Falta = Falta
         WHERE r.ClaveRegistro = ClaveRegistro;
     END IF;
 END $$

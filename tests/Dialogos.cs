@@ -54,7 +54,8 @@ namespace PribeZa.Tests
                 {
                     ventana.Controls["TxtBuscar"].Text = Buscar;
                     DataGridView resultados = (DataGridView)ventana.Controls["DgvResultados"];
-                    resultados.Rows.Cast<DataGridViewRow>().First(r => r.Visible).Selected = true;
+                    foreach (DataGridViewRow renglon in resultados.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Take(resultados.MultiSelect ? int.MaxValue : 1))
+                        renglon.Selected = true;
                     ((Button)ventana.Controls["BtnAceptar"]).PerformClick();
                 }
                 else if (ventana is CargarRegistros)

@@ -72,5 +72,55 @@ namespace PribeZa.Tests
             Assert.Equal("Raul Sancion", sancion.Nombre);
             Borrar(empleado);
         }
+        [Fact]
+        public void Permisos_SeGuardaYNoSeEmpalmaConOtro()
+        {
+            EmpleadoInfo empleado = Empleado(1201, "Luz Permiso");
+            using (Dialogos dialogos = new Dialogos { Buscar = "Luz Permiso" })
+            using (Permisos permisos = new Permisos())
+            {
+                permisos.Show();
+                Control<Button>(permisos, "BtnBuscarEmpleados").PerformClick();
+                // Vacations from Monday to Friday, then a permit from Thursday on.
+                foreach (int inicio in new[] { 2, 5 })
+                {
+                    Control<ComboBox>(permisos, "DdlTipo").SelectedIndex = inicio == 2 ? 8 : 3;
+                    Control<MonthCalendar>(permisos, "McaFecha").SelectionRange = new SelectionRange(new DateTime(2026, 3, inicio), new DateTime(2026, 3, inicio + 4 - inicio / 5));
+                    Control<TextBox>(permisos, "TxtMotivo").Text = "Descanso";
+                    Control<TextBox>(permisos, "TxtPersona").Text = "Gerente";
+                    Pulsar(permisos, "TsbGuardar");
+                }
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Se ha guardado con éxito el permiso de: Luz Permiso"));
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("se empalme con un permiso: Luz Permiso"));
+                Assert.Equal(1, Control<DataGridView>(permisos, "DgvPermisos").RowCount);
+            }
+            PermisoInfo permiso = new PermisoControl().Cargar(new PermisoInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single();
+            Assert.Equal(8, permiso.TipoPermiso);
+            Assert.Equal(5, permiso.NumeroDias);
+            Assert.Equal(new DateTime(2026, 3, 6), permiso.FechaFin);
+            Borrar(empleado);
+        }
+
+        [Fact]
+        public void PermisosMasivos_UnPermisoParaCadaEmpleadoElegido()
+        {
+            EmpleadoInfo[] empleados = { Empleado(1301, "Ana Masivo"), Empleado(1302, "Beto Masivo") };
+            using (Dialogos dialogos = new Dialogos { Buscar = "Masivo" })
+            using (PermisosMasivos permisos = new PermisosMasivos())
+            {
+                permisos.Show();
+                Control<Button>(permisos, "BtnBuscarEmpleados").PerformClick();
+                Control<ComboBox>(permisos, "DdlTipo").SelectedIndex = 4;
+                Control<TextBox>(permisos, "TxtMotivo").Text = "Día de la empresa";
+                Control<TextBox>(permisos, "TxtPersona").Text = "Dirección";
+                Pulsar(permisos, "TsbGuardar");
+                Assert.Equal(2, Control<DataGridView>(permisos, "DgvPermisos").RowCount);
+            }
+            foreach (EmpleadoInfo empleado in empleados)
+            {
+                Assert.Equal(DateTime.Today, new PermisoControl().Cargar(new PermisoInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoPermiso = 4 }).Single().FechaInicio);
+                Borrar(empleado);
+            }
+        }
     }
 }
