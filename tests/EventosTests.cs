@@ -122,5 +122,30 @@ namespace PribeZa.Tests
                 Borrar(empleado);
             }
         }
+        [Fact]
+        public void Justificaciones_ElMotivoQuedaConLaChecadaElegida()
+        {
+            EmpleadoInfo empleado = Empleado(1401, "Tere Justifica");
+            // One punch as the clock stores it, the other as a download stores a batch (without @Estatus).
+            new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 0, Fecha = DateTime.Today.AddHours(9).AddMinutes(20), Retardo = true });
+            new RegistroControl().Guardar(new System.Collections.ArrayList { new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 5, Fecha = DateTime.Today.AddHours(18).AddMinutes(20) } });
+            using (Dialogos dialogos = new Dialogos { Buscar = "Tere Justifica" })
+            using (Justificaciones justificaciones = new Justificaciones())
+            {
+                justificaciones.Show();
+                Control<Button>(justificaciones, "BtnBuscarEmpleados").PerformClick();
+                DataGridView checadas = Control<DataGridView>(justificaciones, "DgvRegistros");
+                Assert.Equal(new[] { "Inicio de actividades", "Fin de actividades" }, checadas.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Evento"].Value));
+                checadas.CurrentCell = checadas.Rows[0].Cells[1];
+                Control<TextBox>(justificaciones, "TxtMotivo").Text = "Cita médica";
+                Pulsar(justificaciones, "TsbGuardar");
+                Assert.Equal("Cita médica", checadas.Rows[0].Cells["Justificacion"].Value);
+            }
+            RegistroInfo justificada = new RegistroControl().Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, Justificacion = true }).Single();
+            Assert.Equal(DateTime.Today.AddHours(9).AddMinutes(20), justificada.Fecha);
+            Assert.True(justificada.Retardo);
+            Assert.Equal("Cita médica", justificada.JustificacionI.MotivoJustificacion);
+            Borrar(empleado);
+        }
     }
 }
