@@ -147,5 +147,31 @@ namespace PribeZa.Tests
             Assert.Equal("Cita médica", justificada.JustificacionI.MotivoJustificacion);
             Borrar(empleado);
         }
+        [Theory]
+        [InlineData("Permisos", "Periodo de vacaciones")]
+        [InlineData("Sanciones", "Faltó sin aviso")]
+        [InlineData("Justificaciones", "Cita médica")]
+        public void ReportesDeEventos_EnVistaPreviaYCsv(string modulo, string texto)
+        {
+            EmpleadoInfo empleado = Empleado(1501, "Memo Reporte");
+            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoPermiso = 8, FechaInicio = DateTime.Today, FechaFin = DateTime.Today.AddDays(2), Motivo = "Descanso" });
+            new SancionControl().Guardar(new SancionInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoSancion = 3, Fecha = DateTime.Today, Motivo = "Faltó sin aviso" });
+            RegistroInfo checada = new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 0, Fecha = DateTime.Today.AddHours(9), Justificacion = true };
+            checada.JustificacionI.MotivoJustificacion = "Cita médica";
+            checada.JustificacionI.FechaHoraReal = checada.Fecha;
+            new RegistroControl().Guardar(checada);
+            string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), modulo + Guid.NewGuid().ToString("N") + ".csv");
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Memo Reporte" })
+            using (Filtros filtros = new Filtros(modulo, false))
+            {
+                filtros.Show();
+                Control<Button>(filtros, "BtnCargar").PerformClick();
+                Pulsar(filtros, "TsbVerReporte");
+                Assert.Equal(1, dialogos.Paginas);
+                Pulsar(filtros, "TsbExportarExcel");
+                Assert.Contains(texto, System.IO.File.ReadAllText(ruta));
+            }
+            Borrar(empleado);
+        }
     }
 }

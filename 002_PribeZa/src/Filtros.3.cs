@@ -867,9 +867,9 @@ namespace PribeZa
                             {
                                 PermisoInfo Permiso = new PermisoInfo();
                                 Permiso.ClaveEmpleado = EmpleadoI.ClaveEmpleado;
-                                // Here the "all" option is at index 8, one past the eight
-                                // permission types listed below.
-                                Permiso.TipoPermiso = (DdlTipoGenerico.SelectedIndex == 8 ? -1 : DdlTipoGenerico.SelectedIndex);
+                                // The "all" option is the empty entry at index 12, after the
+                                // twelve permission types.
+                                Permiso.TipoPermiso = (DdlTipoGenerico.SelectedIndex == 12 ? -1 : DdlTipoGenerico.SelectedIndex);
                                 Permiso.FechaCreacion = FechaInicioPer;
                                 Permiso.FechaActualizacion = FechaFinPer;
                                 PermisoControl ControlPermiso = new PermisoControl();
@@ -888,15 +888,8 @@ namespace PribeZa
                                 return;
                             }
                             int EmpleadoClave = 0;
-                            String[] TipoPermiso = new String[8];
-                            TipoPermiso[0] = "Llegar tarde";
-                            TipoPermiso[1] = "Salir temprano";
-                            TipoPermiso[2] = "Salida personal";
-                            TipoPermiso[3] = "No asistir al trabajo sin goce de sueldo";
-                            TipoPermiso[4] = "No asistir al trabajo con goce de sueldo";
-                            TipoPermiso[5] = "Permiso laboral interno";
-                            TipoPermiso[6] = "Incapacidad";
-                            TipoPermiso[7] = "Periodo de vacaciones";
+                            String[] TipoPermiso = new String[DdlTipoGenerico.Items.Count];
+                            DdlTipoGenerico.Items.CopyTo(TipoPermiso, 0);
                             foreach (PermisoInfo PermisoI in Permisos)
                             {
                                 if (EmpleadoClave != PermisoI.ClaveEmpleado)

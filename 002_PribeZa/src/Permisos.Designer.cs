@@ -201,11 +201,11 @@ namespace PribeZa
             "Salida personal",
             "No asistir al trabajo sin goce de sueldo",
             "No asistir al trabajo con goce de sueldo",
-            "Tiempo Extra",
-            "Tiempo Extra (H. Variable)",
+            "Tiempo extra",
+            "Tiempo extra (H. Variable)",
             "Incapacidad",
             "Periodo de vacaciones",
-            "Acumular tiempo laboral (H. Variable)",
+            "Acumular tiempo laboral",
             "Acumular tiempo laboral (H. Variable)",
             "Tomar tiempo de comida como laboral"});
             this.DdlTipo.Name = "DdlTipo";
