@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PribeZa.Tests
+{
+    using static Ventanas;
+
+    /// <summary>
+    /// The attendance reports on one week of an employee with a 9:00 to 18:00 schedule: on time
+    /// on Monday, late on Tuesday, absent on Wednesday, a permit on Thursday, a holiday on Friday.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class ReportesTests : IDisposable
+    {
+        static readonly DateTime Lunes = new DateTime(2026, 3, 2);
+        readonly EmpleadoInfo Empleado;
+
+        public ReportesTests()
+        {
+            IniciarSesion();
+            List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200, TotalHoras = 9 }).ToList();
+            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Semana", TipoHorario = "Fijo", MinutosRetardo = 10, MinutosFalta = 30, Tiempos = dias });
+            int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Semana", ConsultaNormal = 1 }).Single().ClaveHorario;
+            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
+            Empleado = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2001, ConsultaNormal = 1 }).Single();
+            Checar(Lunes.AddHours(8).AddMinutes(55), 0, false);
+            Checar(Lunes.AddHours(18), 5, false);
+            Checar(Lunes.AddDays(1).AddHours(9).AddMinutes(25), 0, true);
+            Checar(Lunes.AddDays(1).AddHours(18), 5, false);
+            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = Empleado.ClaveEmpleado, TipoPermiso = 4, FechaInicio = Lunes.AddDays(3), FechaFin = Lunes.AddDays(3), Motivo = "Trámite" });
+            new DiasFeriadosControl().Guardar(new DiasFeriadosInfo { Fecha = Lunes.AddDays(4), Comentario = "Feriado" });
+        }
+
+        void Checar(DateTime fecha, int evento, bool retardo)
+        {
+            new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = Empleado.ClaveEmpleado, TipoEvento = evento, Fecha = fecha, Retardo = retardo, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = fecha.Date.AddHours(9), HoraFin = 540 });
+        }
+
+        public void Dispose()
+        {
+            new EmpleadoControl().Borrar(Empleado);
+            new HorarioControl().Borrar(new HorarioInfo { ClaveHorario = Empleado.ClaveHorario });
+            foreach (DiasFeriadosInfo dia in new DiasFeriadosControl().Cargar(new DiasFeriadosInfo()))
+                new DiasFeriadosControl().Borrar(dia);
+        }
+
+        /// <summary>The report of the week as its CSV export writes it.</summary>
+        string Exportar(string modulo)
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), modulo.Replace(" ", "") + Guid.NewGuid().ToString("N") + ".csv");
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Nora Semana" })
+            using (Filtros filtros = new Filtros(modulo, false))
+            {
+                filtros.Show();
+                Control<Button>(filtros, "BtnCargar").PerformClick();
+                Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = Lunes;
+                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
+                Pulsar(filtros, "TsbExportarExcel");
+                return File.Exists(ruta) ? File.ReadAllText(ruta) : "";
+            }
+        }
+
+        [Fact]
+        public void Inasistencia_SoloElDiaSinChecadaNiPermisoNiFeriado()
+        {
+            string reporte = Exportar("Inasistencia");
+            Assert.Contains("\"miércoles, 4 de marzo de 2026\",\"No registró inicio de actividades\"", reporte);
+            Assert.DoesNotContain("jueves", reporte);
+            Assert.DoesNotContain("viernes", reporte);
+            Assert.Contains("\"Total de días no laborados :\",\"1\"", reporte);
+        }
+
+        [Fact]
+        public void Detallado_CadaChecadaConSuEvento()
+        {
+            string[] renglones = Exportar("Detallado").Split('\n').Where(r => r.Contains("actividades")).ToArray();
+            Assert.Equal(4, renglones.Length);
+            Assert.StartsWith("\"03/03/2026 09:25 a. m.\",\"Inicio de actividades\",\"No\"", renglones[2]);
+        }
+    }
+}
