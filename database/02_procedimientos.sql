@@ -1161,4 +1161,43 @@ BEGIN
     WHERE p.ClaveEmpleado = ClaveEmpleado ORDER BY p.FechaInicio;
 END $$
 
+-- Un renglón por inicio de actividades (checada 0) de cada empleado de la lista (vacía: todos) en el rango: su fin
+-- (la primera checada 5 del mismo día), el horario que la checada guardó (HoraInicio y los minutos HoraFin), la comida
+-- (de la salida 1 al regreso siguiente), lo trabajado, lo que pasa del horario y el tiempo extra que se paga: el que
+-- pasa de los minutos ConsiderarTiempoExtra, hasta LimiteTiempoExtra horas, si el empleado cobra tiempo extra.
+DROP PROCEDURE IF EXISTS stp_Reporte_Asistencia_Nuevo $$
+CREATE PROCEDURE stp_Reporte_Asistencia_Nuevo(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT d.*,
+        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida), 0)) AS TotalLaboradas,
+        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, 0)) AS TiempoExcedente,
+        SEC_TO_TIME(IF(d.PagarTiempoExtra = 1 AND TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60 >= d.ConsiderarTiempoExtra * 60,
+            LEAST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, IF(d.LimiteTiempoExtra > 0, d.LimiteTiempoExtra * 3600, 86400)), 0)) AS ExtraPagadas
+    FROM (
+        SELECT r.ClaveRegistro, r.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, IFNULL(h.Nombre, '') AS NombreHorario,
+            r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades, r.HoraInicio, r.HoraFin AS MinutosLaborales,
+            SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras,
+            SEC_TO_TIME(r.HoraFin * 60) AS HorasLaborales,
+            IFNULL((SELECT SEC_TO_TIME(TIMESTAMPDIFF(SECOND, c.Fecha, (SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha)))
+                FROM Registros c WHERE c.ClaveEmpleado = r.ClaveEmpleado AND c.TipoEvento = 1 AND DATE(c.Fecha) = DATE(r.Fecha) ORDER BY c.Fecha LIMIT 1), '00:00:00') AS TotalComida,
+            SEC_TO_TIME(IFNULL((SELECT t.TiempoComida FROM TiemposHorario t WHERE t.ClaveHorario = e.ClaveHorario AND t.NumeroHorario = r.NumeroHorarioActual
+                AND t.Dia = WEEKDAY(r.Fecha) LIMIT 1), 0) * 60) AS TiempoComida,
+            '00:00:00' AS HorasAcumuladas,
+            SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS HorasPermiso,
+            SEC_TO_TIME(GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, r.HoraInicio), 0)) AS MinutosBonificacion,
+            (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(r.Fecha)) AS DiaFeriado,
+            EXISTS (SELECT 1 FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND p.TipoPermiso = 11 AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)) AS PermisoComida,
+            e.RecibeBonoTemprano, e.RecibeBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.PorcentajePagarExtra AS PorcentajeTiempoExtra,
+            e.TipoBonoTemprano, e.TipoBonoAsistencia, e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
+        FROM Registros r
+            JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+            LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
+            LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
+                AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
+        WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
+            AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT r.Falta)
+    ) d
+    ORDER BY d.ClaveEmpleado, d.InicioActividades;
+END $$
+
 DELIMITER ;

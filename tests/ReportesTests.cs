@@ -26,14 +26,14 @@ namespace PribeZa.Tests
             List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200, TotalHoras = 9 }).ToList();
             new HorarioControl().Guardar(new HorarioInfo { Nombre = "Semana", TipoHorario = "Fijo", MinutosRetardo = 10, MinutosFalta = 30, Tiempos = dias });
             int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Semana", ConsultaNormal = 1 }).Single().ClaveHorario;
-            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
+            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, PagarTiempoExtra = 1, ConsiderarTiempoExtra = 30, LimiteTiempoExtra = 3, FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
             Empleado = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2001, ConsultaNormal = 1 }).Single();
             Checar(Lunes.AddHours(8).AddMinutes(55), 0, false);
-            Checar(Lunes.AddHours(18), 5, false);
+            Checar(Lunes.AddHours(20), 5, false);
             Checar(Lunes.AddDays(1).AddHours(9).AddMinutes(25), 0, true);
-            Checar(Lunes.AddDays(1).AddHours(18), 5, false);
+            Checar(Lunes.AddDays(1).AddHours(23), 5, false);
             new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = Empleado.ClaveEmpleado, TipoPermiso = 4, FechaInicio = Lunes.AddDays(3), FechaFin = Lunes.AddDays(3), Motivo = "Trámite" });
-            new DiasFeriadosControl().Guardar(new DiasFeriadosInfo { Fecha = Lunes.AddDays(4), Comentario = "Feriado" });
+            new DiasFeriadosControl().Guardar(new DiasFeriadosInfo { Fecha = Lunes.AddDays(4), Comentario = "Feriado", Estado = "Activo" });
         }
 
         void Checar(DateTime fecha, int evento, bool retardo)
@@ -73,6 +73,36 @@ namespace PribeZa.Tests
             Assert.DoesNotContain("jueves", reporte);
             Assert.DoesNotContain("viernes", reporte);
             Assert.Contains("\"Total de días no laborados :\",\"1\"", reporte);
+        }
+
+        [Fact]
+        public void PreNomina_HorasExtraPagadasYFaltasPorDia()
+        {
+            DateTime antes = DateTime.Now.AddSeconds(-1);
+            using (new Dialogos { Buscar = "Nora Semana" })
+            using (Filtros filtros = new Filtros("Pre-Nómina", false))
+            {
+                filtros.Show();
+                Control<Button>(filtros, "BtnCargar").PerformClick();
+                Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = Lunes;
+                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
+                // The workbook goes to the temporary folder and to the system to open (nothing opens it here).
+                Pulsar(filtros, "TsbVerReporte");
+            }
+            FileInfo libro = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").Single(f => f.LastWriteTime >= antes);
+            using (OfficeOpenXml.ExcelPackage paquete = new OfficeOpenXml.ExcelPackage(libro))
+            {
+                OfficeOpenXml.ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
+                // Rows 5 to 9: Monday to Friday; columns: normal overtime hours, extra, rest, holiday, permit, absence.
+                Func<int, string> dia = fila => string.Join("|", Enumerable.Range(3, 6).Select(c => Convert.ToString(hoja.Cells[fila, c].Value)));
+                Assert.Equal("2|0||||", dia(5));
+                // Tuesday's 4:35 past the schedule pay only the 3-hour limit.
+                Assert.Equal("3|0||||", dia(6));
+                Assert.Equal("0|0||||Sí", dia(7));
+                Assert.Equal("0|0|||Sí|", dia(8));
+                Assert.Equal("0|0||Sí||", dia(9));
+                Assert.Equal(1, Convert.ToInt32(hoja.Cells[10, 8].Value));
+            }
         }
 
         [Fact]

@@ -419,6 +419,7 @@ namespace PribeZa
                 {
                     ArrayList AsistenciasExtras = AsistenciasHorasExtras(Empleado.ClaveEmpleado, Empleado.FechaInicioHorario);
                     ArrayList Horas = (ArrayList)AsistenciasExtras[1];
+                    List<AsistenciaNuevoInfo> Asistencias = (List<AsistenciaNuevoInfo>)AsistenciasExtras[0];
                     ArrayList Descansos = CargarDescansos(Empleado.ClaveHorario, Empleado.TipoHorario, Empleado.FechaInicioHorario);
                     List<PermisoInfo> Permisos = CargarPermisos(Empleado.ClaveEmpleado, Empleado.ClaveHorario);
 
@@ -448,7 +449,7 @@ namespace PribeZa
                         bool Descanso = Descansos.Contains(Dia.ToShortDateString());
                         bool Feriado = DiasFeriados.Contains(Dia);
                         bool Permiso = Permisos.Exists(p => p.FechaInicio.Date == Dia);
-                        bool Falta = Normales + Extra == 0 && !Descanso && !Feriado && !Permiso;
+                        bool Falta = !Asistencias.Exists(a => a.InicioActividades.Date == Dia) && !Descanso && !Feriado && !Permiso;
                         Fila++;
                         Hoja.Cells[Fila, 1].Value = Dia.ToString("dd/MM/yyyy");
                         Hoja.Cells[Fila, 2].Value = Funcion.DiaSemana(Dia.DayOfWeek, false);
