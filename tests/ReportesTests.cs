@@ -26,7 +26,7 @@ namespace PribeZa.Tests
             List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200, TotalHoras = 9 }).ToList();
             new HorarioControl().Guardar(new HorarioInfo { Nombre = "Semana", TipoHorario = "Fijo", MinutosRetardo = 10, MinutosFalta = 30, Tiempos = dias });
             int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Semana", ConsultaNormal = 1 }).Single().ClaveHorario;
-            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, PagarTiempoExtra = 1, ConsiderarTiempoExtra = 30, LimiteTiempoExtra = 3, FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
+            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, PagarTiempoExtra = 1, ConsiderarTiempoExtra = 30, LimiteTiempoExtra = 3, NumeroNomipaq = "15", TipoPeriodoNomipaq = "Semanal", DiasPeriodoNomipaq = 7, InicioPeriodoNomipaq = new DateTime(2026, 1, 5), FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
             Empleado = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2001, ConsultaNormal = 1 }).Single();
             Checar(Lunes.AddHours(8).AddMinutes(55), 0, false);
             Checar(Lunes.AddHours(20), 5, false);
@@ -103,6 +103,27 @@ namespace PribeZa.Tests
                 Assert.Equal("0|0||Sí||", dia(9));
                 Assert.Equal(1, Convert.ToInt32(hoja.Cells[10, 8].Value));
             }
+        }
+
+        [Fact]
+        public void ExportarANomipaq_UnRenglonPorDiaConIncidencia()
+        {
+            string archivo = Path.Combine(Application.StartupPath, "ArchivosNomiPaq", "Nomipaq_20260302_20260306.txt");
+            File.Delete(archivo);
+            // It then offers to open the folder (nothing opens it here).
+            using (new Dialogos { Buscar = "Nora Semana" })
+            using (Filtros filtros = new Filtros("Exportar a Nomipaq", false))
+            {
+                filtros.Show();
+                Control<Button>(filtros, "BtnCargar").PerformClick();
+                Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = Lunes;
+                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
+                Pulsar(filtros, "TsbVerReporte");
+            }
+            string[] dias = File.ReadAllLines(archivo).Where(l => l.StartsWith("D ")).Select(l => l.Substring(25, 4).Trim() + " " + l.Substring(89).Trim().Split(' ')[0] + " " + l.Substring(89).Trim().Split(' ')[1]).ToArray();
+            // Week 9 of the period that began on 5 January: the paid overtime of Monday and
+            // Tuesday, Wednesday's absence and Thursday's permit; nothing for the holiday.
+            Assert.Equal(new[] { "9 2.00 02/03/2026", "9 3.00 03/03/2026", "9 1.00 04/03/2026", "9 1.00 05/03/2026" }, dias);
         }
 
         [Fact]
