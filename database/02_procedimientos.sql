@@ -1200,4 +1200,26 @@ BEGIN
     ORDER BY d.ClaveEmpleado, d.InicioActividades;
 END $$
 
+-- Un renglón por inicio de actividades de los empleados de la lista (vacía: todos) en el rango: la hora del horario
+-- (HoraInicio), la permitida para el bono de puntualidad (más la holgura del empleado, NuevoInicio) y si la cumplió.
+DROP PROCEDURE IF EXISTS stp_Reporte_Bonificaciones $$
+CREATE PROCEDURE stp_Reporte_Bonificaciones(IN ClaveEmpleado VARCHAR(500), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT d.*, d.InicioActividades <= d.NuevoInicio AS MantenerBono
+    FROM (
+        SELECT r.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Departamento, e.Puesto, r.Fecha AS InicioActividades, r.HoraInicio,
+            r.HoraInicio + INTERVAL TIME_TO_SEC(TIME(e.MinutosHolguraBonificacion)) SECOND AS NuevoInicio,
+            e.Bonificaciones AS RecibeBono, e.TipoBonificacion AS TipoBono, e.PorcentajePagarExtra AS PorcentajeTiempoExtra,
+            (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(r.Fecha)) AS DiaFeriado,
+            e.TipoBonoTemprano, e.TipoBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
+            r.HoraFin AS MinutosLaborales,
+            SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS TiempoPermiso,
+            '00:00:00' AS ExtraPagadas, '00:00:00' AS HorasAcumuladas
+        FROM Registros r JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+        WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
+            AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+    ) d
+    ORDER BY d.ClaveEmpleado, d.InicioActividades;
+END $$
+
 DELIMITER ;

@@ -26,7 +26,7 @@ namespace PribeZa.Tests
             List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200, TotalHoras = 9 }).ToList();
             new HorarioControl().Guardar(new HorarioInfo { Nombre = "Semana", TipoHorario = "Fijo", MinutosRetardo = 10, MinutosFalta = 30, Tiempos = dias });
             int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Semana", ConsultaNormal = 1 }).Single().ClaveHorario;
-            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, PagarTiempoExtra = 1, ConsiderarTiempoExtra = 30, LimiteTiempoExtra = 3, NumeroNomipaq = "15", TipoPeriodoNomipaq = "Semanal", DiasPeriodoNomipaq = 7, InicioPeriodoNomipaq = new DateTime(2026, 1, 5), FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
+            new EmpleadoControl().Guardar(new EmpleadoInfo { NumeroEmpleado = 2001, Nombre = "Nora Semana", EstadoEmpresa = "Activo", ClaveHorario = horario, Sueldo = 50, PagarTiempoExtra = 1, ConsiderarTiempoExtra = 30, LimiteTiempoExtra = 3, NumeroNomipaq = "15", TipoPeriodoNomipaq = "Semanal", DiasPeriodoNomipaq = 7, InicioPeriodoNomipaq = new DateTime(2026, 1, 5), RecibeBonoTemprano = true, MontoBonoTemprano = 100, RecibeBonoAsistencia = true, MontoBonoAsistencia = 200, FechaIngreso = new DateTime(2025, 1, 1), FotografiaGuardar = new Bitmap(8, 8) });
             Empleado = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2001, ConsultaNormal = 1 }).Single();
             Checar(Lunes.AddHours(8).AddMinutes(55), 0, false);
             Checar(Lunes.AddHours(20), 5, false);
@@ -124,6 +124,29 @@ namespace PribeZa.Tests
             // Week 9 of the period that began on 5 January: the paid overtime of Monday and
             // Tuesday, Wednesday's absence and Thursday's permit; nothing for the holiday.
             Assert.Equal(new[] { "9 2.00 02/03/2026", "9 3.00 03/03/2026", "9 1.00 04/03/2026", "9 1.00 05/03/2026" }, dias);
+        }
+
+        [Theory]
+        [InlineData(0, "$100.00", "$200.00")]
+        [InlineData(4, "No aplica", "No aplica")]
+        public void ReporteBonificaciones_ElBonoSeConservaOSePierde(int dias, string puntualidad, string asistencia)
+        {
+            string ruta = Path.Combine(Path.GetTempPath(), "bonos" + Guid.NewGuid().ToString("N") + ".csv");
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Nora Semana" })
+            using (ReporteBonificaciones reporte = new ReporteBonificaciones("Bonificaciones", false))
+            {
+                reporte.Show();
+                Control<Button>(reporte, "BtnCargar").PerformClick();
+                Control<DateTimePicker>(reporte, "DtpFechaInicioAsistencia").Value = Lunes;
+                Control<DateTimePicker>(reporte, "DtpFechaFinAsistencia").Value = Lunes.AddDays(dias);
+                Pulsar(reporte, "TsbVerReporte");
+                Assert.Equal(1, dialogos.Paginas);
+                Pulsar(reporte, "TsbExportarExcel");
+            }
+            // Monday alone keeps both bonuses; the week loses punctuality on Tuesday and attendance on Wednesday.
+            string texto = File.ReadAllText(ruta);
+            Assert.Contains("\"Monto en Efectivo /Puntutalidad :\",\"" + puntualidad + "\"", texto);
+            Assert.Contains("\"Monto en Efectivo /Asistencia :\",\"" + asistencia + "\"", texto);
         }
 
         [Fact]
