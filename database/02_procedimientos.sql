@@ -1222,4 +1222,32 @@ BEGIN
     ORDER BY d.ClaveEmpleado, d.InicioActividades;
 END $$
 
+-- La bitácora de asistencia: un renglón por inicio de actividades de los empleados de la lista (vacía: todos) en el
+-- rango, con su fin, el horario de la checada, lo trabajado, las justificaciones y los motivos de permisos y sanciones
+-- de ese día (separados por comas).
+DROP PROCEDURE IF EXISTS stp_Reporte_Bitacora $$
+CREATE PROCEDURE stp_Reporte_Bitacora(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT r.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Area AS AreaEmpleado, e.Puesto AS PuestoEmpleado,
+        IFNULL(h.Nombre, '') AS NombreHorario, IFNULL(j.MotivoJustificacion, '') AS CodigoJustificacion,
+        r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin,
+        r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades,
+        r.Justificacion AS JustificacionInicio, IFNULL(f.Justificacion, 0) AS JustificacionFin, r.Retardo, r.Falta,
+        SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras,
+        SEC_TO_TIME(r.HoraFin * 60) AS HorasLaborales,
+        SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalLaboradas,
+        SEC_TO_TIME(IF(e.PagarTiempoExtra = 1, GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha)) - r.HoraFin * 60, 0), 0)) AS ExtraPagadas,
+        IFNULL((SELECT GROUP_CONCAT(p.Motivo) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), '') AS MotivoPermiso,
+        IFNULL((SELECT GROUP_CONCAT(s.Motivo) FROM Sanciones s WHERE s.ClaveEmpleado = r.ClaveEmpleado AND DATE(s.Fecha) = DATE(r.Fecha)), '') AS MotivoSancion
+    FROM Registros r
+        JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+        LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
+        LEFT JOIN Justificaciones j ON j.ClaveRegistro = r.ClaveRegistro
+        LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
+            AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
+    WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
+        AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT r.Falta)
+    ORDER BY r.ClaveEmpleado, r.Fecha;
+END $$
+
 DELIMITER ;

@@ -150,6 +150,36 @@ namespace PribeZa.Tests
         }
 
         [Fact]
+        public void ReporteBitacora_ElLibroDeLaSemanaConSusIncidencias()
+        {
+            DateTime antes = DateTime.Now.AddSeconds(-1);
+            Func<FileInfo> libro = () => new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").SingleOrDefault(f => f.LastWriteTime >= antes && f.Length > 0);
+            using (new Dialogos { Buscar = "Nora Semana" })
+            using (ReporteBitacora reporte = new ReporteBitacora("Bitacora", false))
+            {
+                reporte.Show();
+                Control<Button>(reporte, "BtnCargar").PerformClick();
+                Control<DateTimePicker>(reporte, "DtpFechaInicioAsistencia").Value = Lunes;
+                Control<DateTimePicker>(reporte, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
+                // The workbook is written on a thread of its own, then handed to the system to open (nothing opens it here).
+                Pulsar(reporte, "TsbExportarExcel");
+                for (int i = 0; i < 300 && libro() == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+            using (OfficeOpenXml.ExcelPackage paquete = new OfficeOpenXml.ExcelPackage(libro()))
+            {
+                OfficeOpenXml.ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
+                string[] renglon = Enumerable.Range(1, 30).Select(c => Convert.ToString(hoja.Cells[16, c].Value)).Where(v => v != "").ToArray();
+                // Attended, late, unjustified absence, permit, holiday; then the overtime past the schedule.
+                Assert.Equal(new[] { "2001", "Nora Semana", "Semana", "A", "R", "FI", "P", "D" }, renglon.Take(8));
+                Assert.Equal(2.08, double.Parse(renglon[8], System.Globalization.CultureInfo.InvariantCulture), 2);
+            }
+        }
+
+        [Fact]
         public void Detallado_CadaChecadaConSuEvento()
         {
             string[] renglones = Exportar("Detallado").Split('\n').Where(r => r.Contains("actividades")).ToArray();
