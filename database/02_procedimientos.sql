@@ -1250,4 +1250,54 @@ BEGIN
     ORDER BY r.ClaveEmpleado, r.Fecha;
 END $$
 
+-- La asistencia de los empleados de la lista (vacía: todos los activos), día por día del rango: un renglón por inicio de
+-- actividades (como stp_Reporte_Asistencia_Nuevo) y, con ConFalta, uno de falta por cada día laborable del horario sin
+-- inicio de actividades, con su día feriado y los motivos de sus permisos.
+DROP PROCEDURE IF EXISTS stp_Reporte_Asistencia $$
+CREATE PROCEDURE stp_Reporte_Asistencia(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    WITH RECURSIVE Dias AS (SELECT DATE(FechaInicio) AS Dia UNION ALL SELECT Dia + INTERVAL 1 DAY FROM Dias WHERE Dia < DATE(FechaFin))
+    SELECT d.*, IFNULL((SELECT CONCAT(GROUP_CONCAT(p.Motivo), ',') FROM Permisos p WHERE p.ClaveEmpleado = d.ClaveEmpleado
+            AND DATE(d.InicioActividades) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), '') AS MotivoPermiso,
+        EXISTS (SELECT 1 FROM Permisos p WHERE p.ClaveEmpleado = d.ClaveEmpleado AND p.TipoPermiso = 11
+            AND DATE(d.InicioActividades) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)) AS PermisoComida,
+        (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(d.InicioActividades)) AS DiaFeriado,
+        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida), 0)) AS TotalLaboradas,
+        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, 0)) AS TiempoExcedente,
+        SEC_TO_TIME(IF(d.PagarTiempoExtra = 1 AND d.Falta = 0 AND TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60 >= d.ConsiderarTiempoExtra * 60,
+            LEAST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, IF(d.LimiteTiempoExtra > 0, d.LimiteTiempoExtra * 3600, 86400)), 0)) AS ExtraPagadas
+    FROM (
+        SELECT r.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.ClaveHorario, r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin,
+            r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades, r.Justificacion AS JustificacionInicio,
+            IFNULL(f.Justificacion, 0) AS JustificacionFin, r.Retardo, r.Falta, r.Motivo,
+            SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras, SEC_TO_TIME(r.HoraFin * 60) AS HorasLaborales,
+            IFNULL((SELECT SEC_TO_TIME(TIMESTAMPDIFF(SECOND, c.Fecha, (SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha)))
+                FROM Registros c WHERE c.ClaveEmpleado = r.ClaveEmpleado AND c.TipoEvento = 1 AND DATE(c.Fecha) = DATE(r.Fecha) ORDER BY c.Fecha LIMIT 1), '00:00:00') AS TotalComida,
+            SEC_TO_TIME(IFNULL((SELECT t.TiempoComida FROM TiemposHorario t WHERE t.ClaveHorario = e.ClaveHorario AND t.NumeroHorario = r.NumeroHorarioActual
+                AND t.Dia = WEEKDAY(r.Fecha) LIMIT 1), 0) * 60) AS TiempoComida,
+            '00:00:00' AS HorasAcumuladas,
+            SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS HorasPermiso,
+            SEC_TO_TIME(GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, r.HoraInicio), 0)) AS MinutosBonificacion,
+            e.Sueldo, e.PorcentajePagarExtra AS PorcentajeTiempoExtra, e.TipoBonificacion, e.PorcentajePagarBono AS PorcentajeBonificacion, e.Bonificaciones,
+            e.TipoBonoTemprano, e.TipoBonoAsistencia, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
+            r.HoraFin AS MinutosLaborales, e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
+        FROM Registros r
+            JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+            LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
+                AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
+        WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
+            AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+        UNION ALL
+        SELECT e.ClaveEmpleado, e.NumeroEmpleado, e.Nombre, e.ClaveHorario, TIMESTAMP(Dias.Dia, t.Entrada), TIMESTAMP(Dias.Dia, t.Entrada) + INTERVAL t.Salida MINUTE,
+            TIMESTAMP(Dias.Dia), TIMESTAMP(Dias.Dia), 0, 0, 0, 1, 0, '00:00:00', SEC_TO_TIME(t.Salida * 60), '00:00:00', SEC_TO_TIME(t.TiempoComida * 60), '00:00:00',
+            '00:00:00', '00:00:00', e.Sueldo, e.PorcentajePagarExtra, e.TipoBonificacion, e.PorcentajePagarBono, e.Bonificaciones,
+            e.TipoBonoTemprano, e.TipoBonoAsistencia, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
+            t.Salida, e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
+        FROM Empleados e JOIN Dias JOIN TiemposHorario t ON t.ClaveHorario = e.ClaveHorario AND t.NumeroHorario = 1 AND t.Dia = WEEKDAY(Dias.Dia) AND t.DiaHabilitado = 1
+        WHERE ConFalta AND e.EstadoEmpresa = 'Activo' AND (ClaveEmpleado = '' OR FIND_IN_SET(e.ClaveEmpleado, ClaveEmpleado) > 0)
+            AND NOT EXISTS (SELECT 1 FROM Registros x WHERE x.ClaveEmpleado = e.ClaveEmpleado AND x.TipoEvento = 0 AND DATE(x.Fecha) = Dias.Dia)
+    ) d
+    ORDER BY d.ClaveEmpleado, d.InicioActividades;
+END $$
+
 DELIMITER ;

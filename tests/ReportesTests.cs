@@ -161,9 +161,11 @@ namespace PribeZa.Tests
                 Control<Button>(reporte, "BtnCargar").PerformClick();
                 Control<DateTimePicker>(reporte, "DtpFechaInicioAsistencia").Value = Lunes;
                 Control<DateTimePicker>(reporte, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
-                // The workbook is written on a thread of its own, then handed to the system to open (nothing opens it here).
+                // The workbook is written on a thread of its own, then handed to the system to open
+                // (nothing opens it here); the thread ends by enabling Salir again.
                 Pulsar(reporte, "TsbExportarExcel");
-                for (int i = 0; i < 300 && libro() == null; i++)
+                ToolStripItem salir = Control<ToolStrip>(reporte, "TsTitulo").Items["TsbSalir"];
+                for (int i = 0; i < 300 && (libro() == null || !salir.Enabled); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
@@ -177,6 +179,19 @@ namespace PribeZa.Tests
                 Assert.Equal(new[] { "2001", "Nora Semana", "Semana", "A", "R", "FI", "P", "D" }, renglon.Take(8));
                 Assert.Equal(2.08, double.Parse(renglon[8], System.Globalization.CultureInfo.InvariantCulture), 2);
             }
+        }
+
+        [Fact]
+        public void Asistencia_CadaDiaConSuIncidencia()
+        {
+            string[] renglones = Exportar("Asistencia").Split('\n').Where(r => r.StartsWith("\"0")).ToArray();
+            Assert.Equal(5, renglones.Length);
+            // 8:55 to 20:00 is 11:05, two hours and five minutes past the schedule's nine.
+            Assert.EndsWith("\"11:05\",\"02:05\",\"\",", renglones[0].Trim());
+            Assert.EndsWith("\"Retardo\",", renglones[1].Trim());
+            Assert.EndsWith("\"Falta\",", renglones[2].Trim());
+            Assert.EndsWith("\"Permiso: Trámite\",", renglones[3].Trim());
+            Assert.EndsWith("\"Día feriado\",", renglones[4].Trim());
         }
 
         [Fact]

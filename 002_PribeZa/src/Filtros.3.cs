@@ -1062,6 +1062,53 @@ namespace PribeZa
                         #region Asistencia
                         // These modules add no rows, so the export runs with an empty row list.
                         case "Asistencia":
+                            // One block per employee (those in the list, or all), a row per day of the
+                            // period: start, end, hours worked, overtime paid and the day's incidence.
+                            String ClavesAsistencia = String.Empty;
+                            foreach (DataGridViewRow RenglonAsistencia in DgvListaEmpleados.Rows)
+                                ClavesAsistencia += (ClavesAsistencia == String.Empty ? "" : ",") + RenglonAsistencia.Cells["ClaveEmpleado"].Value;
+                            List<AsistenciaInfo> Asistencias = new AsistenciaControl().Cargar(new AsistenciaInfo { MotivoExtra = ClavesAsistencia, Falta = true, InicioActividades = DtpFechaInicioAsistencia.Value.Date, FinActividades = DtpFechaFinAsistencia.Value.Date });
+                            if (Asistencias.Count == 0)
+                            {
+                                Funcion.MensajeCronox("No se encontraron registros", MensajeTipoCronox.Alerta);
+                                return;
+                            }
+                            int FaltasAsistencia = 0;
+                            for (int i = 0; i < Asistencias.Count; i++)
+                            {
+                                AsistenciaInfo AsistenciaI = Asistencias[i];
+                                if (i == 0 || Asistencias[i - 1].ClaveEmpleado != AsistenciaI.ClaveEmpleado)
+                                {
+                                    _Fila = new Fila { InicioX = 0, Tipo = Formato.Mixta };
+                                    _Fila.Columnas.Add(_Fila.CrearColumna("Nombre del empleado :", 0, Formato.Arial11Negrita));
+                                    _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.NombreEmpleado, 0, Formato.Arial11Normal));
+                                    Filas.Add(_Fila);
+                                    _Fila = new Fila { InicioX = 0, Tipo = Formato.Arial11Negrita };
+                                    foreach (String Titulo in new[] { "Fecha", "Entrada", "Salida", "Horas laboradas", "Tiempo extra", "Incidencia" })
+                                        _Fila.Columnas.Add(_Fila.CrearColumna(Titulo, 0, Formato.Arial24Negrita, 1));
+                                    Filas.Add(_Fila);
+                                    Filas.Add(new Fila { Tipo = Formato.LineaNegra });
+                                    FaltasAsistencia = 0;
+                                }
+                                String Incidencia = AsistenciaI.DiaFeriado ? "Día feriado" : AsistenciaI.MotivoPermiso != String.Empty ? "Permiso: " + AsistenciaI.MotivoPermiso : AsistenciaI.Falta ? "Falta" : AsistenciaI.Retardo ? "Retardo" : String.Empty;
+                                FaltasAsistencia += Incidencia == "Falta" ? 1 : 0;
+                                bool Asistio = !AsistenciaI.Falta || AsistenciaI.InicioActividades.TimeOfDay.Ticks > 0;
+                                _Fila = new Fila { InicioX = 0, Tipo = Formato.Arial9Normal };
+                                _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.InicioActividades.ToString("dd/MM/yyyy"), 0, Formato.Arial24Negrita));
+                                _Fila.Columnas.Add(_Fila.CrearColumna(Asistio ? AsistenciaI.InicioActividades.ToShortTimeString() : String.Empty, 0, Formato.Arial24Negrita));
+                                _Fila.Columnas.Add(_Fila.CrearColumna(Asistio ? AsistenciaI.FinActividades.ToShortTimeString() : String.Empty, 0, Formato.Arial24Negrita));
+                                _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.TotalLaboradas.ToString("HH:mm"), 0, Formato.Arial24Negrita));
+                                _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.ExtraPagadas.ToString("HH:mm"), 0, Formato.Arial24Negrita));
+                                _Fila.Columnas.Add(_Fila.CrearColumna(Incidencia, 0, Formato.Arial24Negrita));
+                                Filas.Add(_Fila);
+                                if (i == Asistencias.Count - 1 || Asistencias[i + 1].ClaveEmpleado != AsistenciaI.ClaveEmpleado)
+                                {
+                                    _Fila = new Fila { InicioX = 0, Tipo = Formato.Mixta };
+                                    _Fila.Columnas.Add(_Fila.CrearColumna("Total de faltas :", 0, Formato.Arial11Negrita));
+                                    _Fila.Columnas.Add(_Fila.CrearColumna(FaltasAsistencia.ToString(), 0, Formato.Arial11Normal));
+                                    Filas.Add(_Fila);
+                                }
+                            }
                             break;
                         #endregion
                         #region Total Nomina
