@@ -186,6 +186,8 @@ namespace PribeZa.Tests
         {
             string[] renglones = Exportar("Asistencia").Split('\n').Where(r => r.StartsWith("\"0")).ToArray();
             Assert.Equal(5, renglones.Length);
+            // The detailed absences leave out the day without incidence.
+            Assert.Equal(renglones.Skip(1), Exportar("Inasistencia Detallado").Split('\n').Where(r => r.StartsWith("\"0")));
             // 8:55 to 20:00 is 11:05, two hours and five minutes past the schedule's nine.
             Assert.EndsWith("\"11:05\",\"02:05\",\"\",", renglones[0].Trim());
             Assert.EndsWith("\"Retardo\",", renglones[1].Trim());

@@ -1062,8 +1062,10 @@ namespace PribeZa
                         #region Asistencia
                         // These modules add no rows, so the export runs with an empty row list.
                         case "Asistencia":
+                        case "Inasistencia Detallado":
                             // One block per employee (those in the list, or all), a row per day of the
                             // period: start, end, hours worked, overtime paid and the day's incidence.
+                            // The detailed absences keep only the days with an incidence.
                             String ClavesAsistencia = String.Empty;
                             foreach (DataGridViewRow RenglonAsistencia in DgvListaEmpleados.Rows)
                                 ClavesAsistencia += (ClavesAsistencia == String.Empty ? "" : ",") + RenglonAsistencia.Cells["ClaveEmpleado"].Value;
@@ -1092,6 +1094,7 @@ namespace PribeZa
                                 }
                                 String Incidencia = AsistenciaI.DiaFeriado ? "Día feriado" : AsistenciaI.MotivoPermiso != String.Empty ? "Permiso: " + AsistenciaI.MotivoPermiso : AsistenciaI.Falta ? "Falta" : AsistenciaI.Retardo ? "Retardo" : String.Empty;
                                 FaltasAsistencia += Incidencia == "Falta" ? 1 : 0;
+                                bool Mostrar = Modulo.Equals("Asistencia") || Incidencia != String.Empty;
                                 bool Asistio = !AsistenciaI.Falta || AsistenciaI.InicioActividades.TimeOfDay.Ticks > 0;
                                 _Fila = new Fila { InicioX = 0, Tipo = Formato.Arial9Normal };
                                 _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.InicioActividades.ToString("dd/MM/yyyy"), 0, Formato.Arial24Negrita));
@@ -1100,7 +1103,8 @@ namespace PribeZa
                                 _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.TotalLaboradas.ToString("HH:mm"), 0, Formato.Arial24Negrita));
                                 _Fila.Columnas.Add(_Fila.CrearColumna(AsistenciaI.ExtraPagadas.ToString("HH:mm"), 0, Formato.Arial24Negrita));
                                 _Fila.Columnas.Add(_Fila.CrearColumna(Incidencia, 0, Formato.Arial24Negrita));
-                                Filas.Add(_Fila);
+                                if (Mostrar)
+                                    Filas.Add(_Fila);
                                 if (i == Asistencias.Count - 1 || Asistencias[i + 1].ClaveEmpleado != AsistenciaI.ClaveEmpleado)
                                 {
                                     _Fila = new Fila { InicioX = 0, Tipo = Formato.Mixta };
