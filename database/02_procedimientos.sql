@@ -1300,4 +1300,83 @@ BEGIN
     ORDER BY d.ClaveEmpleado, d.InicioActividades;
 END $$
 
+-- Los retardos (inicios de actividades tarde) del empleado en el rango.
+DROP PROCEDURE IF EXISTS stp_Retardos $$
+CREATE PROCEDURE stp_Retardos(IN ClaveEmpleado INT, IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT COUNT(*) AS TotalRetardos FROM Registros r
+    WHERE r.ClaveEmpleado = ClaveEmpleado AND r.TipoEvento = 0 AND r.Retardo = 1 AND r.Fecha BETWEEN FechaInicio AND FechaFin;
+END $$
+
+-- Los inicios de actividades del empleado entre las dos fechas.
+DROP PROCEDURE IF EXISTS stp_Registros_Comparar $$
+CREATE PROCEDURE stp_Registros_Comparar(IN FechaUno DATETIME, IN FechaDos DATETIME, IN ClaveEmpleado INT)
+BEGIN
+    SELECT r.Fecha AS Asistio FROM Registros r
+    WHERE r.ClaveEmpleado = ClaveEmpleado AND r.TipoEvento = 0 AND r.Fecha BETWEEN FechaUno AND FechaDos ORDER BY r.Fecha;
+END $$
+
+-- Los inicios de actividades de los empleados de la lista (vacía: todos) en el rango de días.
+DROP PROCEDURE IF EXISTS stp_Cargar_InicioActividades $$
+CREATE PROCEDURE stp_Cargar_InicioActividades(IN ClaveEmpleado VARCHAR(500), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT r.Fecha AS InicioActividades, r.Retardo, r.Falta FROM Registros r
+    WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
+        AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+    ORDER BY r.ClaveEmpleado, r.Fecha;
+END $$
+
+-- La pre-nómina: un renglón por inicio de actividades, con su fin y su comida (sin comida, las horas del inicio).
+DROP PROCEDURE IF EXISTS stp_Reporte_Prenomina $$
+CREATE PROCEDURE stp_Reporte_Prenomina(IN ClaveEmpleado VARCHAR(500), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT r.ClaveEmpleado, e.ClaveHorario, e.Departamento AS DepartamentoEmpleado, e.Nombre AS NombreEmpleado,
+        r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin, r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades,
+        IFNULL(c.Fecha, r.Fecha) AS SalidaComer,
+        IFNULL((SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha), r.Fecha) AS RegresoComer,
+        r.Retardo, r.Falta, SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras
+    FROM Registros r
+        JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+        LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
+            AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
+        LEFT JOIN Registros c ON c.ClaveRegistro = (SELECT MIN(v.ClaveRegistro) FROM Registros v WHERE v.ClaveEmpleado = r.ClaveEmpleado AND v.TipoEvento = 1
+            AND DATE(v.Fecha) = DATE(r.Fecha) AND v.Fecha >= r.Fecha)
+    WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
+        AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+    ORDER BY r.ClaveEmpleado, r.Fecha;
+END $$
+
+-- La salida y el regreso de comer (minutos desde la entrada) de un día del horario.
+DROP PROCEDURE IF EXISTS stp_Reporte_Prenomina_TiemposComida $$
+CREATE PROCEDURE stp_Reporte_Prenomina_TiemposComida(IN ClaveHorario INT, IN Dia INT)
+BEGIN
+    SELECT t.Dia, t.SalidaComer AS Salida, t.RegresoComer AS Regreso FROM TiemposHorario t
+    WHERE t.ClaveHorario = ClaveHorario AND t.Dia = Dia ORDER BY t.NumeroHorario;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Registros_Borrar $$
+CREATE PROCEDURE stp_Registros_Borrar(IN ClaveRegistro INT)
+BEGIN
+    DELETE FROM Justificaciones WHERE Justificaciones.ClaveRegistro = ClaveRegistro;
+    DELETE FROM Registros WHERE Registros.ClaveRegistro = ClaveRegistro;
+END $$
+
+-- La última checada del empleado, con el inicio y el fin de actividades de su día.
+DROP PROCEDURE IF EXISTS stp_Registros_Cargar_Ultimo_Registro $$
+CREATE PROCEDURE stp_Registros_Cargar_Ultimo_Registro(IN ClaveEmpleado INT)
+BEGIN
+    SELECT r.ClaveRegistro, r.ClaveEmpleado, e.Nombre, r.TipoEvento, r.Fecha, r.NumeroHorarioActual, r.InicioDia, r.FinDia, r.HoraInicio, r.HoraFin,
+        r.Comida, r.SalidaComer, r.RegresoComer, r.TipoHorario, r.InicioActividades, r.FinActividades
+    FROM Registros r JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+    WHERE r.ClaveEmpleado = ClaveEmpleado ORDER BY r.Fecha DESC, r.ClaveRegistro DESC LIMIT 1;
+END $$
+
+-- Cuántas checadas tiene ya el empleado (por número) a esa fecha y hora.
+DROP PROCEDURE IF EXISTS stp_Registros_Cargar_Ultimo_Registro_Actualizador $$
+CREATE PROCEDURE stp_Registros_Cargar_Ultimo_Registro_Actualizador(IN NumeroEmpleado INT, IN Fecha DATETIME)
+BEGIN
+    SELECT COUNT(*) FROM Registros r JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+    WHERE e.NumeroEmpleado = NumeroEmpleado AND r.Fecha = Fecha;
+END $$
+
 DELIMITER ;

@@ -197,6 +197,13 @@ namespace PribeZa.Tests
         }
 
         [Fact]
+        public void Retardos_LosInicioTardeDelRango()
+        {
+            Assert.Equal(1, new GenericoControl().ToralRetardos(new GenericoInfo { ClaveEmpleado = Empleado.ClaveEmpleado, FechaInicio = Lunes, FechaFin = Lunes.AddDays(5) }));
+            Assert.Equal(0, new GenericoControl().ToralRetardos(new GenericoInfo { ClaveEmpleado = Empleado.ClaveEmpleado, FechaInicio = Lunes, FechaFin = Lunes.AddDays(1) }));
+        }
+
+        [Fact]
         public void Detallado_CadaChecadaConSuEvento()
         {
             string[] renglones = Exportar("Detallado").Split('\n').Where(r => r.Contains("actividades")).ToArray();
