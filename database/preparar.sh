@@ -20,6 +20,7 @@ for equipo in localhost %; do
     mariadb -e "CREATE USER IF NOT EXISTS 'pribeza'@'$equipo' IDENTIFIED BY 'pribeza';
                 GRANT ALL ON pribeza.* TO 'pribeza'@'$equipo';
                 GRANT ALL ON pribeza_pruebas.* TO 'pribeza'@'$equipo';
-                GRANT SELECT ON mysql.proc TO 'pribeza'@'$equipo';"
+                GRANT SELECT ON mysql.proc TO 'pribeza'@'$equipo';
+                GRANT FILE ON *.* TO 'pribeza'@'$equipo';"
 done
 echo "MariaDB listo: bases pribeza y pribeza_pruebas, usuario pribeza/pribeza."
