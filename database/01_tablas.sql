@@ -415,3 +415,21 @@ CREATE TABLE IF NOT EXISTS Permisos (
     FechaCreacion DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
     FechaActualizacion DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Los relojes de los que se descargan las checadas; Clave es el número del dispositivo y Posicion lo último leído.
+CREATE TABLE IF NOT EXISTS Dispositivos (
+    ClaveDispositivo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Clave DOUBLE NOT NULL DEFAULT 0,
+    Nombre VARCHAR(100) NOT NULL DEFAULT '',
+    IP VARCHAR(100) NOT NULL DEFAULT '',
+    Tipo VARCHAR(50) NOT NULL DEFAULT '',
+    Acceso INT NOT NULL DEFAULT 0,
+    Estatus INT NOT NULL DEFAULT 1,
+    DatosConexion VARCHAR(1000) NOT NULL DEFAULT '',
+    ManejadorBD SMALLINT NOT NULL DEFAULT 0,
+    FechaEliminar DATETIME NOT NULL DEFAULT '1900-01-01 00:00:00',
+    CrearUsuarios TINYINT(1) NOT NULL DEFAULT 0,
+    SegundosRegistro INT NOT NULL DEFAULT 0,
+    EliminarRegistros INT NOT NULL DEFAULT 0,
+    Posicion INT NOT NULL DEFAULT 0
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

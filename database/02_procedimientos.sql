@@ -1379,4 +1379,57 @@ BEGIN
     WHERE e.NumeroEmpleado = NumeroEmpleado AND r.Fecha = Fecha;
 END $$
 
+-- Dispositivos: clave 0 inserta.
+DROP PROCEDURE IF EXISTS stp_Dispositivos_Guardar $$
+CREATE PROCEDURE stp_Dispositivos_Guardar(IN ClaveDispositivo INT, IN Clave DOUBLE, IN Nombre VARCHAR(100), IN Ip VARCHAR(100), IN Tipo VARCHAR(50),
+    IN Acceso INT, IN Estatus INT, IN DatosConexion VARCHAR(1000), IN ManejadorBD SMALLINT, IN FechaEliminar DATETIME, IN Operacion INT,
+    IN CrearUsuarios TINYINT(1), IN SegundosRegistro INT, IN EliminarRegistros INT)
+BEGIN
+    IF ClaveDispositivo = 0 THEN
+        INSERT INTO Dispositivos (Clave, Nombre, IP, Tipo, Acceso, Estatus, DatosConexion, ManejadorBD, FechaEliminar, CrearUsuarios, SegundosRegistro, EliminarRegistros)
+        VALUES (Clave, Nombre, Ip, Tipo, Acceso, Estatus, DatosConexion, ManejadorBD, FechaEliminar, CrearUsuarios, SegundosRegistro, EliminarRegistros);
+    ELSE
+        UPDATE Dispositivos d SET d.Clave = Clave, d.Nombre = Nombre, d.IP = Ip, d.Tipo = Tipo, d.Acceso = Acceso, d.Estatus = Estatus,
+            d.DatosConexion = DatosConexion, d.ManejadorBD = ManejadorBD, d.FechaEliminar = FechaEliminar, d.CrearUsuarios = CrearUsuarios,
+            d.SegundosRegistro = SegundosRegistro, d.EliminarRegistros = EliminarRegistros
+        WHERE d.ClaveDispositivo = ClaveDispositivo;
+    END IF;
+END $$
+
+-- Clave 0: todos.
+DROP PROCEDURE IF EXISTS stp_Dispositivos_Cargar $$
+CREATE PROCEDURE stp_Dispositivos_Cargar(IN ClaveDispositivo INT)
+BEGIN
+    SELECT d.ClaveDispositivo, d.Clave, d.Nombre, d.IP, d.Tipo, d.Acceso, d.Estatus, d.DatosConexion, d.ManejadorBD, d.FechaEliminar,
+        d.CrearUsuarios, d.SegundosRegistro, d.EliminarRegistros
+    FROM Dispositivos d WHERE (ClaveDispositivo = 0 OR d.ClaveDispositivo = ClaveDispositivo) ORDER BY d.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Dispositivos_Comparar $$
+CREATE PROCEDURE stp_Dispositivos_Comparar()
+BEGIN
+    SELECT d.ClaveDispositivo, d.Clave, d.IP, d.Tipo, d.Acceso, d.Estatus, d.DatosConexion, d.ManejadorBD, d.FechaEliminar,
+        d.CrearUsuarios, d.SegundosRegistro, d.EliminarRegistros
+    FROM Dispositivos d ORDER BY d.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Dispositivos_Borrar $$
+CREATE PROCEDURE stp_Dispositivos_Borrar(IN ClaveDispositivo INT)
+BEGIN
+    DELETE FROM Dispositivos WHERE Dispositivos.ClaveDispositivo = ClaveDispositivo;
+END $$
+
+-- Lo último leído de un dispositivo (por su número).
+DROP PROCEDURE IF EXISTS stp_Guardar_Posicion $$
+CREATE PROCEDURE stp_Guardar_Posicion(IN ClaveDispositivo DOUBLE, IN Posicion INT)
+BEGIN
+    UPDATE Dispositivos d SET d.Posicion = Posicion WHERE d.Clave = ClaveDispositivo;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Cargar_Posicion $$
+CREATE PROCEDURE stp_Cargar_Posicion(IN ClaveDispositivo DOUBLE)
+BEGIN
+    SELECT d.Posicion FROM Dispositivos d WHERE d.Clave = ClaveDispositivo;
+END $$
+
 DELIMITER ;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,6 +41,33 @@ namespace PribeZa.Tests
                 Pulsar(bitacora, "TsbEliminar");
                 Assert.Equal(0, registros.RowCount);
             }
+        }
+        [Fact]
+        public void Dispositivos_SeGuardaConSuConexionCifradaYNoSeRepiteElNumero()
+        {
+            using (Dialogos dialogos = new Dialogos())
+            using (Dispositivos dispositivos = new Dispositivos())
+            {
+                dispositivos.Show();
+                for (int vez = 0; vez < 2; vez++)
+                {
+                    Control<TextBox>(dispositivos, "TxtNombre").Text = vez == 0 ? "Puerta norte" : "Puerta sur";
+                    Control<NumericUpDown>(dispositivos, "NudClave").Value = 7;
+                    Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
+                    Control<TextBox>(dispositivos, "TxtDatosConexion").Text = "server=127.0.0.1;database=eventos";
+                    Control<ComboBox>(dispositivos, "DdlManejadorBD").SelectedIndex = 1;
+                    Pulsar(dispositivos, "TsbGuardar");
+                }
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Ya existe un dispositivo con ese número"));
+                Control<DataGridView>(dispositivos, "DgvDispositivos").Rows[0].Selected = true;
+                Assert.Equal("server=127.0.0.1;database=eventos", Control<TextBox>(dispositivos, "TxtDatosConexion").Text);
+            }
+            DispositivosInfo guardado = new DispositivosControl().Cargar(new DispositivosInfo()).Single();
+            Assert.Equal("Puerta norte", guardado.Nombre);
+            Assert.NotEqual("server=127.0.0.1;database=eventos", guardado.DatosConexion);
+            // The download decrypts it with its own functions.
+            Assert.Equal("server=127.0.0.1;database=eventos", new Funciones().Desencriptar(guardado.DatosConexion, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "INITVECTOR_16CHR", 256));
+            new DispositivosControl().Borrar(guardado);
         }
     }
 }
