@@ -1161,43 +1161,55 @@ BEGIN
     WHERE p.ClaveEmpleado = ClaveEmpleado ORDER BY p.FechaInicio;
 END $$
 
--- Un renglón por inicio de actividades (checada 0) de cada empleado de la lista (vacía: todos) en el rango: su fin
--- (la primera checada 5 del mismo día), el horario que la checada guardó (HoraInicio y los minutos HoraFin), la comida
--- (de la salida 1 al regreso siguiente), lo trabajado, lo que pasa del horario y el tiempo extra que se paga: el que
--- pasa de los minutos ConsiderarTiempoExtra, hasta LimiteTiempoExtra horas, si el empleado cobra tiempo extra.
-DROP PROCEDURE IF EXISTS stp_Reporte_Asistencia_Nuevo $$
-CREATE PROCEDURE stp_Reporte_Asistencia_Nuevo(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
-BEGIN
-    SELECT d.*,
-        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida), 0)) AS TotalLaboradas,
-        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, 0)) AS TiempoExcedente,
-        SEC_TO_TIME(IF(d.PagarTiempoExtra = 1 AND TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60 >= d.ConsiderarTiempoExtra * 60,
-            LEAST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, IF(d.LimiteTiempoExtra > 0, d.LimiteTiempoExtra * 3600, 86400)), 0)) AS ExtraPagadas
+-- Las jornadas: un renglón por inicio de actividades (checada 0), con su fin (la primera checada 5 del mismo día), el
+-- horario que la checada guardó (HoraInicio y los minutos HoraFin), la comida (de la primera salida 1 del día al regreso
+-- siguiente), lo trabajado, lo que pasa del horario y el tiempo extra que se paga: el que pasa de los minutos
+-- ConsiderarTiempoExtra, hasta LimiteTiempoExtra horas, si el empleado cobra tiempo extra; y, de ese día, las horas de
+-- permiso y sus motivos, si es feriado y si tiene permiso de tomar la comida como laboral. Los reportes la filtran.
+CREATE OR REPLACE VIEW Jornadas AS
+    SELECT b.*, SEC_TO_TIME(b.SegundosTotales) AS TotalHoras, SEC_TO_TIME(b.MinutosLaborales * 60) AS HorasLaborales,
+        SEC_TO_TIME(b.SegundosComida) AS TotalComida,
+        SEC_TO_TIME(GREATEST(b.SegundosTotales - b.SegundosComida, 0)) AS TotalLaboradas,
+        SEC_TO_TIME(GREATEST(b.SegundosTotales - b.SegundosComida - b.MinutosLaborales * 60, 0)) AS TiempoExcedente,
+        SEC_TO_TIME(IF(b.PagarTiempoExtra = 1 AND b.SegundosTotales - b.SegundosComida - b.MinutosLaborales * 60 >= b.ConsiderarTiempoExtra * 60,
+            LEAST(b.SegundosTotales - b.SegundosComida - b.MinutosLaborales * 60, IF(b.LimiteTiempoExtra > 0, b.LimiteTiempoExtra * 3600, 86400)), 0)) AS ExtraPagadas
     FROM (
-        SELECT r.ClaveRegistro, r.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, IFNULL(h.Nombre, '') AS NombreHorario,
-            r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades, r.HoraInicio, r.HoraFin AS MinutosLaborales,
-            SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras,
-            SEC_TO_TIME(r.HoraFin * 60) AS HorasLaborales,
-            IFNULL((SELECT SEC_TO_TIME(TIMESTAMPDIFF(SECOND, c.Fecha, (SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha)))
-                FROM Registros c WHERE c.ClaveEmpleado = r.ClaveEmpleado AND c.TipoEvento = 1 AND DATE(c.Fecha) = DATE(r.Fecha) ORDER BY c.Fecha LIMIT 1), '00:00:00') AS TotalComida,
+        SELECT r.ClaveRegistro, r.ClaveEmpleado, r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades,
+            r.Justificacion AS JustificacionInicio, IFNULL(f.Justificacion, 0) AS JustificacionFin, r.Retardo, r.Falta, r.Motivo,
+            r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin, r.HoraFin AS MinutosLaborales,
+            TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha)) AS SegundosTotales,
+            IFNULL((SELECT TIMESTAMPDIFF(SECOND, c.Fecha, (SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha))
+                FROM Registros c WHERE c.ClaveEmpleado = r.ClaveEmpleado AND c.TipoEvento = 1 AND DATE(c.Fecha) = DATE(r.Fecha) ORDER BY c.Fecha LIMIT 1), 0) AS SegundosComida,
             SEC_TO_TIME(IFNULL((SELECT t.TiempoComida FROM TiemposHorario t WHERE t.ClaveHorario = e.ClaveHorario AND t.NumeroHorario = r.NumeroHorarioActual
                 AND t.Dia = WEEKDAY(r.Fecha) LIMIT 1), 0) * 60) AS TiempoComida,
-            '00:00:00' AS HorasAcumuladas,
             SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS HorasPermiso,
+            IFNULL((SELECT GROUP_CONCAT(p.Motivo) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), '') AS MotivosPermiso,
             SEC_TO_TIME(GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, r.HoraInicio), 0)) AS MinutosBonificacion,
             (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(r.Fecha)) AS DiaFeriado,
             EXISTS (SELECT 1 FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND p.TipoPermiso = 11 AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)) AS PermisoComida,
-            e.RecibeBonoTemprano, e.RecibeBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.PorcentajePagarExtra AS PorcentajeTiempoExtra,
-            e.TipoBonoTemprano, e.TipoBonoAsistencia, e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
+            e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
         FROM Registros r
             JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
-            LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
             LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
                 AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
-        WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
-            AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT r.Falta)
-    ) d
-    ORDER BY d.ClaveEmpleado, d.InicioActividades;
+        WHERE r.TipoEvento = 0
+    ) b $$
+
+-- Las jornadas de los empleados de la lista (vacía: todos) en el rango.
+DROP PROCEDURE IF EXISTS stp_Reporte_Asistencia_Nuevo $$
+CREATE PROCEDURE stp_Reporte_Asistencia_Nuevo(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT j.ClaveRegistro, j.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, IFNULL(h.Nombre, '') AS NombreHorario,
+        j.InicioActividades, j.FinActividades, j.HoraInicio, j.MinutosLaborales, j.TotalHoras, j.HorasLaborales, j.TotalComida, j.TiempoComida,
+        '00:00:00' AS HorasAcumuladas, j.HorasPermiso, j.MinutosBonificacion, j.DiaFeriado, j.PermisoComida,
+        e.RecibeBonoTemprano, e.RecibeBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.PorcentajePagarExtra AS PorcentajeTiempoExtra,
+        e.TipoBonoTemprano, e.TipoBonoAsistencia, j.TotalLaboradas, j.TiempoExcedente, j.ExtraPagadas
+    FROM Jornadas j
+        JOIN Empleados e ON e.ClaveEmpleado = j.ClaveEmpleado
+        LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
+    WHERE (ClaveEmpleado = '' OR FIND_IN_SET(j.ClaveEmpleado, ClaveEmpleado) > 0)
+        AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT j.Falta)
+    ORDER BY j.ClaveEmpleado, j.InicioActividades;
 END $$
 
 -- Un renglón por inicio de actividades de los empleados de la lista (vacía: todos) en el rango: la hora del horario
@@ -1207,17 +1219,14 @@ CREATE PROCEDURE stp_Reporte_Bonificaciones(IN ClaveEmpleado VARCHAR(500), IN Fe
 BEGIN
     SELECT d.*, d.InicioActividades <= d.NuevoInicio AS MantenerBono
     FROM (
-        SELECT r.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Departamento, e.Puesto, r.Fecha AS InicioActividades, r.HoraInicio,
-            r.HoraInicio + INTERVAL TIME_TO_SEC(TIME(e.MinutosHolguraBonificacion)) SECOND AS NuevoInicio,
-            e.Bonificaciones AS RecibeBono, e.TipoBonificacion AS TipoBono, e.PorcentajePagarExtra AS PorcentajeTiempoExtra,
-            (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(r.Fecha)) AS DiaFeriado,
+        SELECT j.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Departamento, e.Puesto, j.InicioActividades, j.HoraInicio,
+            j.HoraInicio + INTERVAL TIME_TO_SEC(TIME(e.MinutosHolguraBonificacion)) SECOND AS NuevoInicio,
+            e.Bonificaciones AS RecibeBono, e.TipoBonificacion AS TipoBono, e.PorcentajePagarExtra AS PorcentajeTiempoExtra, j.DiaFeriado,
             e.TipoBonoTemprano, e.TipoBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
-            r.HoraFin AS MinutosLaborales,
-            SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS TiempoPermiso,
-            '00:00:00' AS ExtraPagadas, '00:00:00' AS HorasAcumuladas
-        FROM Registros r JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
-        WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
-            AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+            j.MinutosLaborales, j.HorasPermiso AS TiempoPermiso, '00:00:00' AS ExtraPagadas, '00:00:00' AS HorasAcumuladas
+        FROM Jornadas j JOIN Empleados e ON e.ClaveEmpleado = j.ClaveEmpleado
+        WHERE (ClaveEmpleado = '' OR FIND_IN_SET(j.ClaveEmpleado, ClaveEmpleado) > 0)
+            AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
     ) d
     ORDER BY d.ClaveEmpleado, d.InicioActividades;
 END $$
@@ -1228,31 +1237,25 @@ END $$
 DROP PROCEDURE IF EXISTS stp_Reporte_Bitacora $$
 CREATE PROCEDURE stp_Reporte_Bitacora(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
 BEGIN
-    SELECT r.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Area AS AreaEmpleado, e.Puesto AS PuestoEmpleado,
-        IFNULL(h.Nombre, '') AS NombreHorario, IFNULL(j.MotivoJustificacion, '') AS CodigoJustificacion,
-        r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin,
-        r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades,
-        r.Justificacion AS JustificacionInicio, IFNULL(f.Justificacion, 0) AS JustificacionFin, r.Retardo, r.Falta,
-        SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras,
-        SEC_TO_TIME(r.HoraFin * 60) AS HorasLaborales,
-        SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalLaboradas,
-        SEC_TO_TIME(IF(e.PagarTiempoExtra = 1, GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha)) - r.HoraFin * 60, 0), 0)) AS ExtraPagadas,
-        IFNULL((SELECT GROUP_CONCAT(p.Motivo) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), '') AS MotivoPermiso,
-        IFNULL((SELECT GROUP_CONCAT(s.Motivo) FROM Sanciones s WHERE s.ClaveEmpleado = r.ClaveEmpleado AND DATE(s.Fecha) = DATE(r.Fecha)), '') AS MotivoSancion
-    FROM Registros r
-        JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
+    SELECT j.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Area AS AreaEmpleado, e.Puesto AS PuestoEmpleado,
+        IFNULL(h.Nombre, '') AS NombreHorario, IFNULL(x.MotivoJustificacion, '') AS CodigoJustificacion, j.HoraInicio, j.HoraFin,
+        j.InicioActividades, j.FinActividades, j.JustificacionInicio, j.JustificacionFin, j.Retardo, j.Falta,
+        j.TotalHoras, j.HorasLaborales, j.TotalHoras AS TotalLaboradas,
+        SEC_TO_TIME(IF(e.PagarTiempoExtra = 1, GREATEST(j.SegundosTotales - j.MinutosLaborales * 60, 0), 0)) AS ExtraPagadas,
+        j.MotivosPermiso AS MotivoPermiso,
+        IFNULL((SELECT GROUP_CONCAT(s.Motivo) FROM Sanciones s WHERE s.ClaveEmpleado = j.ClaveEmpleado AND DATE(s.Fecha) = DATE(j.InicioActividades)), '') AS MotivoSancion
+    FROM Jornadas j
+        JOIN Empleados e ON e.ClaveEmpleado = j.ClaveEmpleado
         LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
-        LEFT JOIN Justificaciones j ON j.ClaveRegistro = r.ClaveRegistro
-        LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
-            AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
-    WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
-        AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT r.Falta)
-    ORDER BY r.ClaveEmpleado, r.Fecha;
+        LEFT JOIN Justificaciones x ON x.ClaveRegistro = j.ClaveRegistro
+    WHERE (ClaveEmpleado = '' OR FIND_IN_SET(j.ClaveEmpleado, ClaveEmpleado) > 0)
+        AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT j.Falta)
+    ORDER BY j.ClaveEmpleado, j.InicioActividades;
 END $$
 
--- La asistencia de los empleados de la lista (vacía: todos los activos), día por día del rango: un renglón por inicio de
--- actividades (como stp_Reporte_Asistencia_Nuevo) y, con ConFalta, uno de falta por cada día laborable del horario sin
--- inicio de actividades, con su día feriado y los motivos de sus permisos.
+-- La asistencia de los empleados de la lista (vacía: todos los activos), día por día del rango: sus jornadas y, con
+-- ConFalta, una falta por cada día laborable del horario sin inicio de actividades, con su día feriado y los motivos de sus
+-- permisos.
 DROP PROCEDURE IF EXISTS stp_Reporte_Asistencia $$
 CREATE PROCEDURE stp_Reporte_Asistencia(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
 BEGIN
@@ -1261,38 +1264,25 @@ BEGIN
             AND DATE(d.InicioActividades) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), '') AS MotivoPermiso,
         EXISTS (SELECT 1 FROM Permisos p WHERE p.ClaveEmpleado = d.ClaveEmpleado AND p.TipoPermiso = 11
             AND DATE(d.InicioActividades) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)) AS PermisoComida,
-        (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(d.InicioActividades)) AS DiaFeriado,
-        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida), 0)) AS TotalLaboradas,
-        SEC_TO_TIME(GREATEST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, 0)) AS TiempoExcedente,
-        SEC_TO_TIME(IF(d.PagarTiempoExtra = 1 AND d.Falta = 0 AND TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60 >= d.ConsiderarTiempoExtra * 60,
-            LEAST(TIME_TO_SEC(d.TotalHoras) - TIME_TO_SEC(d.TotalComida) - d.MinutosLaborales * 60, IF(d.LimiteTiempoExtra > 0, d.LimiteTiempoExtra * 3600, 86400)), 0)) AS ExtraPagadas
+        (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(d.InicioActividades)) AS DiaFeriado
     FROM (
-        SELECT r.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.ClaveHorario, r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin,
-            r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades, r.Justificacion AS JustificacionInicio,
-            IFNULL(f.Justificacion, 0) AS JustificacionFin, r.Retardo, r.Falta, r.Motivo,
-            SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras, SEC_TO_TIME(r.HoraFin * 60) AS HorasLaborales,
-            IFNULL((SELECT SEC_TO_TIME(TIMESTAMPDIFF(SECOND, c.Fecha, (SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha)))
-                FROM Registros c WHERE c.ClaveEmpleado = r.ClaveEmpleado AND c.TipoEvento = 1 AND DATE(c.Fecha) = DATE(r.Fecha) ORDER BY c.Fecha LIMIT 1), '00:00:00') AS TotalComida,
-            SEC_TO_TIME(IFNULL((SELECT t.TiempoComida FROM TiemposHorario t WHERE t.ClaveHorario = e.ClaveHorario AND t.NumeroHorario = r.NumeroHorarioActual
-                AND t.Dia = WEEKDAY(r.Fecha) LIMIT 1), 0) * 60) AS TiempoComida,
-            '00:00:00' AS HorasAcumuladas,
-            SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS HorasPermiso,
-            SEC_TO_TIME(GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, r.HoraInicio), 0)) AS MinutosBonificacion,
+        SELECT j.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.ClaveHorario, j.HoraInicio, j.HoraFin, j.InicioActividades, j.FinActividades,
+            j.JustificacionInicio, j.JustificacionFin, j.Retardo, j.Falta, j.Motivo, j.TotalHoras, j.HorasLaborales, j.TotalComida, j.TiempoComida,
+            '00:00:00' AS HorasAcumuladas, j.HorasPermiso, j.MinutosBonificacion, j.TotalLaboradas, j.TiempoExcedente,
+            IF(j.Falta = 0, j.ExtraPagadas, '00:00:00') AS ExtraPagadas,
             e.Sueldo, e.PorcentajePagarExtra AS PorcentajeTiempoExtra, e.TipoBonificacion, e.PorcentajePagarBono AS PorcentajeBonificacion, e.Bonificaciones,
             e.TipoBonoTemprano, e.TipoBonoAsistencia, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
-            r.HoraFin AS MinutosLaborales, e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
-        FROM Registros r
-            JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
-            LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
-                AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
-        WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
-            AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+            j.MinutosLaborales
+        FROM Jornadas j JOIN Empleados e ON e.ClaveEmpleado = j.ClaveEmpleado
+        WHERE (ClaveEmpleado = '' OR FIND_IN_SET(j.ClaveEmpleado, ClaveEmpleado) > 0)
+            AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
         UNION ALL
         SELECT e.ClaveEmpleado, e.NumeroEmpleado, e.Nombre, e.ClaveHorario, TIMESTAMP(Dias.Dia, t.Entrada), TIMESTAMP(Dias.Dia, t.Entrada) + INTERVAL t.Salida MINUTE,
-            TIMESTAMP(Dias.Dia), TIMESTAMP(Dias.Dia), 0, 0, 0, 1, 0, '00:00:00', SEC_TO_TIME(t.Salida * 60), '00:00:00', SEC_TO_TIME(t.TiempoComida * 60), '00:00:00',
-            '00:00:00', '00:00:00', e.Sueldo, e.PorcentajePagarExtra, e.TipoBonificacion, e.PorcentajePagarBono, e.Bonificaciones,
+            TIMESTAMP(Dias.Dia), TIMESTAMP(Dias.Dia), 0, 0, 0, 1, 0, '00:00:00', SEC_TO_TIME(t.Salida * 60), '00:00:00', SEC_TO_TIME(t.TiempoComida * 60),
+            '00:00:00', '00:00:00', '00:00:00', '00:00:00', '00:00:00', '00:00:00',
+            e.Sueldo, e.PorcentajePagarExtra, e.TipoBonificacion, e.PorcentajePagarBono, e.Bonificaciones,
             e.TipoBonoTemprano, e.TipoBonoAsistencia, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
-            t.Salida, e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra
+            t.Salida
         FROM Empleados e JOIN Dias JOIN TiemposHorario t ON t.ClaveHorario = e.ClaveHorario AND t.NumeroHorario = 1 AND t.Dia = WEEKDAY(Dias.Dia) AND t.DiaHabilitado = 1
         WHERE ConFalta AND e.EstadoEmpresa = 'Activo' AND (ClaveEmpleado = '' OR FIND_IN_SET(e.ClaveEmpleado, ClaveEmpleado) > 0)
             AND NOT EXISTS (SELECT 1 FROM Registros x WHERE x.ClaveEmpleado = e.ClaveEmpleado AND x.TipoEvento = 0 AND DATE(x.Fecha) = Dias.Dia)
@@ -1330,20 +1320,17 @@ END $$
 DROP PROCEDURE IF EXISTS stp_Reporte_Prenomina $$
 CREATE PROCEDURE stp_Reporte_Prenomina(IN ClaveEmpleado VARCHAR(500), IN FechaInicio DATETIME, IN FechaFin DATETIME)
 BEGIN
-    SELECT r.ClaveEmpleado, e.ClaveHorario, e.Departamento AS DepartamentoEmpleado, e.Nombre AS NombreEmpleado,
-        r.HoraInicio, r.HoraInicio + INTERVAL r.HoraFin MINUTE AS HoraFin, r.Fecha AS InicioActividades, IFNULL(f.Fecha, r.Fecha) AS FinActividades,
-        IFNULL(c.Fecha, r.Fecha) AS SalidaComer,
-        IFNULL((SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = r.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha), r.Fecha) AS RegresoComer,
-        r.Retardo, r.Falta, SEC_TO_TIME(TIMESTAMPDIFF(SECOND, r.Fecha, IFNULL(f.Fecha, r.Fecha))) AS TotalHoras
-    FROM Registros r
-        JOIN Empleados e ON e.ClaveEmpleado = r.ClaveEmpleado
-        LEFT JOIN Registros f ON f.ClaveRegistro = (SELECT MIN(u.ClaveRegistro) FROM Registros u WHERE u.ClaveEmpleado = r.ClaveEmpleado AND u.TipoEvento = 5
-            AND DATE(u.Fecha) = DATE(r.Fecha) AND u.Fecha >= r.Fecha)
-        LEFT JOIN Registros c ON c.ClaveRegistro = (SELECT MIN(v.ClaveRegistro) FROM Registros v WHERE v.ClaveEmpleado = r.ClaveEmpleado AND v.TipoEvento = 1
-            AND DATE(v.Fecha) = DATE(r.Fecha) AND v.Fecha >= r.Fecha)
-    WHERE r.TipoEvento = 0 AND (ClaveEmpleado = '' OR FIND_IN_SET(r.ClaveEmpleado, ClaveEmpleado) > 0)
-        AND DATE(r.Fecha) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
-    ORDER BY r.ClaveEmpleado, r.Fecha;
+    SELECT j.ClaveEmpleado, e.ClaveHorario, e.Departamento AS DepartamentoEmpleado, e.Nombre AS NombreEmpleado,
+        j.HoraInicio, j.HoraFin, j.InicioActividades, j.FinActividades, IFNULL(c.Fecha, j.InicioActividades) AS SalidaComer,
+        IFNULL((SELECT MIN(g.Fecha) FROM Registros g WHERE g.ClaveEmpleado = j.ClaveEmpleado AND g.TipoEvento = 4 AND g.Fecha > c.Fecha), j.InicioActividades) AS RegresoComer,
+        j.Retardo, j.Falta, j.TotalHoras
+    FROM Jornadas j
+        JOIN Empleados e ON e.ClaveEmpleado = j.ClaveEmpleado
+        LEFT JOIN Registros c ON c.ClaveRegistro = (SELECT MIN(v.ClaveRegistro) FROM Registros v WHERE v.ClaveEmpleado = j.ClaveEmpleado AND v.TipoEvento = 1
+            AND DATE(v.Fecha) = DATE(j.InicioActividades) AND v.Fecha >= j.InicioActividades)
+    WHERE (ClaveEmpleado = '' OR FIND_IN_SET(j.ClaveEmpleado, ClaveEmpleado) > 0)
+        AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
+    ORDER BY j.ClaveEmpleado, j.InicioActividades;
 END $$
 
 -- La salida y el regreso de comer (minutos desde la entrada) de un día del horario.
