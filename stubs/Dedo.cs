@@ -114,6 +114,23 @@ namespace LectoresSimulados
             return grises;
         }
 
+        /// <summary>The index of the closest of the first count templates of the same finger, or -1.</summary>
+        public static int MasParecida(byte[] plantilla, byte[][] plantillas, int[] tamanios, int count)
+        {
+            int indice = -1;
+            int mejor = Umbral + 1;
+            for (int i = 0; i < count; i++)
+            {
+                int diferencia = Diferencia(plantilla, plantillas[i], tamanios[i]);
+                if (diferencia < mejor)
+                {
+                    mejor = diferencia;
+                    indice = i;
+                }
+            }
+            return indice;
+        }
+
         /// <summary>The mean grey difference of two templates: 0 for the same picture.</summary>
         public static int Diferencia(byte[] a, byte[] b, int tamanioB)
         {

@@ -101,14 +101,7 @@ public class EvolucionDotNet
         {
             Sensor.Detener();
             Plantilla = Dedo.Extraer(imagen, out Calidad);
-            Indice = -1;
-            int mejor = Dedo.Umbral + 1;
-            for (int i = 0; i < Registradas.Count; i++)
-                if (Dedo.Diferencia(Plantilla, Registradas[i], Dedo.Tamanio) < mejor)
-                {
-                    mejor = Dedo.Diferencia(Plantilla, Registradas[i], Dedo.Tamanio);
-                    Indice = i;
-                }
+            Indice = Dedo.MasParecida(Plantilla, Registradas.ToArray(), Registradas.ConvertAll(r => Dedo.Tamanio).ToArray(), Registradas.Count);
             lock (Mensajes)
                 Mensajes.Enqueue(Mensaje(8));
             ATCallbackProc aviso = Aviso;

@@ -127,17 +127,7 @@ namespace Suprema
         /// <summary>index: the closest template of the same finger, or -1.</summary>
         public UFM_STATUS Identify(byte[] template, int size, byte[][] templates, int[] sizes, int count, int timeout, out int index)
         {
-            index = -1;
-            int mejor = Dedo.Umbral + 1;
-            for (int i = 0; i < count; i++)
-            {
-                int diferencia = Dedo.Diferencia(template, templates[i], sizes[i]);
-                if (size == Dedo.Tamanio && diferencia < mejor)
-                {
-                    mejor = diferencia;
-                    index = i;
-                }
-            }
+            index = size == Dedo.Tamanio ? Dedo.MasParecida(template, templates, sizes, count) : -1;
             return UFM_STATUS.UFM_OK;
         }
     }
