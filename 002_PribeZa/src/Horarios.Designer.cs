@@ -191,7 +191,6 @@ namespace PribeZa
             this.DdlCuandoRotar.Size = new System.Drawing.Size(120, 20);
             this.DdlCuandoRotar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.DdlCuandoRotar.Items.AddRange(new object[] {
-            "No rota",
             "Cada semana",
             "Cada 15 días",
             "Cada mes"});

@@ -125,7 +125,7 @@ namespace PribeZa
             TxtNombre.Text = H.Nombre;
             DdlTipoHorario.SelectedItem = H.TipoHorario;
             NudNumeroHorarios.Value = Math.Max(1, Math.Min(4, H.NumeroHorarios));
-            DdlCuandoRotar.SelectedIndex = Math.Max(0, Math.Min(3, H.CuandoRotar));
+            DdlCuandoRotar.SelectedIndex = Math.Max(0, Math.Min(2, H.CuandoRotar));
             NudMinutosRetardo.Value = H.MinutosRetardo;
             NudMinutosFalta.Value = H.MinutosFalta;
             CbxAsistenciaPerfecta.Checked = H.AsistenciaPerfecta == 1;
