@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts MariaDB on this machine only (127.0.0.1, as Debian's package sets it), creates the
-# program's user (who may read the procedures' text, for the backups) and loads database/*.sql into the program's database and the tests' database.
+# program's user (who may read the procedures' text, for the backups) and loads database/*.sql into the program's database and the tests' database,
+# and 04_eventos.sql into pribeza_eventos, the outside event database a "BioEntry Plus" device writes.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -15,11 +16,14 @@ for bd in pribeza pribeza_pruebas; do
         mariadb "$bd" < "$archivo"
     done
 done
+mariadb -e "DROP DATABASE IF EXISTS pribeza_eventos; CREATE DATABASE pribeza_eventos;"
+mariadb pribeza_eventos < 04_eventos.sql
 
 for equipo in localhost %; do
     mariadb -e "CREATE USER IF NOT EXISTS 'pribeza'@'$equipo' IDENTIFIED BY 'pribeza';
                 GRANT ALL ON pribeza.* TO 'pribeza'@'$equipo';
                 GRANT ALL ON pribeza_pruebas.* TO 'pribeza'@'$equipo';
+                GRANT ALL ON pribeza_eventos.* TO 'pribeza'@'$equipo';
                 GRANT SELECT ON mysql.proc TO 'pribeza'@'$equipo';
                 GRANT FILE ON *.* TO 'pribeza'@'$equipo';"
 done

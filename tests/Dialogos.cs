@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -111,6 +112,24 @@ namespace PribeZa.Tests
         public static string CifrarComoAcceso(string texto)
         {
             return new FuncionesCronox().Encriptar(texto, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
+        }
+
+        /// <summary>An employee with a fixed schedule, 9:00 to 18:00 every day.</summary>
+        public static EmpleadoInfo Empleado(int numero, string nombre)
+        {
+            List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 }).ToList();
+            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Horario " + nombre, TipoHorario = "Fijo", Tiempos = dias });
+            int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Horario " + nombre, ConsultaNormal = 1 }).Single().ClaveHorario;
+            EmpleadoControl empleados = new EmpleadoControl();
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = numero, Nombre = nombre, EstadoEmpresa = "Activo", ClaveHorario = horario, FotografiaGuardar = new Bitmap(8, 8) });
+            return empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = numero, ConsultaNormal = 1 }).Single();
+        }
+
+        /// <summary>Removes the employee and its schedule; its events go unseen with it.</summary>
+        public static void Borrar(EmpleadoInfo empleado)
+        {
+            new EmpleadoControl().Borrar(empleado);
+            new HorarioControl().Borrar(new HorarioInfo { ClaveHorario = empleado.ClaveHorario });
         }
 
         public static void Pulsar(Control ventana, string boton)

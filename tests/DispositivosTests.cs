@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace PribeZa.Tests
@@ -42,6 +43,91 @@ namespace PribeZa.Tests
                 Assert.Equal(0, registros.RowCount);
             }
         }
+        /// <summary>The employee's punches stored, in order, as their event types.</summary>
+        static int[] Eventos(EmpleadoInfo empleado)
+        {
+            return new RegistroControl().Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = -1 }).OrderBy(r => r.Fecha).Select(r => r.TipoEvento).ToArray();
+        }
+
+        [Fact]
+        public void DescargarRegistros_DelRelojZKSinRepetirLaChecadaYVaciandoSuRegistro()
+        {
+            EmpleadoInfo empleado = Empleado(2101, "Zoe Reloj");
+            string registro = Path.GetTempFileName();
+            // The second punch comes within the device's 60 seconds: it is the same one.
+            File.WriteAllLines(registro, new[] { "2101,2026-03-02 08:55:00,0", "2101,2026-03-02 08:55:40,0", "2101,2026-03-02 18:05:00,1" });
+            Environment.SetEnvironmentVariable("PRIBEZA_ZK", registro);
+            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 4370, Nombre = "Puerta", Tipo = "ZK X628", Ip = "127.0.0.1", Status = 1, SegundosRegistro = 60, EliminarRegistros = 1, FechaEliminar = DateTime.Today });
+            try
+            {
+                using (Dialogos dialogos = new Dialogos())
+                using (Dispositivos dispositivos = new Dispositivos())
+                {
+                    dispositivos.Show();
+                    Pulsar(dispositivos, "TsbDescargar");
+                }
+                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+                Assert.Equal(string.Empty, File.ReadAllText(registro));
+            }
+            finally
+            {
+                foreach (DispositivosInfo dispositivo in new DispositivosControl().Cargar(new DispositivosInfo()))
+                    new DispositivosControl().Borrar(dispositivo);
+                Borrar(empleado);
+            }
+        }
+
+        [Fact]
+        public void DescargarRegistros_DeLaBaseDeEventosExternaCreandoAlEmpleadoDesconocido()
+        {
+            EmpleadoInfo empleado = Empleado(2102, "Iker Eventos");
+            string eventos = "server=127.0.0.1; user id=pribeza; password=pribeza; database=pribeza_eventos;";
+            using (MySqlConnection conexion = new MySqlConnection(eventos))
+            {
+                conexion.Open();
+                foreach (Tuple<int, string> checada in new[] { Tuple.Create(2102, "2026-03-03 08:50:00"), Tuple.Create(2199, "2026-03-03 08:57:00"), Tuple.Create(2102, "2026-03-03 18:10:00") })
+                {
+                    MySqlCommand alta = new MySqlCommand("INSERT INTO TB_EVENT_LOG (nDateTime, nUserID, nEventIdn) VALUES (TIMESTAMPDIFF(SECOND, '1970-01-01', @Fecha), @Numero, 55)", conexion);
+                    alta.Parameters.AddWithValue("@Fecha", checada.Item2);
+                    alta.Parameters.AddWithValue("@Numero", checada.Item1);
+                    alta.ExecuteNonQuery();
+                }
+            }
+            try
+            {
+                using (Dialogos dialogos = new Dialogos())
+                using (Dispositivos dispositivos = new Dispositivos())
+                {
+                    dispositivos.Show();
+                    Control<TextBox>(dispositivos, "TxtNombre").Text = "Acceso";
+                    Control<NumericUpDown>(dispositivos, "NudClave").Value = 8;
+                    Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
+                    Control<TextBox>(dispositivos, "TxtDatosConexion").Text = "127.0.0.1|pribeza_eventos|pribeza|pribeza";
+                    Control<ComboBox>(dispositivos, "DdlManejadorBD").SelectedItem = "MySQL";
+                    Control<CheckBox>(dispositivos, "CbxGenerarEmpleado").Checked = true;
+                    Pulsar(dispositivos, "TsbGuardar");
+                    Pulsar(dispositivos, "TsbDescargar");
+                }
+                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+                // The unknown badge becomes an employee to complete, with no schedule yet.
+                EmpleadoInfo nuevo = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2199, ConsultaNormal = 1 }).Single();
+                Assert.Equal("Pendiente De Capturar", nuevo.Nombre);
+                Assert.Empty(Eventos(nuevo));
+                new EmpleadoControl().Borrar(nuevo);
+                using (MySqlConnection conexion = new MySqlConnection(eventos))
+                {
+                    conexion.Open();
+                    Assert.Equal(0L, new MySqlCommand("SELECT COUNT(*) FROM TB_EVENT_LOG", conexion).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                foreach (DispositivosInfo dispositivo in new DispositivosControl().Cargar(new DispositivosInfo()))
+                    new DispositivosControl().Borrar(dispositivo);
+                Borrar(empleado);
+            }
+        }
+
         [Fact]
         public void Dispositivos_SeGuardaConSuConexionCifradaYNoSeRepiteElNumero()
         {

@@ -21,24 +21,6 @@ namespace PribeZa.Tests
             IniciarSesion();
         }
 
-        /// <summary>An employee with a fixed schedule, 9:00 to 18:00 every day.</summary>
-        static EmpleadoInfo Empleado(int numero, string nombre)
-        {
-            List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 }).ToList();
-            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Horario " + nombre, TipoHorario = "Fijo", Tiempos = dias });
-            int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Horario " + nombre, ConsultaNormal = 1 }).Single().ClaveHorario;
-            EmpleadoControl empleados = new EmpleadoControl();
-            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = numero, Nombre = nombre, EstadoEmpresa = "Activo", ClaveHorario = horario, FotografiaGuardar = new Bitmap(8, 8) });
-            return empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = numero, ConsultaNormal = 1 }).Single();
-        }
-
-        /// <summary>Removes the employee and its schedule; its events go unseen with it.</summary>
-        static void Borrar(EmpleadoInfo empleado)
-        {
-            new EmpleadoControl().Borrar(empleado);
-            new HorarioControl().Borrar(new HorarioInfo { ClaveHorario = empleado.ClaveHorario });
-        }
-
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

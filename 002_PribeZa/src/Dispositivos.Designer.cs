@@ -28,6 +28,11 @@ namespace PribeZa
             this.TsbGuardar = new System.Windows.Forms.ToolStripButton();
             this.TsbEliminar = new System.Windows.Forms.ToolStripButton();
             this.TsbSalir = new System.Windows.Forms.ToolStripButton();
+            this.TsbDescargar = new System.Windows.Forms.ToolStripButton();
+            this.TsbConectar = new System.Windows.Forms.ToolStripButton();
+            this.TsbDesconectar = new System.Windows.Forms.ToolStripButton();
+            this.TsbEnviar = new System.Windows.Forms.ToolStripButton();
+            this.TsbRespaldar = new System.Windows.Forms.ToolStripButton();
             this.DgvDispositivos = new System.Windows.Forms.DataGridView();
             this.Clave = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Numero = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -68,6 +73,11 @@ namespace PribeZa
             this.TsbNuevo,
             this.TsbGuardar,
             this.TsbEliminar,
+            this.TsbDescargar,
+            this.TsbConectar,
+            this.TsbDesconectar,
+            this.TsbEnviar,
+            this.TsbRespaldar,
             this.TsbSalir});
             this.TsOperaciones.Location = new System.Drawing.Point(0, 0);
             this.TsOperaciones.Name = "TsOperaciones";
@@ -90,6 +100,36 @@ namespace PribeZa
             this.TsbEliminar.Text = "Eliminar";
             this.TsbEliminar.Name = "TsbEliminar";
             this.TsbEliminar.Click += new System.EventHandler(this.TsbEliminar_Click);
+            // 
+            // TsbDescargar
+            // 
+            this.TsbDescargar.Text = "Descargar Registros";
+            this.TsbDescargar.Name = "TsbDescargar";
+            this.TsbDescargar.Click += new System.EventHandler(this.TsbDescargar_Click);
+            // 
+            // TsbConectar
+            // 
+            this.TsbConectar.Text = "Conectar";
+            this.TsbConectar.Name = "TsbConectar";
+            this.TsbConectar.Click += new System.EventHandler(this.TsbConectar_Click);
+            // 
+            // TsbDesconectar
+            // 
+            this.TsbDesconectar.Text = "Desconectar";
+            this.TsbDesconectar.Name = "TsbDesconectar";
+            this.TsbDesconectar.Click += new System.EventHandler(this.TsbDesconectar_Click);
+            // 
+            // TsbEnviar
+            // 
+            this.TsbEnviar.Text = "Enviar Usuarios y Huellas";
+            this.TsbEnviar.Name = "TsbEnviar";
+            this.TsbEnviar.Click += new System.EventHandler(this.TsbEnviar_Click);
+            // 
+            // TsbRespaldar
+            // 
+            this.TsbRespaldar.Text = "Respaldar Huellas";
+            this.TsbRespaldar.Name = "TsbRespaldar";
+            this.TsbRespaldar.Click += new System.EventHandler(this.TsbRespaldar_Click);
             // 
             // TsbSalir
             // 
@@ -367,6 +407,11 @@ namespace PribeZa
         private System.Windows.Forms.ToolStripButton TsbGuardar;
         private System.Windows.Forms.ToolStripButton TsbEliminar;
         private System.Windows.Forms.ToolStripButton TsbSalir;
+        private System.Windows.Forms.ToolStripButton TsbDescargar;
+        private System.Windows.Forms.ToolStripButton TsbConectar;
+        private System.Windows.Forms.ToolStripButton TsbDesconectar;
+        private System.Windows.Forms.ToolStripButton TsbEnviar;
+        private System.Windows.Forms.ToolStripButton TsbRespaldar;
         private System.Windows.Forms.DataGridView DgvDispositivos;
         private System.Windows.Forms.DataGridViewTextBoxColumn Clave;
         private System.Windows.Forms.DataGridViewTextBoxColumn Numero;

@@ -129,6 +129,78 @@ namespace PribeZa
             TsbNuevo_Click(sender, e);
         }
 
+        /// <summary>
+        /// Descarga los registros de todos los dispositivos activos (DescargarRegistros); sus
+        /// errores quedan en la bitácora del dispositivo.
+        /// </summary>
+        private void TsbDescargar_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            // The download takes the folder before the path's last "\\" for each device's history.
+            new DescargarRegistros().ExtraerRegistrosLector(false, Application.StartupPath + "\\", new zkemkeeper.CZKEMClass());
+            Cursor = Cursors.Default;
+            Funcion.MensajeCronox("Se han descargado los registros de los dispositivos. Consulte la Bitácora del Dispositivo por si hubo errores.", MensajeTipoCronox.Información);
+        }
+
+        /// <summary>El dispositivo seleccionado, si es un lector tc300 o tc350, los que se conectan desde aquí.</summary>
+        private DispositivosInfo LectorTC()
+        {
+            DispositivosInfo Dispositivo = Lista.Find(Otro => Otro.ClaveDispositivo == ClaveDispositivo);
+            if (Dispositivo == null || !(Dispositivo.Tipo.Equals("tc300") || Dispositivo.Tipo.Equals("tc350")))
+            {
+                Funcion.MensajeCronox("Debes seleccionar un lector tc300 o tc350", MensajeTipoCronox.Alerta);
+                return null;
+            }
+            return Dispositivo;
+        }
+
+        private bool Conectar(DispositivosInfo Dispositivo)
+        {
+            if (new DescargarRegistros().Conectar(Dispositivo.Clave, Dispositivo.Ip))
+                return true;
+            Funcion.MensajeCronox("No se ha podido establecer comunicación con el dispositivo. Por favor verifique.", MensajeTipoCronox.Alerta);
+            return false;
+        }
+
+        private void TsbConectar_Click(object sender, EventArgs e)
+        {
+            DispositivosInfo Dispositivo = LectorTC();
+            if (Dispositivo != null && Conectar(Dispositivo))
+                Funcion.MensajeCronox("Se ha establecido la conexión con el dispositivo.", MensajeTipoCronox.Información);
+        }
+
+        private void TsbDesconectar_Click(object sender, EventArgs e)
+        {
+            DispositivosInfo Dispositivo = LectorTC();
+            if (Dispositivo == null)
+                return;
+            new DescargarRegistros().Desconectar(Dispositivo.Clave);
+            Funcion.MensajeCronox("Se ha cerrado la conexión con el dispositivo.", MensajeTipoCronox.Información);
+        }
+
+        /// <summary>Envía al lector seleccionado los empleados activos y sus huellas.</summary>
+        private void TsbEnviar_Click(object sender, EventArgs e)
+        {
+            DispositivosInfo Dispositivo = LectorTC();
+            if (Dispositivo == null || !Conectar(Dispositivo))
+                return;
+            DescargarRegistros Descarga = new DescargarRegistros();
+            foreach (EmpleadoInfo Empleado in new EmpleadoControl().Cargar(new EmpleadoInfo { EstadoEmpresa = "Activo" }))
+            {
+                Descarga.EnviarUsuarios(Dispositivo.Clave, Empleado.Nombre, Empleado.Password, Empleado.NumeroEmpleado);
+                Descarga.EnviarHuellas(Dispositivo.Clave, Empleado.ClaveEmpleado, Empleado.NumeroEmpleado);
+            }
+            Descarga.Desconectar(Dispositivo.Clave);
+            Funcion.MensajeCronox("Se han enviado los usuarios y sus huellas al dispositivo.", MensajeTipoCronox.Información);
+        }
+
+        /// <summary>Respalda en la base de datos los usuarios y las huellas de todos los lectores.</summary>
+        private void TsbRespaldar_Click(object sender, EventArgs e)
+        {
+            new DescargarRegistros().CrearRespaldos();
+            Funcion.MensajeCronox("Se han respaldado los usuarios y las huellas de los dispositivos. Consulte la Bitácora del Dispositivo por si hubo errores.", MensajeTipoCronox.Información);
+        }
+
         private void TsbSalir_Click(object sender, EventArgs e)
         {
             Close();

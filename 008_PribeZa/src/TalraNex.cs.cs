@@ -7,8 +7,6 @@ using System.IO;
 
 using TalraNex;
 using ListaPersonas;
-using ALTALIAInformacion;
-using ALTALIAControl;
 
 namespace PribeZa
 {
