@@ -2,7 +2,9 @@
 // here. The clock is the folder named in the environment variable PRIBEZA_TC, which answers while
 // it exists: personas.txt ("id,password,name" a line), registros.txt ("person,yyyy-MM-dd
 // HH:mm:ss,stat" a line) and one huella-<person>-<finger>.dat file per fingerprint. Records and
-// templates are handed out in unmanaged memory at 32-bit addresses, as the library does.
+// templates are handed out in unmanaged memory at 32-bit addresses, as the library does in the
+// 32-bit program it was made for: in a 64-bit process here they are mapped below 2 GB (Linux mmap),
+// so the caller's int addresses and its kernel32 CopyMemory (which Mono provides) reach them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,7 +45,14 @@ namespace TalraNex
 
         public static short CLOCKINGRECORDSIZE;
 
-        private static readonly Dictionary<int, IntPtr> Bloques = new Dictionary<int, IntPtr>();
+        private static readonly Dictionary<int, int> Bloques = new Dictionary<int, int>();
+        private static long Siguiente = 0x10000000;
+
+        [DllImport("libc")]
+        private static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
+
+        [DllImport("libc")]
+        private static extern int munmap(IntPtr addr, UIntPtr length);
 
         internal static string Reloj(string archivo)
         {
@@ -55,13 +64,17 @@ namespace TalraNex
             return File.Exists(Reloj(archivo)) ? File.ReadAllLines(Reloj(archivo)) : new string[0];
         }
 
+        /// <summary>The data in memory at an address that fits an int (read and write, private, anonymous).</summary>
         private static int Bloque(byte[] datos)
         {
-            IntPtr Memoria = Marshal.AllocHGlobal(Math.Max(1, datos.Length));
+            int Largo = (datos.Length / 4096 + 1) * 4096;
+            IntPtr Memoria = mmap(new IntPtr(Siguiente), new UIntPtr((uint)Largo), 3, 0x22, -1, IntPtr.Zero);
+            if (Memoria.ToInt64() + Largo > int.MaxValue)
+                throw new OutOfMemoryException("No memory below 2 GB for the clock's data");
+            Siguiente = Memoria.ToInt64() + Largo;
             Marshal.Copy(datos, 0, Memoria, datos.Length);
-            int Direccion = (int)Memoria.ToInt64();
-            Bloques[Direccion] = Memoria;
-            return Direccion;
+            Bloques[(int)Memoria] = Largo;
+            return (int)Memoria;
         }
 
         public static int CKT_RegisterNet(int Sno, string Addr)
@@ -110,10 +123,10 @@ namespace TalraNex
 
         public static int CKT_FreeMemory(int memory)
         {
-            IntPtr Memoria;
-            if (!Bloques.TryGetValue(memory, out Memoria)) return 0;
+            int Largo;
+            if (!Bloques.TryGetValue(memory, out Largo)) return 0;
             Bloques.Remove(memory);
-            Marshal.FreeHGlobal(Memoria);
+            munmap(new IntPtr(memory), new UIntPtr((uint)Largo));
             return 1;
         }
 

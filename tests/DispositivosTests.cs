@@ -22,6 +22,7 @@ namespace PribeZa.Tests
         public void Bitacora_PorFechasSeExportaYSeVacia()
         {
             BitacoraControl control = new BitacoraControl();
+            control.Borrar(new BitacoraInfo());
             control.Guardar(new BitacoraInfo { Fecha = new DateTime(2026, 3, 2, 8, 0, 0), Lector = "Entrada", Evento = "Descarga", Descripcion = "120 registros" });
             control.Guardar(new BitacoraInfo { Fecha = new DateTime(2026, 3, 9, 8, 0, 0), Lector = "Entrada", Evento = "Error", Descripcion = "Sin conexión" });
             // The database server writes the export, so it goes where that server may write.
@@ -49,6 +50,14 @@ namespace PribeZa.Tests
             return new RegistroControl().Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = -1 }).OrderBy(r => r.Fecha).Select(r => r.TipoEvento).ToArray();
         }
 
+        /// <summary>Removes the devices and the employee.</summary>
+        static void Limpiar(EmpleadoInfo empleado)
+        {
+            foreach (DispositivosInfo dispositivo in new DispositivosControl().Cargar(new DispositivosInfo()))
+                new DispositivosControl().Borrar(dispositivo);
+            Borrar(empleado);
+        }
+
         [Fact]
         public void DescargarRegistros_DelRelojZKSinRepetirLaChecadaYVaciandoSuRegistro()
         {
@@ -71,9 +80,7 @@ namespace PribeZa.Tests
             }
             finally
             {
-                foreach (DispositivosInfo dispositivo in new DispositivosControl().Cargar(new DispositivosInfo()))
-                    new DispositivosControl().Borrar(dispositivo);
-                Borrar(empleado);
+                Limpiar(empleado);
             }
         }
 
@@ -122,9 +129,74 @@ namespace PribeZa.Tests
             }
             finally
             {
-                foreach (DispositivosInfo dispositivo in new DispositivosControl().Cargar(new DispositivosInfo()))
-                    new DispositivosControl().Borrar(dispositivo);
-                Borrar(empleado);
+                Limpiar(empleado);
+            }
+        }
+
+        [Fact]
+        public void ExaminarArchivo_GuardaLasChecadasDelArchivoComoDelDispositivo()
+        {
+            EmpleadoInfo empleado = Empleado(2103, "Olga Archivo");
+            string archivo = Path.GetTempFileName();
+            File.WriteAllLines(archivo, new[] { "2103\t2026-03-04 08:58:00\t0", "2103,2026-03-04 18:02:00,1" });
+            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 9, Nombre = "Comedor", Tipo = "ZK X628", SegundosRegistro = 60, FechaEliminar = DateTime.Today });
+            try
+            {
+                using (Dialogos dialogos = new Dialogos { Ruta = archivo })
+                using (ExaminarArchivo examinar = new ExaminarArchivo())
+                {
+                    examinar.Show();
+                    Control<ComboBox>(examinar, "DdlDispositivo").SelectedItem = "Comedor";
+                    Control<Button>(examinar, "BtnExaminar").PerformClick();
+                    Pulsar(examinar, "TsbDescargar");
+                    Assert.Contains(dialogos.Mensajes, m => m.Contains("Último registro: 2026-03-04 18:02:00"));
+                }
+                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+            }
+            finally
+            {
+                Limpiar(empleado);
+            }
+        }
+
+        /// <summary>
+        /// A tc clock takes the employees and their fingerprints, its own persons and fingerprints
+        /// are backed up as employees and templates, and its punches are downloaded.
+        /// </summary>
+        [Fact]
+        public void Dispositivos_LectorTCRecibeRespaldaYDescarga()
+        {
+            EmpleadoInfo empleado = Empleado(2104, "Raul Lector");
+            new EmpleadoControl().ActualizarPassword(empleado.ClaveEmpleado, 4321);
+            new TemplateControl().Guardar(new TemplateInfo { ClaveEmpleado = empleado.ClaveEmpleado, Dedo = 0, TipoLector = 300, TemplateBiomini = new byte[] { 1, 2, 3 }, TamanioTemplate = 3 });
+            string reloj = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tc" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllLines(Path.Combine(reloj, "personas.txt"), new[] { "2150,0,Visitante" });
+            File.WriteAllBytes(Path.Combine(reloj, "huella-2150-1.dat"), new byte[] { 9, 8, 7, 6 });
+            File.WriteAllLines(Path.Combine(reloj, "registros.txt"), new[] { "2104,2026-03-05 08:52:00,0", "2104,2026-03-05 18:01:00,1" });
+            Environment.SetEnvironmentVariable("PRIBEZA_TC", reloj);
+            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 3, Nombre = "Bodega", Tipo = "tc350", Ip = "127.0.0.1", Status = 1, FechaEliminar = DateTime.Today });
+            try
+            {
+                using (Dialogos dialogos = new Dialogos())
+                using (Dispositivos dispositivos = new Dispositivos())
+                {
+                    dispositivos.Show();
+                    Control<DataGridView>(dispositivos, "DgvDispositivos").Rows[0].Selected = true;
+                    Pulsar(dispositivos, "TsbEnviar");
+                    Pulsar(dispositivos, "TsbRespaldar");
+                    Pulsar(dispositivos, "TsbDescargar");
+                }
+                Assert.Contains("2104,4321,Raul Lector", File.ReadAllLines(Path.Combine(reloj, "personas.txt")));
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(reloj, "huella-2104-0.dat")));
+                EmpleadoInfo visitante = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2150, ConsultaNormal = 1 }).Single();
+                Assert.Equal("Pendiente De Capturar", visitante.Nombre);
+                Assert.Equal(new byte[] { 9, 8, 7, 6 }, new TemplateControl().Cargar(new TemplateInfo { ClaveEmpleado = visitante.ClaveEmpleado, TipoLector = 300 }).Single().TemplateBiomini);
+                new EmpleadoControl().Borrar(visitante);
+                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+            }
+            finally
+            {
+                Limpiar(empleado);
             }
         }
 

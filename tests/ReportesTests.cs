@@ -152,8 +152,8 @@ namespace PribeZa.Tests
         [Fact]
         public void ReporteBitacora_ElLibroDeLaSemanaConSusIncidencias()
         {
-            DateTime antes = DateTime.Now.AddSeconds(-1);
-            Func<FileInfo> libro = () => new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").SingleOrDefault(f => f.LastWriteTime >= antes && f.Length > 0);
+            string[] antes = Directory.GetFiles(Path.GetTempPath(), "*.xlsx");
+            Func<FileInfo> libro = () => new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").SingleOrDefault(f => !antes.Contains(f.FullName) && f.Length > 0);
             using (new Dialogos { Buscar = "Nora Semana" })
             using (ReporteBitacora reporte = new ReporteBitacora("Bitacora", false))
             {

@@ -25,7 +25,9 @@ namespace PribeZa
         private enum TipoLector{
             BioMini = 0,
             Biopod = 1,
-            DigitalPersona = 2
+            DigitalPersona = 2,
+            // The tc300/tc350 clocks' templates (LeerInterfazTC), bytes kept as BioMini's.
+            LectorTC = 300
         }
 
         /// <summary>
@@ -47,10 +49,10 @@ namespace PribeZa
                     comando.CommandText = "stp_Templates_Guardar";
                     comando.CommandType = CommandType.StoredProcedure;
 
-                    // Only one @Template parameter is added, chosen by reader type; for any other
-                    // TipoLector value none is added and the procedure call gets no template.
+                    // Only one @Template parameter is added, chosen by reader type.
                     switch (valor.TipoLector)
                     {
+                        case (int)TipoLector.LectorTC:
                         case (int)TipoLector.BioMini:
                             comando.Parameters.AddWithValue("@Template", valor.TemplateBiomini);
                             comando.Parameters["@Template"].Direction = ParameterDirection.Input;
@@ -164,6 +166,7 @@ namespace PribeZa
 
                     switch (i.TipoLector)
                     {
+                        case (int)TipoLector.LectorTC:
                         case (int)TipoLector.BioMini:
                             i.TemplateBiomini = template;
                             break;

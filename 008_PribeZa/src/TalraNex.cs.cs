@@ -276,6 +276,8 @@ namespace PribeZa
                     informacion.FechaNacimiento = new DateTime(1900, 1, 1);
                     informacion.SeguroSocial = "Pendiente";
                     informacion.CorreoElectronico = "Pendiente";
+                    // The data layer stores a photo with every employee: the placeholder that the download's new employees get.
+                    informacion.FotografiaGuardar = new System.Drawing.Bitmap(new FuncionesRegistros().FixedSize(PribeZa.Properties.Resources.logotipo, 128, 149));
                     informacion.EstadoEmpresa = "Activo";
                     informacion.FechaInactivo = new DateTime(1900, 1, 1);
                     informacion.Area = "Pendiente";
