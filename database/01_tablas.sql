@@ -433,3 +433,92 @@ CREATE TABLE IF NOT EXISTS Dispositivos (
     EliminarRegistros INT NOT NULL DEFAULT 0,
     Posicion INT NOT NULL DEFAULT 0
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- El mismo catálogo que Percepciones, para las deducciones.
+CREATE TABLE IF NOT EXISTS Deducciones (
+    ClaveDeduccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveInterna VARCHAR(20) NOT NULL DEFAULT '',
+    Concepto VARCHAR(200) NOT NULL DEFAULT '',
+    Tipo INT NOT NULL DEFAULT 0,
+    TipoActual VARCHAR(20) NOT NULL DEFAULT ''
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Cada renglón junta un tramo del ISR y uno del crédito al salario (subsidio); Tipo es la tabla.
+CREATE TABLE IF NOT EXISTS Impuestos (
+    ClaveImpuesto INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Tipo INT NOT NULL DEFAULT 0,
+    LimiteInferior DOUBLE NOT NULL DEFAULT 0,
+    LimiteSuperior DOUBLE NOT NULL DEFAULT 0,
+    CuotaFija DOUBLE NOT NULL DEFAULT 0,
+    Porcentaje DOUBLE NOT NULL DEFAULT 0,
+    Desde DOUBLE NOT NULL DEFAULT 0,
+    Hasta DOUBLE NOT NULL DEFAULT 0,
+    Credito DOUBLE NOT NULL DEFAULT 0
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Las cuotas del IMSS (porcentajes) y el salario de referencia: un solo renglón.
+CREATE TABLE IF NOT EXISTS CuotaImss (
+    Especie DOUBLE NOT NULL DEFAULT 0,
+    Prestaciones DOUBLE NOT NULL DEFAULT 0,
+    Pensionados DOUBLE NOT NULL DEFAULT 0,
+    Invalidez DOUBLE NOT NULL DEFAULT 0,
+    Vejez DOUBLE NOT NULL DEFAULT 0,
+    Salario DOUBLE NOT NULL DEFAULT 0
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- El factor de integración del salario desde cada antigüedad (años).
+CREATE TABLE IF NOT EXISTS FactoresIntegracion (
+    Anios INT NOT NULL PRIMARY KEY,
+    Factor DOUBLE NOT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Plantillas (
+    ClavePlantilla INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Nombre VARCHAR(200) NOT NULL DEFAULT '',
+    Descripcion VARCHAR(500) NOT NULL DEFAULT '',
+    FechaPago DATETIME NOT NULL DEFAULT '1900-01-01 00:00:00'
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS EmpleadosPlantillas (
+    ClaveEmpleadosPlantilla INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClavePlantilla INT NOT NULL,
+    ClaveEmpleado INT NOT NULL
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS EmpleadoPercepciones (
+    ClaveEmpleadoPercepcion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveEmpleadosPlantilla INT NOT NULL,
+    ClavePercepcion INT NOT NULL,
+    Gravado DOUBLE NOT NULL DEFAULT 0,
+    Exento DOUBLE NOT NULL DEFAULT 0,
+    Concepto VARCHAR(200) NOT NULL DEFAULT ''
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS EmpleadoDeducciones (
+    ClaveEmpleadoDeduccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveEmpleadosPlantilla INT NOT NULL,
+    ClaveDeduccion INT NOT NULL,
+    Gravado DOUBLE NOT NULL DEFAULT 0,
+    Exento DOUBLE NOT NULL DEFAULT 0,
+    Concepto VARCHAR(200) NOT NULL DEFAULT ''
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS HorasExtraPlantillas (
+    Clave INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveEmpleadosPlantilla INT NOT NULL,
+    Dias DOUBLE NOT NULL DEFAULT 0,
+    Tipo VARCHAR(20) NOT NULL DEFAULT '',
+    TotalHoras DOUBLE NOT NULL DEFAULT 0,
+    ImporteGravado DOUBLE NOT NULL DEFAULT 0,
+    ImporteExento DOUBLE NOT NULL DEFAULT 0
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Tipo: 1 riesgo de trabajo, 2 enfermedad en general, 3 maternidad.
+CREATE TABLE IF NOT EXISTS IncapacidadesPlantillas (
+    Clave INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ClaveEmpleadosPlantilla INT NOT NULL,
+    Dias DOUBLE NOT NULL DEFAULT 0,
+    Tipo INT NOT NULL DEFAULT 0,
+    DescuentoGravado DOUBLE NOT NULL DEFAULT 0,
+    DescuentoExento DOUBLE NOT NULL DEFAULT 0
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -1419,4 +1419,223 @@ BEGIN
     SELECT d.Posicion FROM Dispositivos d WHERE d.Clave = ClaveDispositivo;
 END $$
 
+-- Percepciones y Deducciones: la clave 0 da un concepto nuevo, cuyo tipo del SAT es su clave interna.
+DROP PROCEDURE IF EXISTS stp_Percepciones_Guardar $$
+CREATE PROCEDURE stp_Percepciones_Guardar(IN ClavePercepcion INT, IN ClaveInterna VARCHAR(20), IN Concepto VARCHAR(200))
+BEGIN
+    IF ClavePercepcion = 0 THEN
+        INSERT INTO Percepciones (ClaveInterna, Concepto, Tipo, TipoActual) VALUES (ClaveInterna, Concepto, CAST(ClaveInterna AS UNSIGNED), ClaveInterna);
+    ELSE
+        UPDATE Percepciones p SET p.ClaveInterna = ClaveInterna, p.Concepto = Concepto WHERE p.ClavePercepcion = ClavePercepcion;
+    END IF;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Percepciones_Borrar $$
+CREATE PROCEDURE stp_Percepciones_Borrar(IN ClavePercepcion INT)
+BEGIN
+    DELETE FROM Percepciones WHERE Percepciones.ClavePercepcion = ClavePercepcion;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Deducciones_Cargar $$
+CREATE PROCEDURE stp_Deducciones_Cargar(IN ClaveDeduccion INT, IN Tipo INT, IN ClaveInterna VARCHAR(20), IN Diferente INT)
+BEGIN
+    SELECT d.ClaveDeduccion, d.ClaveInterna, d.Concepto, d.Tipo, d.TipoActual FROM Deducciones d
+    WHERE (ClaveDeduccion = 0 OR (Diferente = 0 AND d.ClaveDeduccion = ClaveDeduccion) OR (Diferente <> 0 AND d.ClaveDeduccion <> ClaveDeduccion))
+        AND (Tipo = 0 OR d.Tipo = Tipo)
+        AND (ClaveInterna = '' OR d.ClaveInterna = ClaveInterna)
+    ORDER BY d.ClaveDeduccion;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Deducciones_Guardar $$
+CREATE PROCEDURE stp_Deducciones_Guardar(IN ClaveDeduccion INT, IN ClaveInterna VARCHAR(20), IN Concepto VARCHAR(200))
+BEGIN
+    IF ClaveDeduccion = 0 THEN
+        INSERT INTO Deducciones (ClaveInterna, Concepto, Tipo, TipoActual) VALUES (ClaveInterna, Concepto, CAST(ClaveInterna AS UNSIGNED), ClaveInterna);
+    ELSE
+        UPDATE Deducciones d SET d.ClaveInterna = ClaveInterna, d.Concepto = Concepto WHERE d.ClaveDeduccion = ClaveDeduccion;
+    END IF;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Deducciones_Borrar $$
+CREATE PROCEDURE stp_Deducciones_Borrar(IN ClaveDeduccion INT)
+BEGIN
+    DELETE FROM Deducciones WHERE Deducciones.ClaveDeduccion = ClaveDeduccion;
+END $$
+
+-- Impuestos: los tramos de una tabla (Tipo) se borran juntos y se vuelven a guardar uno por uno.
+DROP PROCEDURE IF EXISTS stp_Impuestos_Guardar $$
+CREATE PROCEDURE stp_Impuestos_Guardar(IN LimiteInferior DOUBLE, IN LimiteSuperior DOUBLE, IN CuotaFija DOUBLE, IN Porcentaje DOUBLE,
+    IN CasDesde DOUBLE, IN CasHasta DOUBLE, IN CasCredito DOUBLE, IN Tipo INT)
+BEGIN
+    INSERT INTO Impuestos (Tipo, LimiteInferior, LimiteSuperior, CuotaFija, Porcentaje, Desde, Hasta, Credito)
+    VALUES (Tipo, LimiteInferior, LimiteSuperior, CuotaFija, Porcentaje, CasDesde, CasHasta, CasCredito);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Impuestos_Cargar $$
+CREATE PROCEDURE stp_Impuestos_Cargar(IN Tipo INT)
+BEGIN
+    SELECT i.LimiteInferior, i.LimiteSuperior, i.CuotaFija, i.Porcentaje, i.Desde, i.Hasta, i.Credito
+    FROM Impuestos i WHERE i.Tipo = Tipo ORDER BY i.ClaveImpuesto;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Impuestos_Borrar $$
+CREATE PROCEDURE stp_Impuestos_Borrar(IN Tipo INT)
+BEGIN
+    DELETE FROM Impuestos WHERE Impuestos.Tipo = Tipo;
+END $$
+
+-- El tramo del ISR en que cae la cantidad, con el crédito al salario del tramo de subsidio en que cae.
+DROP PROCEDURE IF EXISTS stp_Impuestos_Comparar $$
+CREATE PROCEDURE stp_Impuestos_Comparar(IN Cantidad DOUBLE, IN Tipo INT)
+BEGIN
+    SELECT i.LimiteInferior, i.Porcentaje, i.CuotaFija,
+        IFNULL((SELECT c.Credito FROM Impuestos c WHERE c.Tipo = Tipo AND Cantidad BETWEEN c.Desde AND c.Hasta LIMIT 1), 0) AS Credito
+    FROM Impuestos i WHERE i.Tipo = Tipo AND Cantidad BETWEEN i.LimiteInferior AND i.LimiteSuperior;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_CuotaImss_Guardar $$
+CREATE PROCEDURE stp_CuotaImss_Guardar(IN Especie DOUBLE, IN Prestaciones DOUBLE, IN Pensionados DOUBLE, IN Invalidez DOUBLE, IN Vejez DOUBLE, IN Salario DOUBLE)
+BEGIN
+    INSERT INTO CuotaImss (Especie, Prestaciones, Pensionados, Invalidez, Vejez, Salario) VALUES (Especie, Prestaciones, Pensionados, Invalidez, Vejez, Salario);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_CuotaImss_Cargar $$
+CREATE PROCEDURE stp_CuotaImss_Cargar()
+BEGIN
+    SELECT c.Especie, c.Prestaciones, c.Pensionados, c.Invalidez, c.Vejez, c.Salario FROM CuotaImss c;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_CuotaImss_Borrar $$
+CREATE PROCEDURE stp_CuotaImss_Borrar()
+BEGIN
+    DELETE FROM CuotaImss;
+END $$
+
+-- Las cuotas con el factor de integración de la mayor antigüedad de la tabla que no pase de Anios.
+DROP PROCEDURE IF EXISTS stp_CuotaImss_Comparar $$
+CREATE PROCEDURE stp_CuotaImss_Comparar(IN Anios INT)
+BEGIN
+    SELECT c.Especie, c.Prestaciones, c.Pensionados, c.Invalidez, c.Vejez, c.Salario,
+        (SELECT f.Factor FROM FactoresIntegracion f WHERE f.Anios <= Anios ORDER BY f.Anios DESC LIMIT 1) AS Factor
+    FROM CuotaImss c;
+END $$
+
+-- Plantillas: al guardar, sus empleados (con sus conceptos) se borran y se vuelven a insertar.
+DROP PROCEDURE IF EXISTS stp_Plantillas_Guardar $$
+CREATE PROCEDURE stp_Plantillas_Guardar(IN ClavePlantilla INT, IN Nombre VARCHAR(200), IN Descripcion VARCHAR(500), IN Fecha DATETIME)
+BEGIN
+    IF ClavePlantilla = 0 THEN
+        INSERT INTO Plantillas (Nombre, Descripcion, FechaPago) VALUES (Nombre, Descripcion, Fecha);
+        SELECT LAST_INSERT_ID();
+    ELSE
+        UPDATE Plantillas p SET p.Nombre = Nombre, p.Descripcion = Descripcion, p.FechaPago = Fecha WHERE p.ClavePlantilla = ClavePlantilla;
+        SELECT ClavePlantilla;
+    END IF;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Plantillas_Cargar $$
+CREATE PROCEDURE stp_Plantillas_Cargar(IN ClavePlantilla INT, IN Nombre VARCHAR(200), IN Diferente INT)
+BEGIN
+    SELECT p.ClavePlantilla, p.Nombre, p.Descripcion, p.FechaPago FROM Plantillas p
+    WHERE (ClavePlantilla = 0 OR (Diferente = 0 AND p.ClavePlantilla = ClavePlantilla) OR (Diferente <> 0 AND p.ClavePlantilla <> ClavePlantilla))
+        AND (IFNULL(Nombre, '') = '' OR p.Nombre = Nombre)
+    ORDER BY p.Nombre;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadosPlantillas_Borrar $$
+CREATE PROCEDURE stp_EmpleadosPlantillas_Borrar(IN ClavePlantilla INT)
+BEGIN
+    DELETE d FROM EmpleadoPercepciones d JOIN EmpleadosPlantillas e ON e.ClaveEmpleadosPlantilla = d.ClaveEmpleadosPlantilla WHERE e.ClavePlantilla = ClavePlantilla;
+    DELETE d FROM EmpleadoDeducciones d JOIN EmpleadosPlantillas e ON e.ClaveEmpleadosPlantilla = d.ClaveEmpleadosPlantilla WHERE e.ClavePlantilla = ClavePlantilla;
+    DELETE d FROM HorasExtraPlantillas d JOIN EmpleadosPlantillas e ON e.ClaveEmpleadosPlantilla = d.ClaveEmpleadosPlantilla WHERE e.ClavePlantilla = ClavePlantilla;
+    DELETE d FROM IncapacidadesPlantillas d JOIN EmpleadosPlantillas e ON e.ClaveEmpleadosPlantilla = d.ClaveEmpleadosPlantilla WHERE e.ClavePlantilla = ClavePlantilla;
+    DELETE FROM EmpleadosPlantillas WHERE EmpleadosPlantillas.ClavePlantilla = ClavePlantilla;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Plantillas_Borrar $$
+CREATE PROCEDURE stp_Plantillas_Borrar(IN ClavePlantilla INT)
+BEGIN
+    CALL stp_EmpleadosPlantillas_Borrar(ClavePlantilla);
+    DELETE FROM Plantillas WHERE Plantillas.ClavePlantilla = ClavePlantilla;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadosPlantillas_Guardar $$
+CREATE PROCEDURE stp_EmpleadosPlantillas_Guardar(IN ClaveEmpleadosPlantilla INT, IN ClaveEmpleado INT, IN ClavePlantilla INT)
+BEGIN
+    INSERT INTO EmpleadosPlantillas (ClavePlantilla, ClaveEmpleado) VALUES (ClavePlantilla, ClaveEmpleado);
+    SELECT LAST_INSERT_ID();
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadosPlantillas_Cargar $$
+CREATE PROCEDURE stp_EmpleadosPlantillas_Cargar(IN ClavePlantilla INT, IN ClaveEmpleado INT)
+BEGIN
+    SELECT p.ClaveEmpleadosPlantilla, p.ClaveEmpleado, p.ClavePlantilla, e.NumeroEmpleado, e.Nombre AS NombreEmpleado
+    FROM EmpleadosPlantillas p JOIN Empleados e ON e.ClaveEmpleado = p.ClaveEmpleado
+    WHERE p.ClavePlantilla = ClavePlantilla AND (ClaveEmpleado = 0 OR p.ClaveEmpleado = ClaveEmpleado)
+    ORDER BY p.ClaveEmpleadosPlantilla;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadoPercepciones_Guardar $$
+CREATE PROCEDURE stp_EmpleadoPercepciones_Guardar(IN ClaveEmpleadosPlantilla INT, IN ClaveEmpleadoPercepcion INT, IN ClavePercepcion INT,
+    IN Gravado DOUBLE, IN Exento DOUBLE, IN Concepto VARCHAR(200))
+BEGIN
+    INSERT INTO EmpleadoPercepciones (ClaveEmpleadosPlantilla, ClavePercepcion, Gravado, Exento, Concepto)
+    VALUES (ClaveEmpleadosPlantilla, ClavePercepcion, Gravado, Exento, Concepto);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadoPercepciones_Cargar $$
+CREATE PROCEDURE stp_EmpleadoPercepciones_Cargar(IN ClaveEmpleadosPlantilla INT, IN ClavePercepcion INT)
+BEGIN
+    SELECT d.ClaveEmpleadoPercepcion, d.ClaveEmpleadosPlantilla, d.ClavePercepcion, d.Gravado, d.Exento, p.ClaveInterna, d.Concepto
+    FROM EmpleadoPercepciones d JOIN Percepciones p ON p.ClavePercepcion = d.ClavePercepcion
+    WHERE d.ClaveEmpleadosPlantilla = ClaveEmpleadosPlantilla AND (ClavePercepcion = 0 OR d.ClavePercepcion = ClavePercepcion)
+    ORDER BY d.ClaveEmpleadoPercepcion;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadoDucciones_Guardar $$
+CREATE PROCEDURE stp_EmpleadoDucciones_Guardar(IN ClaveEmpleadosPlantilla INT, IN ClaveEmpleadoDeduccion INT, IN ClaveDeduccion INT,
+    IN Gravado DOUBLE, IN Exento DOUBLE, IN Concepto VARCHAR(200))
+BEGIN
+    INSERT INTO EmpleadoDeducciones (ClaveEmpleadosPlantilla, ClaveDeduccion, Gravado, Exento, Concepto)
+    VALUES (ClaveEmpleadosPlantilla, ClaveDeduccion, Gravado, Exento, Concepto);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_EmpleadoDeducciones_Cargar $$
+CREATE PROCEDURE stp_EmpleadoDeducciones_Cargar(IN ClaveEmpleadosPlantilla INT, IN ClaveDeduccion INT)
+BEGIN
+    SELECT d.ClaveEmpleadoDeduccion, d.ClaveEmpleadosPlantilla, d.ClaveDeduccion, d.Gravado, d.Exento, c.ClaveInterna, d.Concepto
+    FROM EmpleadoDeducciones d JOIN Deducciones c ON c.ClaveDeduccion = d.ClaveDeduccion
+    WHERE d.ClaveEmpleadosPlantilla = ClaveEmpleadosPlantilla AND (ClaveDeduccion = 0 OR d.ClaveDeduccion = ClaveDeduccion)
+    ORDER BY d.ClaveEmpleadoDeduccion;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_HorasExtraPlantillas_Guardar $$
+CREATE PROCEDURE stp_HorasExtraPlantillas_Guardar(IN ClaveEmpleadosPlantilla INT, IN Dias DOUBLE, IN Tipo VARCHAR(20), IN TotalHoras DOUBLE,
+    IN ImporteGravado DOUBLE, IN ImporteExento DOUBLE)
+BEGIN
+    INSERT INTO HorasExtraPlantillas (ClaveEmpleadosPlantilla, Dias, Tipo, TotalHoras, ImporteGravado, ImporteExento)
+    VALUES (ClaveEmpleadosPlantilla, Dias, Tipo, TotalHoras, ImporteGravado, ImporteExento);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_HorasExtraPlantillas_Cargar $$
+CREATE PROCEDURE stp_HorasExtraPlantillas_Cargar(IN ClaveEmpleadosPlantilla INT)
+BEGIN
+    SELECT h.Clave, h.ClaveEmpleadosPlantilla, h.ImporteGravado AS Gravado, h.ImporteExento AS Exento, h.Dias, h.TotalHoras, h.Tipo
+    FROM HorasExtraPlantillas h WHERE h.ClaveEmpleadosPlantilla = ClaveEmpleadosPlantilla ORDER BY h.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_IncapacidadesPlantillas_Guardar $$
+CREATE PROCEDURE stp_IncapacidadesPlantillas_Guardar(IN ClaveEmpleadosPlantilla INT, IN Dias DOUBLE, IN Tipo INT, IN DescuentoGravado DOUBLE, IN DescuentoExento DOUBLE)
+BEGIN
+    INSERT INTO IncapacidadesPlantillas (ClaveEmpleadosPlantilla, Dias, Tipo, DescuentoGravado, DescuentoExento)
+    VALUES (ClaveEmpleadosPlantilla, Dias, Tipo, DescuentoGravado, DescuentoExento);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_IncapacidadesPlantillas_Cargar $$
+CREATE PROCEDURE stp_IncapacidadesPlantillas_Cargar(IN ClaveEmpleadosPlantilla INT)
+BEGIN
+    SELECT i.Tipo, i.Clave, i.ClaveEmpleadosPlantilla, i.DescuentoGravado AS Gravado, i.DescuentoExento AS Exento, i.Dias
+    FROM IncapacidadesPlantillas i WHERE i.ClaveEmpleadosPlantilla = ClaveEmpleadosPlantilla ORDER BY i.Clave;
+END $$
+
 DELIMITER ;

@@ -516,6 +516,6 @@ namespace PribeZa
         /// <summary>
         /// Variable para utilizar el objeto de funciones
         /// </summary>
-        private FuncionesCronox Funcion;
+        private FuncionesCronox Funcion = new FuncionesCronox();
     }
 }

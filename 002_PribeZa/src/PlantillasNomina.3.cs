@@ -1,10 +1,3 @@
-using PribeZa.Control;
-using PribeZa.EITOperacion.CatalogoCronox.Nomina;
-using PribeZa.EITOperacion.CatalogoCronox.Pac.Servicio;
-using PribeZa.EITOperacion.ConfigurarNomina;
-using PribeZa.EITOperacion.Servicios;
-using PribeZa.Funciones;
-using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 
 namespace PribeZa

@@ -31,6 +31,8 @@ namespace PribeZa
                         return;
                     }
 
+                    // The shown employee's grid edits are kept before the deduction is added to everyone, and shown again after.
+                    AsignarDatosEmpleado(EmpleadoSeleccionado);
                     // No permitir agregar el registro si la deduccion ya existe
                     bool Agregar = false;
                     foreach (EmpleadosPlantillaInfo Empleado in ListaEmpleados)
@@ -71,6 +73,7 @@ namespace PribeZa
                     this.txtDeduccionExento.Text = "0";
                     this.cmbDeducciones.SelectedIndex = -1;
                     this.cmbDeducciones.Focus();
+                    CargarDatosEmpleado(EmpleadoSeleccionado);
                 }
                 else
                 {
