@@ -1638,4 +1638,177 @@ BEGIN
     FROM IncapacidadesPlantillas i WHERE i.ClaveEmpleadosPlantilla = ClaveEmpleadosPlantilla ORDER BY i.Clave;
 END $$
 
+-- Nóminas: el recibo (su clave nueva como resultado) y, en la misma transacción, sus renglones.
+DROP PROCEDURE IF EXISTS stp_Nominas_Guardar $$
+CREATE PROCEDURE stp_Nominas_Guardar(IN ClaveNomina INT, IN Total_Dias DOUBLE, IN Descripcion VARCHAR(500), IN FechaPago DATETIME,
+    IN FechaInicio DATETIME, IN FechaFin DATETIME, IN ClaveUsuario INT, IN ClaveEmpleado INT, IN Folio VARCHAR(40), IN Serie VARCHAR(25), IN EstadoActual INT)
+BEGIN
+    IF ClaveNomina = 0 THEN
+        INSERT INTO Nominas (ClaveEmpleado, ClaveUsuario, Total_Dias, Descripcion, FechaPago, FechaInicio, FechaFin, Serie, Folio, EstadoActual)
+        VALUES (ClaveEmpleado, ClaveUsuario, Total_Dias, Descripcion, FechaPago, FechaInicio, FechaFin, Serie, Folio, EstadoActual);
+        SELECT LAST_INSERT_ID();
+    ELSE
+        UPDATE Nominas n SET n.ClaveEmpleado = ClaveEmpleado, n.ClaveUsuario = ClaveUsuario, n.Total_Dias = Total_Dias, n.Descripcion = Descripcion,
+            n.FechaPago = FechaPago, n.FechaInicio = FechaInicio, n.FechaFin = FechaFin, n.Serie = Serie, n.Folio = Folio, n.EstadoActual = EstadoActual
+        WHERE n.ClaveNomina = ClaveNomina;
+        DELETE FROM PercepcionesNomina WHERE PercepcionesNomina.ClaveNomina = ClaveNomina;
+        DELETE FROM DeduccionesNomina WHERE DeduccionesNomina.ClaveNomina = ClaveNomina;
+        DELETE FROM HorasExtraNomina WHERE HorasExtraNomina.ClaveNomina = ClaveNomina;
+        DELETE FROM IncapacidadesNomina WHERE IncapacidadesNomina.ClaveNomina = ClaveNomina;
+        DELETE FROM NominaCalculo WHERE NominaCalculo.ClaveNomina = ClaveNomina;
+        SELECT ClaveNomina;
+    END IF;
+END $$
+
+-- Dos llamadas: Cargar manda además @Descripcion y CargarCalculos no; el procedimiento declara las
+-- cinco que las dos mandan (el conector sólo pasa las declaradas). 0, '' y 1900-01-01 no filtran.
+DROP PROCEDURE IF EXISTS stp_Nominas_Cargar $$
+CREATE PROCEDURE stp_Nominas_Cargar(IN ClaveNomina INT, IN ClaveEmpleado INT, IN Fecha1 DATETIME, IN Fecha2 DATETIME, IN NombreEmpleado VARCHAR(200))
+BEGIN
+    SELECT n.ClaveNomina, n.ClaveEmpleado, n.EstadoActual, n.Total_Dias, n.Descripcion, e.Nombre AS NombreEmpleado, n.Serie, n.Folio, n.UUID,
+        n.MensajeTimbrado, n.NoCertificadoDigital, n.NoCertificadoDigitalSAT, IFNULL(n.CadenaOriginal, '') AS CadenaOriginal,
+        IFNULL(n.SelloDigitalCFDi, '') AS SelloDigitalCFDi, IFNULL(n.SelloDigitalSAT, '') AS SelloDigitalSAT, IFNULL(n.CadenaOriginalTFD, '') AS CadenaOriginalTFD,
+        e.NumeroEmpleado, e.RFC, n.NumeroCuenta, n.FechaPago, n.FechaInicio, n.FechaFin, n.FechaTimbrado, n.Xml, n.ImagenCBB
+    FROM Nominas n JOIN Empleados e ON e.ClaveEmpleado = n.ClaveEmpleado
+    WHERE (ClaveNomina = 0 OR n.ClaveNomina = ClaveNomina) AND (ClaveEmpleado = 0 OR n.ClaveEmpleado = ClaveEmpleado)
+        AND (DATE(Fecha1) <= '1900-01-01' OR n.FechaPago >= Fecha1) AND (DATE(Fecha2) <= '1900-01-01' OR n.FechaPago < DATE_ADD(DATE(Fecha2), INTERVAL 1 DAY))
+        AND (IFNULL(NombreEmpleado, '') = '' OR e.Nombre LIKE CONCAT('%', NombreEmpleado, '%'))
+    ORDER BY n.ClaveNomina;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Percepciones_Nomina_Guardar $$
+CREATE PROCEDURE stp_Percepciones_Nomina_Guardar(IN ClaveNomina INT, IN ClavePercepcion INT, IN Gravado DOUBLE, IN Exento DOUBLE, IN Concepto VARCHAR(200))
+BEGIN
+    INSERT INTO PercepcionesNomina (ClaveNomina, ClavePercepcion, Gravado, Exento, Concepto) VALUES (ClaveNomina, ClavePercepcion, Gravado, Exento, Concepto);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Percepciones_Nomina_Cargar $$
+CREATE PROCEDURE stp_Percepciones_Nomina_Cargar(IN ClaveNomina INT)
+BEGIN
+    SELECT r.Clave, r.ClaveNomina, r.ClavePercepcion, r.Gravado, r.Exento, p.ClaveInterna, r.Concepto, p.Tipo
+    FROM PercepcionesNomina r JOIN Percepciones p ON p.ClavePercepcion = r.ClavePercepcion WHERE r.ClaveNomina = ClaveNomina ORDER BY r.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Ducciones_Nomina_Guardar $$
+CREATE PROCEDURE stp_Ducciones_Nomina_Guardar(IN ClaveNomina INT, IN ClaveDeduccion INT, IN Gravado DOUBLE, IN Exento DOUBLE, IN Concepto VARCHAR(200))
+BEGIN
+    INSERT INTO DeduccionesNomina (ClaveNomina, ClaveDeduccion, Gravado, Exento, Concepto) VALUES (ClaveNomina, ClaveDeduccion, Gravado, Exento, Concepto);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Ducciones_Nomina_Cargar $$
+CREATE PROCEDURE stp_Ducciones_Nomina_Cargar(IN ClaveNomina INT)
+BEGIN
+    SELECT r.Clave, r.ClaveNomina, r.ClaveDeduccion, r.Gravado, r.Exento, d.ClaveInterna, r.Concepto, d.Tipo
+    FROM DeduccionesNomina r JOIN Deducciones d ON d.ClaveDeduccion = r.ClaveDeduccion WHERE r.ClaveNomina = ClaveNomina ORDER BY r.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Horas_Extra_Nomina_Guardar $$
+CREATE PROCEDURE stp_Horas_Extra_Nomina_Guardar(IN ClaveNomina INT, IN Dias DOUBLE, IN Tipo VARCHAR(20), IN TotalHoras DOUBLE, IN Gravado DOUBLE, IN Exento DOUBLE)
+BEGIN
+    INSERT INTO HorasExtraNomina (ClaveNomina, Dias, Tipo, TotalHoras, Gravado, Exento) VALUES (ClaveNomina, Dias, Tipo, TotalHoras, Gravado, Exento);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Horas_Extra_Nomina_Cargar $$
+CREATE PROCEDURE stp_Horas_Extra_Nomina_Cargar(IN ClaveNomina INT)
+BEGIN
+    SELECT h.Clave, h.ClaveNomina, h.Gravado, h.Exento, h.Dias, h.TotalHoras, h.Tipo FROM HorasExtraNomina h WHERE h.ClaveNomina = ClaveNomina ORDER BY h.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Incapacidades_Nomina_Guardar $$
+CREATE PROCEDURE stp_Incapacidades_Nomina_Guardar(IN ClaveNomina INT, IN Dias DOUBLE, IN Tipo INT, IN Gravado DOUBLE, IN Exento DOUBLE)
+BEGIN
+    INSERT INTO IncapacidadesNomina (ClaveNomina, Dias, Tipo, Gravado, Exento) VALUES (ClaveNomina, Dias, Tipo, Gravado, Exento);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Incapacidades_Nomina_Cargar $$
+CREATE PROCEDURE stp_Incapacidades_Nomina_Cargar(IN ClaveNomina INT)
+BEGIN
+    SELECT i.Tipo, i.Clave, i.ClaveNomina, i.Gravado, i.Exento, i.Dias FROM IncapacidadesNomina i WHERE i.ClaveNomina = ClaveNomina ORDER BY i.Clave;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Nomina_Calculo_Guardar $$
+CREATE PROCEDURE stp_Nomina_Calculo_Guardar(IN ClaveNomina INT,
+    IN ClaveEmpleado INT,
+    IN SueldoTotal DOUBLE,
+    IN Dias DOUBLE,
+    IN DiasDomingo INT,
+    IN MontoDomingo DOUBLE,
+    IN PreIMSS DOUBLE,
+    IN IMSS DOUBLE,
+    IN TotalIMSS DOUBLE,
+    IN OperacionIMSS2 DOUBLE,
+    IN OperacionIMSS DOUBLE,
+    IN SBC DOUBLE,
+    IN OperacionSBC DOUBLE,
+    IN Subsidio DOUBLE,
+    IN CASDev DOUBLE,
+    IN IRSRet DOUBLE,
+    IN ISR113 DOUBLE,
+    IN ISR DOUBLE,
+    IN Operacion DOUBLE,
+    IN BGRV DOUBLE,
+    IN LimiteInferior DOUBLE,
+    IN Porcentaje DOUBLE,
+    IN CuotaFija DOUBLE,
+    IN CAS DOUBLE,
+    IN PrimaDominicalE DOUBLE,
+    IN PrimaVacacional DOUBLE,
+    IN DiasVacaciones INT,
+    IN MontoVacaciones DOUBLE,
+    IN SueldoDiario DOUBLE,
+    IN Asistencia DOUBLE,
+    IN AsistenciaGravada TINYINT(1),
+    IN Puntualidad DOUBLE,
+    IN PuntualidadGravada TINYINT(1),
+    IN PrimaDominical DOUBLE,
+    IN TotalHorasExtraDobles DOUBLE,
+    IN TotalHorasExtraTriples DOUBLE,
+    IN HorasExtraDobles DOUBLE,
+    IN HorasExtraTriples DOUBLE,
+    IN TipoIncapacidad INT,
+    IN MontoIncapacidadIMSS DOUBLE,
+    IN MontoIncapacidadPatron DOUBLE,
+    IN DiasIncapacidadPatron INT,
+    IN DiasIncapacidadIMMS INT)
+BEGIN
+    INSERT INTO NominaCalculo (ClaveNomina, ClaveEmpleado, SueldoTotal, Dias, DiasDomingo, MontoDomingo, PreIMSS, IMSS, TotalIMSS, OperacionIMSS2, OperacionIMSS, SBC, OperacionSBC, Subsidio, CASDev, IRSRet, ISR113, ISR, Operacion, BGRV, LimiteInferior, Porcentaje, CuotaFija, CAS, PrimaDominicalE, PrimaVacacional, DiasVacaciones, MontoVacaciones, SueldoDiario, Asistencia, AsistenciaGravada, Puntualidad, PuntualidadGravada, PrimaDominical, TotalHorasExtraDobles, TotalHorasExtraTriples, HorasExtraDobles, HorasExtraTriples, TipoIncapacidad, MontoIncapacidadIMSS, MontoIncapacidadPatron, DiasIncapacidadPatron, DiasIncapacidadIMMS)
+    VALUES (ClaveNomina, ClaveEmpleado, SueldoTotal, Dias, DiasDomingo, MontoDomingo, PreIMSS, IMSS, TotalIMSS, OperacionIMSS2, OperacionIMSS, SBC, OperacionSBC, Subsidio, CASDev, IRSRet, ISR113, ISR, Operacion, BGRV, LimiteInferior, Porcentaje, CuotaFija, CAS, PrimaDominicalE, PrimaVacacional, DiasVacaciones, MontoVacaciones, SueldoDiario, Asistencia, AsistenciaGravada, Puntualidad, PuntualidadGravada, PrimaDominical, TotalHorasExtraDobles, TotalHorasExtraTriples, HorasExtraDobles, HorasExtraTriples, TipoIncapacidad, MontoIncapacidadIMSS, MontoIncapacidadPatron, DiasIncapacidadPatron, DiasIncapacidadIMMS);
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Nomina_Calculo_Cargar $$
+CREATE PROCEDURE stp_Nomina_Calculo_Cargar(IN ClaveNomina INT)
+BEGIN
+    SELECT c.* FROM NominaCalculo c WHERE c.ClaveNomina = ClaveNomina;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Nominas_Cancelar $$
+CREATE PROCEDURE stp_Nominas_Cancelar(IN ClaveNomina INT, IN EstadoActual INT)
+BEGIN
+    UPDATE Nominas n SET n.EstadoActual = EstadoActual WHERE n.ClaveNomina = ClaveNomina;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Nominas_Insertar_Cadena $$
+CREATE PROCEDURE stp_Nominas_Insertar_Cadena(IN ClaveNomina INT, IN SelloDigitalCFDi TEXT, IN CadenaOriginal TEXT, IN NoCertificadoDigital VARCHAR(40))
+BEGIN
+    UPDATE Nominas n SET n.SelloDigitalCFDi = SelloDigitalCFDi, n.CadenaOriginal = CadenaOriginal, n.NoCertificadoDigital = NoCertificadoDigital
+    WHERE n.ClaveNomina = ClaveNomina;
+END $$
+
+-- El XML sellado se guarda sin timbre (UUID vacío) y, ya timbrado, con los datos del timbre.
+DROP PROCEDURE IF EXISTS stp_Nominas_Insertar_XMl $$
+CREATE PROCEDURE stp_Nominas_Insertar_XMl(IN ClaveNomina INT, IN Xml LONGBLOB, IN NumeroCuenta VARCHAR(100), IN ImagenCBB LONGBLOB, IN SelloDigitalSAT TEXT,
+    IN UUID VARCHAR(40), IN FechaTimbrado DATETIME, IN NoCertificadoDigitalSAT VARCHAR(40), IN CadenaOriginalTFD TEXT)
+BEGIN
+    UPDATE Nominas n SET n.Xml = Xml, n.NumeroCuenta = IFNULL(NumeroCuenta, ''), n.ImagenCBB = ImagenCBB, n.SelloDigitalSAT = SelloDigitalSAT,
+        n.UUID = IFNULL(UUID, ''), n.FechaTimbrado = FechaTimbrado, n.NoCertificadoDigitalSAT = IFNULL(NoCertificadoDigitalSAT, ''),
+        n.CadenaOriginalTFD = CadenaOriginalTFD
+    WHERE n.ClaveNomina = ClaveNomina;
+END $$
+
+DROP PROCEDURE IF EXISTS stp_Nominas_Actualizar_Comentario $$
+CREATE PROCEDURE stp_Nominas_Actualizar_Comentario(IN ClaveNomina INT, IN MensajeTimbrado VARCHAR(1000))
+BEGIN
+    UPDATE Nominas n SET n.MensajeTimbrado = MensajeTimbrado WHERE n.ClaveNomina = ClaveNomina;
+END $$
+
 DELIMITER ;

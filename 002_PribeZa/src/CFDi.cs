@@ -516,8 +516,8 @@ namespace PribeZa
                 //Otros datos
                 comprobante.sello = datos[(int)FacturaEnum.Sello].ToString();
                 comprobante.noCertificado = datos[(int)FacturaEnum.NoCertificado].ToString();
-                X509Certificate2 certificado = new X509Certificate2();
-                certificado.Import(bytCertificadoCer);
+                // Loaded by the constructor: Mono's certificates can't Import after construction.
+                X509Certificate2 certificado = new X509Certificate2(bytCertificadoCer);
                 comprobante.certificado = System.Convert.ToBase64String(certificado.GetRawCertData());
                 if (datos[(int)FacturaEnum.CondicionesPago].ToString() != string.Empty)
                     comprobante.condicionesDePago = datos[(int)FacturaEnum.CondicionesPago].ToString();

@@ -963,7 +963,7 @@ namespace PribeZa.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/TimbradoEIT.asmx")]
         public string CronoxAdministrador_Timbrado_TimbradoEIT {
             get {
                 return ((string)(this["CronoxAdministrador_Timbrado_TimbradoEIT"]));
