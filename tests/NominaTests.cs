@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -22,6 +23,76 @@ namespace PribeZa.Tests
         {
             rejilla.CurrentCell = rejilla.Rows[renglon].Cells[columna];
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rejilla, new object[] { new DataGridViewCellEventArgs(rejilla.Columns[columna].Index, renglon) });
+        }
+
+        /// <summary>
+        /// A week of an employee paid 400 a day, who punches in and out every workday, with the
+        /// monthly tax table and the social-security quotas.
+        /// </summary>
+        static EmpleadoInfo SemanaTrabajada(int numero, string nombre)
+        {
+            EmpleadoInfo empleado = Empleado(numero, nombre);
+            empleado.SueldoDiario = 400;
+            empleado.SeguroSocial = "12345678901";
+            empleado.FechaIngreso = new DateTime(2020, 1, 6);
+            empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
+            new EmpleadoControl().Guardar(empleado);
+            for (DateTime dia = new DateTime(2026, 3, 2); dia.Day <= 6; dia = dia.AddDays(1))
+            {
+                new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 0, Fecha = dia.AddHours(9), InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = dia.AddHours(9), HoraFin = 540 });
+                new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 5, Fecha = dia.AddHours(18), InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = dia.AddHours(9), HoraFin = 540 });
+            }
+            ImpuestosControl impuestos = new ImpuestosControl();
+            impuestos.Borrar(new ImpuestosInfo { Tipo = 2 });
+            impuestos.Guardar(new ImpuestosInfo { Tipo = 2, LimiteInferior = 0.01, LimiteSuperior = 4910.18, CuotaFija = 0, Porcentaje = 1.92, IngresoDesde = 0.01, IngresoHasta = 1768.96, CreditoSalario = 407.02 });
+            impuestos.Guardar(new ImpuestosInfo { Tipo = 2, LimiteInferior = 4910.19, LimiteSuperior = 41675.85, CuotaFija = 94.25, Porcentaje = 6.40, IngresoDesde = 1768.97, IngresoHasta = 99999, CreditoSalario = 0 });
+            new CuotaImssControl().Borrar();
+            new CuotaImssControl().Guardar(new CuotaImssInfo { ExcedenteEspecie = 0.40, Prestaciones = 0.25, Pensionados = 0.375, Invalidez = 0.625, Vejez = 1.125, Salario = 80.04 });
+            return empleado;
+        }
+
+        [Fact]
+        public void Nominas_ElReciboSeCalculaDeLaAsistenciaSeGuardaYSeLista()
+        {
+            EmpleadoInfo empleado = SemanaTrabajada(2401, "Iris Nómina");
+            try
+            {
+                using (Dialogos dialogos = new Dialogos { Buscar = "Iris Nómina" })
+                using (Nominas nominas = new Nominas())
+                {
+                    nominas.Show();
+                    Pulsar(nominas, "TsbNuevo");
+                    Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
+                    Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
+                    Control<TextBox>(nominas, "txtDias").Text = "7";
+                    Control<TextBox>(nominas, "TxtDescripcion").Text = "Semana 10";
+                    Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
+                    // Six days of 400 (the week's five, and the rest day) and the tax they bear.
+                    DataGridView percepciones = Control<DataGridView>(nominas, "dgvPercepciones");
+                    Assert.Equal("$2,400.00", percepciones.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ClaveInternaP"].Value == "001").Cells["GravadoP"].Value);
+                    DataGridViewRow isr = Control<DataGridView>(nominas, "dgvDeducciones").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ClaveInternaD"].Value == "002");
+                    Assert.Equal("$114.98", isr.Cells["GravadoD"].Value);
+                    Pulsar(nominas, "TsbGuardar");
+                    Assert.Contains("Se ha guardado con éxito el registro.", dialogos.Mensajes);
+
+                    // Listed, and printed: the PDF receipt carries the employee and the net pay.
+                    DataGridView lista = Control<DataGridView>(nominas, "DgvListaNominas");
+                    DataGridViewRow recibo = lista.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NombreEmpleado"].Value == "Iris Nómina");
+                    Assert.Equal("CFDi no timbrado. Causa: Pendiente de Timbrar", recibo.Cells["Estatus"].Value);
+                    recibo.Selected = true;
+                    string carpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "recibos" + Guid.NewGuid().ToString("N"))).FullName;
+                    Properties.Settings.Default.RutaXMl = carpeta;
+                    Pulsar(nominas, "TsbImprimir");
+                    string pdf = Directory.GetFiles(carpeta, "*.pdf", SearchOption.AllDirectories).Single();
+                    string pagina = System.Text.Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(pdf).GetPageContent(1));
+                    Assert.Contains("Iris N", pagina);
+                    Assert.Contains("2,400.00", pagina);
+                }
+            }
+            finally
+            {
+                Borrar(empleado);
+            }
         }
 
         [Fact]
@@ -51,6 +122,7 @@ namespace PribeZa.Tests
         [Fact]
         public void TablaImpuestos_SeGuardaYDaElTramoDeUnIngreso()
         {
+            new ImpuestosControl().Borrar(new ImpuestosInfo { Tipo = 2 });
             using (Dialogos dialogos = new Dialogos())
             {
                 using (TablaImpuestos tabla = new TablaImpuestos())

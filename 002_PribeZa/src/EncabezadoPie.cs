@@ -57,7 +57,7 @@ namespace PribeZa
 			}
 		}
 
-		private string _Title;
+		private string _Title = string.Empty;
 		public string Title
 		{
 			get
@@ -177,7 +177,7 @@ namespace PribeZa
 				pdfPCell2.PaddingBottom = 8f;
 				pdfPCell2.BorderWidthLeft = 0f;
 				pdfPTable.AddCell(pdfPCell2);
-				this.cb.SetRGBColorFill(0, 0, 0);
+				this.cb.SetRgbColorFill(0, 0, 0);
 				// Drawn 50 points below the top edge, 10 below the title baseline, so the two do
 				// not overlap.
 				pdfPTable.WriteSelectedRows(0, -1, pageSize.GetLeft(40f), pageSize.GetTop(50f), this.cb);
@@ -209,7 +209,7 @@ namespace PribeZa
 			float widthPoint = this.bf.GetWidthPoint(text2, 6f);
 			// Fill stays grey after this page, so later text on the content stream inherits it
 			// unless reset.
-			this.cb.SetRGBColorFill(100, 100, 100);
+			this.cb.SetRgbColorFill(100, 100, 100);
 			this.cb.BeginText();
 			this.cb.SetFontAndSize(this.bf, 6f);
 			this.cb.SetTextMatrix(pageSize.GetRight(60f), pageSize.GetBottom(40f));

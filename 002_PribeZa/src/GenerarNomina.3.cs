@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace PribeZa
 {
-  public partial class GenerarNomina : Form
+  public partial class GenerarNomina : FormularioNomina
   {
     /// <summary>
     /// Any edit in the employee grid counts as a pending change, so save and cancel are enabled as

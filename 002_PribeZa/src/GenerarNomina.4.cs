@@ -2,17 +2,12 @@
 
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using EIT.Control;
-using EIT.Funcion;
-using EIT.Informacion;
-using EITAT10;
-using CheckBoxComboBox;
 using System.Net.Mail;
 
 #endregion
 namespace PribeZa
 {
-	public partial class GenerarNomina : Form
+	public partial class GenerarNomina : FormularioNomina
 	{
 		/// <summary>
 		/// One earnings entry offered for selection on the payroll screen.

@@ -6,12 +6,11 @@ using System.Windows.Forms;
 using System.Security;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
-using Funcionalidades;
 using static PribeZa.Properties.Settings;
 
 namespace PribeZa
 {
-    public partial class GenerarNomina : Form
+    public partial class GenerarNomina : FormularioNomina
     {
         #region Generar CFD
         /// <summary>

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 #endregion
 
 namespace PribeZa
@@ -10,7 +9,7 @@ namespace PribeZa
     /// <summary>
     /// Clase para generar la estructura y calcular la nomina de los empleados
     /// </summary>
-    public partial class GenerarNomina : Form
+    public partial class GenerarNomina : FormularioNomina
     {
         /// <summary>
         /// Metodo que carga los resultados de las Faltas y el calculos de las horas para los empleados que cumplen con las condiciones

@@ -9,10 +9,6 @@ using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
-using ThoughtWorks.QRCode;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Ecc;
-using ThoughtWorks.QRCode.Codec.Util;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 using Ionic.Zip;
@@ -20,7 +16,7 @@ using System.Net.Mime;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         #region Nomina Eletrónica
         /// <summary>
@@ -34,7 +30,7 @@ namespace PribeZa
                 // The two 300-point widths are scaled against the letter page width, so the two
                 // halves always get equal width.
                 PdfPTable tblTotal = new PdfPTable(2);
-                tblTotal.SetWidthPercentage(new float[] { 300F, 300F }, PageSize.LETTER);
+                tblTotal.SetWidthPercentage(new float[] { 300F, 300F }, PageSize.Letter);
 
                 // These two cells complete the first row of the outer table, so Rows[0] exists
                 // when the loop below reads it.
@@ -45,7 +41,7 @@ namespace PribeZa
                 // overload builds its own cells.
                 foreach (PdfPCell cell in tblTotal.Rows[0].GetCells())
                 {
-                    cell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                    cell.BackgroundColor = BaseColor.LightGray;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     cell.Padding = 3;
                 }
@@ -192,14 +188,14 @@ namespace PribeZa
             try
             {
                 PdfPTable tblTotal = new PdfPTable(2);
-                tblTotal.SetWidthPercentage(new float[] { 300F, 300F }, PageSize.LETTER);
+                tblTotal.SetWidthPercentage(new float[] { 300F, 300F }, PageSize.Letter);
 
                 tblTotal.AddCell(new Phrase(new Paragraph("HORAS EXTRA", FontFactory.GetFont("Arial", 7, iTextSharp.text.Font.BOLD))));
                 tblTotal.AddCell(new Phrase(new Paragraph("INCAPACIDADES", FontFactory.GetFont("Arial", 7, iTextSharp.text.Font.BOLD))));
 
                 foreach (PdfPCell cell in tblTotal.Rows[0].GetCells())
                 {
-                    cell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                    cell.BackgroundColor = BaseColor.LightGray;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     cell.Padding = 3;
                 }
@@ -306,7 +302,7 @@ namespace PribeZa
             try
             {
                 PdfPTable tblTotal = new PdfPTable(2);
-                tblTotal.SetWidthPercentage(new float[] { 400F, 200F }, PageSize.LETTER);
+                tblTotal.SetWidthPercentage(new float[] { 400F, 200F }, PageSize.Letter);
 
                 PdfPTable tblPercepcion = new PdfPTable(2);
                 float[] widths = new float[] { 1.5f, 2f };
@@ -401,7 +397,7 @@ namespace PribeZa
             try
             {
                 PdfPTable tblTotal = new PdfPTable(2);
-                tblTotal.SetWidthPercentage(new float[] { 100F, 500F }, PageSize.LETTER);
+                tblTotal.SetWidthPercentage(new float[] { 100F, 500F }, PageSize.Letter);
 
                 PdfPTable tblFiscales = new PdfPTable(4);
                 float[] widths = new float[] { 1.5f, 2f, 1.5f, 2f };
@@ -485,7 +481,7 @@ namespace PribeZa
             try
             {
                 PdfPTable tblPie = new PdfPTable(2);
-                tblPie.SetWidthPercentage(new float[] { 300F, 300F }, PageSize.LETTER);
+                tblPie.SetWidthPercentage(new float[] { 300F, 300F }, PageSize.Letter);
 
                 // Replaces the [RazonSocial] placeholder in the configured legend with the
                 // configured company name. If the placeholder is absent, the legend prints
@@ -495,7 +491,7 @@ namespace PribeZa
                 Paragraph linea = new Paragraph();
                 linea.Alignment = Element.ALIGN_CENTER;
                 linea.Font = FontFactory.GetFont("Arial", 7, iTextSharp.text.Font.BOLD);
-                linea.Add("______________________________");
+                linea.Add(new Chunk("______________________________"));
 
                 PdfPCell cell = new PdfPCell(new Phrase(new Paragraph(Leyenda, FontFactory.GetFont("Arial", 6, iTextSharp.text.Font.BOLD))));
                 cell.Border = PdfPCell.NO_BORDER;
@@ -540,7 +536,7 @@ namespace PribeZa
                 PdfPTable tblTotal = new PdfPTable(4);
                 // The widths 360 + 80 + 80 + 80 add up to the same 600 total used by the other
                 // sections, so the footer aligns with them.
-                tblTotal.SetWidthPercentage(new float[] { 360F, 80F, 80F, 80F }, PageSize.LETTER);
+                tblTotal.SetWidthPercentage(new float[] { 360F, 80F, 80F, 80F }, PageSize.Letter);
 
                 PdfPCell cell = new PdfPCell(new Phrase(new Paragraph("ESTE DOCUMENTO ES UNA REPRESENTACIÓN IMPRESA DE UN COMPROBANTE FISCAL DIGITAL A TRAVÉS DE INTERNET (CFDI)", FontFactory.GetFont("Arial", 5, iTextSharp.text.Font.BOLD))));
                 // Only a top border is drawn, giving a single rule above the footer text.

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using static PribeZa.Properties.Settings;
 namespace PribeZa
 {
-	public partial class Nominas : Form
+	public partial class Nominas : FormularioNomina
 	{
 		/// <summary>
 		/// Writes the cancellation for the given folios to xml_cancelacion_firmado.xml inside

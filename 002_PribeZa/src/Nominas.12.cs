@@ -1,11 +1,10 @@
 namespace PribeZa
 {
-	using Microsoft.Office.Interop;
 	using System.Runtime.CompilerServices;
 	using System.Security;
 	using System.Windows.Forms;
 
-	public partial class Nominas : Form
+	public partial class Nominas : FormularioNomina
 	{
 		/// <summary>
 		/// List entry for an earning; ToString returns only the name, so a list control bound to

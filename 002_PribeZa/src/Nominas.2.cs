@@ -12,7 +12,7 @@ using static PribeZa.Properties.Settings;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         /// <summary>
         /// Returns true only after the sealed XML has been written to disk and its bytes saved to

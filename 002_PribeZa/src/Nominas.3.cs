@@ -1,17 +1,11 @@
 using System.Windows.Forms;
 using System;
-using Microsoft.Office.Interop.Excel;
 using System.Collections;
-using Excepciones;
 using System.Collections.Generic;
-using Reportes;
-using ExcepcionesEIT;
-using EITInformacion;
 using BarcodeLib;
-using ControlesUsuario;
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         private List<AsistenciaNuevoInfo> ListaFaltasNuevo(List<EmpleadoInfo> empleadosReporte, List<AsistenciaNuevoInfo> asistencias)
         {

@@ -8,9 +8,13 @@ using iTextSharp.text.pdf;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    /// <summary>
+    /// What the payroll windows (Nominas, GenerarNomina) share: the attendance checks below and the
+    /// schedule of a day for a previous start, which both use.
+    /// </summary>
+    public partial class FormularioNomina : Form
     {
-        private bool ExisteFinActividades(RegistroInfo registro)
+        protected bool ExisteFinActividades(RegistroInfo registro)
         {
             List<RegistroInfo> lista = CargarDatos(registro.ClaveEmpleado);
             RegistroInfo registroSalida = lista.Find(registroI =>
@@ -32,7 +36,7 @@ namespace PribeZa
             return true;
         }
 
-        private void DiferenciaFechas(DateTime fechaInicio, DateTime fechaFin)
+        protected void DiferenciaFechas(DateTime fechaInicio, DateTime fechaFin)
         {
             MinutosIntermedios = 0;
             TimeSpan lapso = fechaInicio.Subtract(fechaFin);
@@ -72,7 +76,7 @@ namespace PribeZa
             return resultado;
         }
 
-        private bool TieneFalta(int totalDias, int claveEmpleado, int claveHorario)
+        protected bool TieneFalta(int totalDias, int claveEmpleado, int claveHorario)
         {
             DateTime FechaInicio = Convert.ToDateTime(dtpInicio.Value.ToShortDateString() + " 00:00:00");
             DateTime FechaFin = Convert.ToDateTime(dtpFin.Value.ToShortDateString() + " 23:59:00");
@@ -124,5 +128,179 @@ namespace PribeZa
                 return true;
             return false;
         }
+
+        /// <summary>
+        /// Follows the same rotation rules as the other overload, with two differences. The
+        /// previous record comes from the caller, and the result is the schedule row for that
+        /// number and fecha's weekday. It does not set MinutosRetardo or MinutosFalta.
+        /// </summary>
+        protected TiemposHorarioInfo CalcularHorario(int claveHorario, RegistroInfo registroAnterior, DateTime fecha)
+        {
+            int HorarioEmpleado = 0;
+            int NumeroDiaSemanaAnt = 0;
+            int NumeroDiaSemanaSigt = 0;
+            int DiferenciaSemanas = 0;
+            DateTime fechaHorarioAnt = new DateTime();
+            DateTime FechaTemporalAnt = new DateTime();
+            DateTime FechaTemporalSigt = new DateTime();
+            TiemposHorarioInfo tiempoInfoTemp = null;
+
+            HorarioControl horarioControl = new HorarioControl();
+            HorarioInfo horarioInfo = new HorarioInfo();
+            horarioInfo.CargarTiemposHorario = 1;
+            horarioInfo.ClaveHorario = claveHorario;
+            List<HorarioInfo> horarios = horarioControl.Cargar(horarioInfo);
+
+            if (registroAnterior != null)
+            {
+                fechaHorarioAnt = registroAnterior.Fecha;
+                if (horarios[0].TipoHorario.Equals("Rotativo"))
+                {
+                    if (horarios[0].CuandoRotar == 0)
+                    {
+                        NumeroDiaSemanaAnt = Funcion.NumeroDiaSemana(fechaHorarioAnt.DayOfWeek);
+                        NumeroDiaSemanaSigt = Funcion.NumeroDiaSemana(fecha.DayOfWeek);
+                        if (NumeroDiaSemanaAnt > 0)
+                        {
+                            DateTime FechaTemp = fechaHorarioAnt.AddDays(-NumeroDiaSemanaAnt);
+                            FechaTemporalAnt = Convert.ToDateTime(FechaTemp.ToShortDateString() + " 00:00:00");
+                        }
+                        else
+                        {
+                            FechaTemporalAnt = Convert.ToDateTime(fechaHorarioAnt.ToShortDateString() + " 00:00:00");
+                        }
+
+                        // Here the window for day number 6 ends at 23:59 of fecha, one minute
+                        // short of the next midnight used for other days.
+                        if (NumeroDiaSemanaSigt == 6)//Consierando domingo como inicio de semana
+                        {
+                            FechaTemporalSigt = Convert.ToDateTime(fecha.ToShortDateString() + " 23:59:00");
+                        }
+                        else
+                        {
+                            DateTime FechaTemp = fecha.AddDays(1);
+                            FechaTemporalSigt = Convert.ToDateTime(FechaTemp.ToShortDateString() + " 00:00:00");
+                        }
+
+                        DiferenciaFechas(FechaTemporalAnt, FechaTemporalSigt);
+                        if (DiasIntermedios <= 7)
+                        {
+                            HorarioEmpleado = registroAnterior.NumeroHorarioActual;
+                        }
+                        else
+                        {
+                            DiferenciaSemanas = DiasIntermedios / 7;
+                            if (DiferenciaSemanas == 0) DiferenciaSemanas = 1;
+                            HorarioEmpleado = registroAnterior.NumeroHorarioActual;
+                            for (int j = 0; j < DiferenciaSemanas; j++)
+                            {
+                                HorarioEmpleado++;
+                                if (HorarioEmpleado > horarios[0].NumeroHorarios)
+                                {
+                                    HorarioEmpleado = 1;
+                                }
+                            }
+                        }
+                    }
+                    else if (horarios[0].CuandoRotar == 1)
+                    {
+                        NumeroDiaSemanaAnt = fechaHorarioAnt.Day;
+                        NumeroDiaSemanaSigt = fecha.Day;
+                        if (NumeroDiaSemanaAnt >= 1 && NumeroDiaSemanaAnt <= 15)
+                        {
+                            FechaTemporalAnt = new DateTime(fechaHorarioAnt.Year, fechaHorarioAnt.Month, 1, 0, 0, 0);
+                            FechaTemporalSigt = new DateTime(fechaHorarioAnt.Year, fechaHorarioAnt.Month, 15, 23, 59, 0);
+                        }
+                        else
+                        {
+                            FechaTemporalAnt = new DateTime(fechaHorarioAnt.Year, fechaHorarioAnt.Month, 16, 0, 0, 0);
+                            DateTime FechaHoraTemp = FechaTemporalAnt.AddMonths(1);
+                            DateTime FechaFinTemp = FechaHoraTemp.AddDays(-FechaTemporalAnt.Day);
+                            FechaTemporalSigt = Convert.ToDateTime(FechaFinTemp.ToShortDateString() + " 23:59:00");
+                        }
+
+                        HorarioEmpleado = registroAnterior.NumeroHorarioActual;
+                        do
+                        {
+                            if (DateTime.Compare(fecha, FechaTemporalAnt) >= 0 &&
+                                DateTime.Compare(fecha, FechaTemporalSigt) <= 0)
+                            {
+                                break;
+                            }
+
+                            if (FechaTemporalAnt.Day == 1)
+                            {
+                                DateTime FechaTemp = FechaTemporalSigt.AddDays(1);
+                                FechaTemporalAnt = Convert.ToDateTime(FechaTemp.ToShortDateString() + " 00:00:00");
+                                DateTime FechaHora = FechaTemporalAnt.AddMonths(1);
+                                DateTime FechaFin = FechaHora.AddDays(-FechaTemporalAnt.Day);
+                                FechaTemporalSigt = Convert.ToDateTime(FechaFin.ToShortDateString() + " 23:59:00");
+                            }
+                            else
+                            {
+                                DateTime FechaTemp = FechaTemporalSigt.AddDays(1);
+                                FechaTemporalAnt = Convert.ToDateTime(FechaTemp.ToShortDateString() + " 00:00:00");
+                                DateTime FechaHora = FechaTemporalAnt.AddDays(14);
+                                FechaTemporalSigt = Convert.ToDateTime(FechaHora.ToShortDateString() + " 23:59:00");
+                            }
+
+                            HorarioEmpleado++;
+                            if (HorarioEmpleado > horarios[0].NumeroHorarios)
+                            {
+                                HorarioEmpleado = 1;
+                            }
+                        } while (DateTime.Compare(FechaTemporalAnt, fecha) < 0);
+                    }
+                    else
+                    {
+                        NumeroDiaSemanaAnt = fechaHorarioAnt.Day;
+                        NumeroDiaSemanaSigt = fecha.Day;
+
+                        FechaTemporalAnt = new DateTime(fechaHorarioAnt.Year, fechaHorarioAnt.Month, 1, 0, 0, 0);
+                        DateTime FechaHora = FechaTemporalAnt.AddMonths(1);
+                        DateTime FechaFin = FechaHora.AddDays(-FechaTemporalAnt.Day);
+                        FechaTemporalSigt = Convert.ToDateTime(FechaFin.ToShortDateString() + " 23:59:00");
+
+                        HorarioEmpleado = registroAnterior.NumeroHorarioActual;
+                        do
+                        {
+                            if (DateTime.Compare(fecha, FechaTemporalAnt) >= 0 &&
+                                DateTime.Compare(fecha, FechaTemporalSigt) <= 0)
+                            {
+                                break;
+                            }
+
+                            FechaTemporalAnt = FechaTemporalAnt.AddMonths(1);
+                            DateTime FechaHoraTemp = FechaTemporalAnt.AddMonths(1);
+                            FechaTemporalSigt = Convert.ToDateTime(FechaHoraTemp.AddDays(-FechaTemporalAnt.Day).ToShortDateString() + " 23:59:00");
+
+                            HorarioEmpleado++;
+                            if (HorarioEmpleado > horarios[0].NumeroHorarios)
+                            {
+                                HorarioEmpleado = 1;
+                            }
+                        } while (DateTime.Compare(FechaTemporalAnt, fecha) < 0);
+                    }
+                }
+                else
+                {
+                    HorarioEmpleado = 1;
+                }
+            }
+            else
+            {
+                HorarioEmpleado = 1;
+            }
+
+            // Find returns the first row with that number and weekday, or null when none matches.
+            tiempoInfoTemp = horarios[0].Tiempos.Find(delegate (TiemposHorarioInfo tiempoTemp)
+                {
+                    return (tiempoTemp.NumeroHorario == HorarioEmpleado &&
+                        tiempoTemp.Dia == Funcion.NumeroDiaSemana(fecha.DayOfWeek));
+                });
+
+            return tiempoInfoTemp;
+        }
+
     }
 }

@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-using Excel = Microsoft.Office.Interop.Excel;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         public void CalcularTotales(int ClaveEmpleado) {
             try {

@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
-using EITAT10.ControlNomina;
-using EITAT10.ServicioSAT;
-using EITAT10.ControlSAT;
 using System.Data.Odbc;
 using System.Diagnostics;
-using DescargarRegistros;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         #region Click
         private void TsbBuscar_Click(object sender, EventArgs e)

@@ -13,7 +13,7 @@ using Ionic.Zip;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         #region Metodos privados
         private void TsbEliminar_Click(object sender, EventArgs e)
@@ -601,7 +601,7 @@ namespace PribeZa
 
                         // The margins are left 25, right 25, top 25 and bottom 50. The larger
                         // bottom margin leaves room for the footer that EncabezadoPie draws.
-                        iTextSharp.text.Document Doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 25, 25, 25, 50);
+                        iTextSharp.text.Document Doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 25, 25, 25, 50);
                         //Establecemos el lugar donde se creara el archivo
                         iTextSharp.text.pdf.PdfWriter Write;
                         try

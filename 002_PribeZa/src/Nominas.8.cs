@@ -2,21 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;
-using EfectosDigitales.WinForm.Comun;
-using EfectosDigitales.Datos.Repositorio.Cronox;
-using EfectosDigitales.Datos.Repositorio.Estructura;
-using MsExcel = Microsoft.Office.Interop.Excel;
-using EPPlus = EfectosDigitales.Reportes.EPPlus;
 using System.Linq;
 using System.Globalization;
-using EfectosDigitales.Datos.Sat.Conceptos;
-using EfectosDigitales.Datos.Sat.RegimenFiscal;
-using EfectosDigitales.Datos.Sat.SatCartaPorte;
-using EfectosDigitales.Datos.Sat.ObjetoImp;
 
 namespace PribeZa
 {
-    public partial class Nominas : System.Windows.Forms.Form
+    public partial class Nominas : FormularioNomina
     {
         /// <summary>
         /// Deletes a row only when the Borrar cell of the current row is the one selected and the

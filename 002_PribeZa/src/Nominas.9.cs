@@ -5,20 +5,18 @@ using System.Web;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using Ionic.Zip;
-using ThoughtWorks.QRCode;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using BarcodeLib;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using net.quarevio.cronox;
 using PribeZa;
 using Font = iTextSharp.text.Font;
 
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
         #region METODOS
 
@@ -114,31 +112,31 @@ namespace PribeZa
                 celdaLogo.VerticalAlignment = Element.ALIGN_MIDDLE;
                 tablaEncabezado.AddCell(celdaLogo);
 
-                PdfPCell celdaNombre = new PdfPCell(new iTextSharp.text.Paragraph(Sistema.Nombre, FontFactory.GetFont("Arial", 9f, Font.BOLD)));
+                PdfPCell celdaNombre = new PdfPCell(new iTextSharp.text.Paragraph(Sistema.Nombre, FontFactory.GetFont("Arial", 9f, iTextSharp.text.Font.BOLD)));
                 celdaNombre.Colspan = 6;
                 tablaEncabezado.AddCell(celdaNombre);
-                PdfPCell celdaRFC = new PdfPCell(new iTextSharp.text.Paragraph("R.F.C.", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaRFC = new PdfPCell(new iTextSharp.text.Paragraph("R.F.C.", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaRFC);
                 PdfPCell celdaRFC_V = new PdfPCell(new iTextSharp.text.Paragraph(Sistema.RFC, FontFactory.GetFont("Arial", 7f)));
                 tablaEncabezado.AddCell(celdaRFC_V);
-                PdfPCell celdaRegistro = new PdfPCell(new iTextSharp.text.Paragraph("Registro Patronal", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaRegistro = new PdfPCell(new iTextSharp.text.Paragraph("Registro Patronal", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaRegistro);
                 PdfPCell celdaRegistro_V = new PdfPCell(new iTextSharp.text.Paragraph(Sistema.RegistroPatronal, FontFactory.GetFont("Arial", 7f)));
                 tablaEncabezado.AddCell(celdaRegistro_V);
-                PdfPCell celdaNomina = new PdfPCell(new iTextSharp.text.Paragraph("Recibo de Nómina", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaNomina = new PdfPCell(new iTextSharp.text.Paragraph("Recibo de Nómina", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaNomina);
                 PdfPCell celdaNomina_V = new PdfPCell(new iTextSharp.text.Paragraph(NominaE.Serie + " " + NominaE.Folio, FontFactory.GetFont("Arial", 7f)));
                 tablaEncabezado.AddCell(celdaNomina_V);
                 // The address parts are joined with single spaces. Empty or null parts still leave
                 // their separators, so there can be doubled spaces in the text.
                 string domicilio = Sistema.Direccion + " " + Sistema.NoExterior + " " + Sistema.NoInterior + " " + Sistema.Colonia + " " + Sistema.CodigoPostal + " " + Sistema.Ciudad + " " + Sistema.Estado + " " + Sistema.Pais;
-                PdfPCell celdaDomicilio = new PdfPCell(new iTextSharp.text.Paragraph("Domicilio", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaDomicilio = new PdfPCell(new iTextSharp.text.Paragraph("Domicilio", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaDomicilio);
                 PdfPCell celdaDomicilio_V = new PdfPCell(new iTextSharp.text.Paragraph(domicilio, FontFactory.GetFont("Arial", 7f)));
                 celdaDomicilio_V.Colspan = 3;
                 tablaEncabezado.AddCell(celdaDomicilio_V);
 
-                PdfPCell celdaFecha = new PdfPCell(new iTextSharp.text.Paragraph("Fecha", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaFecha = new PdfPCell(new iTextSharp.text.Paragraph("Fecha", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaFecha);
                 // MMMM prints the full month name in the current culture, and the time is shown in
                 // 24-hour format.
@@ -148,18 +146,18 @@ namespace PribeZa
                 // The place of issue uses the branch city and state together with the company's
                 // country.
                 string expedicion = Sistema.CiudadSuc + " " + Sistema.EstadoSuc + " " + Sistema.Pais;
-                PdfPCell celdaExpedicion = new PdfPCell(new iTextSharp.text.Paragraph("Expedición", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaExpedicion = new PdfPCell(new iTextSharp.text.Paragraph("Expedición", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaExpedicion);
                 PdfPCell celdaExpedicion_V = new PdfPCell(new iTextSharp.text.Paragraph(expedicion, FontFactory.GetFont("Arial", 7f)));
                 celdaExpedicion_V.Colspan = 3;
                 tablaEncabezado.AddCell(celdaExpedicion_V);
 
-                PdfPCell celdaNoCertificado = new PdfPCell(new iTextSharp.text.Paragraph("No. Certificado", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaNoCertificado = new PdfPCell(new iTextSharp.text.Paragraph("No. Certificado", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaNoCertificado);
                 PdfPCell celdaCertificado_V = new PdfPCell(new iTextSharp.text.Paragraph(NominaE.NoCertificadoDigital, FontFactory.GetFont("Arial", 7f)));
                 tablaEncabezado.AddCell(celdaCertificado_V);
 
-                PdfPCell celdaRegimen = new PdfPCell(new iTextSharp.text.Paragraph("Régimen Fiscal", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaRegimen = new PdfPCell(new iTextSharp.text.Paragraph("Régimen Fiscal", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEncabezado.AddCell(celdaRegimen);
                 PdfPCell celdaRegimen_V = new PdfPCell(new iTextSharp.text.Paragraph(Sistema.RegimenFiscal, FontFactory.GetFont("Arial", 7f)));
                 celdaRegimen_V.Colspan = 5;
@@ -228,41 +226,41 @@ namespace PribeZa
                 tablaEmpleado.SetWidths(medidaCeldasEmpleado);
                 tablaEmpleado.LockedWidth = true;
 
-                PdfPCell celdaDatEmp = new PdfPCell(new iTextSharp.text.Paragraph("INFORMACIÓN DEL EMPLEADO", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaDatEmp = new PdfPCell(new iTextSharp.text.Paragraph("INFORMACIÓN DEL EMPLEADO", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 // The title spans all six columns, so the pairs that follow start on a new row.
                 celdaDatEmp.Colspan = 6;
-                celdaDatEmp.BackgroundColor = BaseColor.LIGHT_GRAY; //Sombreado
+                celdaDatEmp.BackgroundColor = BaseColor.LightGray; //Sombreado
                 tablaEmpleado.AddCell(celdaDatEmp);
 
-                PdfPCell celdaNoEmpleado = new PdfPCell(new iTextSharp.text.Paragraph("No. Empleado", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaNoEmpleado = new PdfPCell(new iTextSharp.text.Paragraph("No. Empleado", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaNoEmpleado);
                 PdfPCell celdaNoEmpleado_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.NumeroEmpleado.ToString(), FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaNoEmpleado_V);
-                PdfPCell celdaNombre = new PdfPCell(new iTextSharp.text.Paragraph("Nombre", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaNombre = new PdfPCell(new iTextSharp.text.Paragraph("Nombre", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaNombre);
                 PdfPCell celdaNombre_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.Nombre, FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaNombre_V);
-                PdfPCell celdaRFC = new PdfPCell(new iTextSharp.text.Paragraph("R.F.C.", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaRFC = new PdfPCell(new iTextSharp.text.Paragraph("R.F.C.", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaRFC);
                 PdfPCell celdaRFC_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.RFC, FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaRFC_V);
-                PdfPCell celdaCURP = new PdfPCell(new iTextSharp.text.Paragraph("C.U.R.P.", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaCURP = new PdfPCell(new iTextSharp.text.Paragraph("C.U.R.P.", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaCURP);
                 PdfPCell celdaCURP_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.CURP, FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaCURP_V);
-                PdfPCell celdaNss = new PdfPCell(new iTextSharp.text.Paragraph("NSS", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaNss = new PdfPCell(new iTextSharp.text.Paragraph("NSS", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaNss);
                 PdfPCell celdaNss_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.SeguroSocial, FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaNss_V);
-                PdfPCell celdaDepartamento = new PdfPCell(new iTextSharp.text.Paragraph("Departamento", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaDepartamento = new PdfPCell(new iTextSharp.text.Paragraph("Departamento", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaDepartamento);
                 PdfPCell celdaDepartamento_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.Departamento, FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaDepartamento_V);
-                PdfPCell celdaPuesto = new PdfPCell(new iTextSharp.text.Paragraph("Puesto", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaPuesto = new PdfPCell(new iTextSharp.text.Paragraph("Puesto", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaPuesto);
                 PdfPCell celdaPuesto_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.Puesto, FontFactory.GetFont("Arial", 7f)));
                 tablaEmpleado.AddCell(celdaPuesto_V);
-                PdfPCell celdaRegimen = new PdfPCell(new iTextSharp.text.Paragraph("Régimen Fiscal", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaRegimen = new PdfPCell(new iTextSharp.text.Paragraph("Régimen Fiscal", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaEmpleado.AddCell(celdaRegimen);
                 PdfPCell celdaRegimen_V = new PdfPCell(new iTextSharp.text.Paragraph(regimenF, FontFactory.GetFont("Arial", 7f)));
                 // Spanning three columns fills the last row to six: Puesto label, Puesto value,
@@ -594,71 +592,71 @@ namespace PribeZa
                 tablaPeriodo.SetWidths(medidaCeldasPeriodo);
                 tablaPeriodo.LockedWidth = true;
 
-                PdfPCell celdaInfoPer = new PdfPCell(new iTextSharp.text.Paragraph("INFORMACIÓN DEL PERIODO", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaInfoPer = new PdfPCell(new iTextSharp.text.Paragraph("INFORMACIÓN DEL PERIODO", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 celdaInfoPer.Colspan = 6;
-                celdaInfoPer.BackgroundColor = BaseColor.LIGHT_GRAY; //Sombreado
+                celdaInfoPer.BackgroundColor = BaseColor.LightGray; //Sombreado
                 tablaPeriodo.AddCell(celdaInfoPer);
 
-                PdfPCell celdaFechaP = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Pago", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaFechaP = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Pago", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaFechaP);
                 // The dates here leave out the time, unlike the header date, and the month name
                 // follows the current culture.
                 PdfPCell celdaFechaP_V = new PdfPCell(new iTextSharp.text.Paragraph(NominaE.FechaPago.ToString("dd/MMMM/yyyy"), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaFechaP_V);
-                PdfPCell celdaFechaI = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Inicio", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaFechaI = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Inicio", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaFechaI);
                 PdfPCell celdaFechaI_V = new PdfPCell(new iTextSharp.text.Paragraph(NominaE.FechaInicio.ToString("dd/MMMM/yyyy"), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaFechaI_V);
-                PdfPCell celdaFechaF = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Fin", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaFechaF = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Fin", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaFechaF);
                 PdfPCell celdaFechaF_V = new PdfPCell(new iTextSharp.text.Paragraph(NominaE.FechaFin.ToString("dd/MMMM/yyyy"), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaFechaF_V);
-                PdfPCell celdaDiasP = new PdfPCell(new iTextSharp.text.Paragraph("Días Pagados", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaDiasP = new PdfPCell(new iTextSharp.text.Paragraph("Días Pagados", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaDiasP);
                 PdfPCell celdaDiasP_V = new PdfPCell(new iTextSharp.text.Paragraph(NominaE.Total_Dias.ToString(), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaDiasP_V);
-                PdfPCell celdaFechI = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Ingreso", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaFechI = new PdfPCell(new iTextSharp.text.Paragraph("Fecha Ingreso", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaFechI);
                 PdfPCell celdaFechI_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.FechaIngreso.ToString("dd/MMMM/yyyy"), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaFechI_V);
-                PdfPCell celdaAntig = new PdfPCell(new iTextSharp.text.Paragraph("Antigüedad", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaAntig = new PdfPCell(new iTextSharp.text.Paragraph("Antigüedad", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaAntig);
                 // The seniority shown is the whole-week count, for example "52 semanas" for 364
                 // days.
                 PdfPCell celdaAntig_V = new PdfPCell(new iTextSharp.text.Paragraph(antiguedad.ToString() + " semanas", FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaAntig_V);
-                PdfPCell celdaContr = new PdfPCell(new iTextSharp.text.Paragraph("Contrato", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaContr = new PdfPCell(new iTextSharp.text.Paragraph("Contrato", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaContr);
                 PdfPCell celdaContr_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.TipoContrato, FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaContr_V);
-                PdfPCell celdaJorn = new PdfPCell(new iTextSharp.text.Paragraph("Jornada", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaJorn = new PdfPCell(new iTextSharp.text.Paragraph("Jornada", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaJorn);
                 PdfPCell celdaJorn_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.TipoJornada, FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaJorn_V);
-                PdfPCell celdaMetodo = new PdfPCell(new iTextSharp.text.Paragraph("Método de Pago", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaMetodo = new PdfPCell(new iTextSharp.text.Paragraph("Método de Pago", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaMetodo);
                 PdfPCell celdaMetodo_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.FormaPagoRecibo, FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaMetodo_V);
-                PdfPCell celdaSueldo = new PdfPCell(new iTextSharp.text.Paragraph("Salario Base", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaSueldo = new PdfPCell(new iTextSharp.text.Paragraph("Salario Base", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaSueldo);
                 // C2 formats the value with the currency symbol and separators of the current
                 // culture, rounded to two decimals.
                 PdfPCell celdaSueldo_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.SueldoBase.ToString("C2"), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaSueldo_V);
-                PdfPCell celdaSDiario = new PdfPCell(new iTextSharp.text.Paragraph("Salario Diario", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaSDiario = new PdfPCell(new iTextSharp.text.Paragraph("Salario Diario", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaSDiario);
                 PdfPCell celdaSDiario_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.SueldoDiario.ToString("C2"), FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaSDiario_V);
-                PdfPCell celdaFPago = new PdfPCell(new iTextSharp.text.Paragraph("Forma de Pago", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaFPago = new PdfPCell(new iTextSharp.text.Paragraph("Forma de Pago", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaFPago);
                 // This text is fixed and does not depend on the employee or the payroll data.
                 PdfPCell celdaFPago_V = new PdfPCell(new iTextSharp.text.Paragraph("Pago en una sola exhibición", FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaFPago_V);
-                PdfPCell celdaClabe = new PdfPCell(new iTextSharp.text.Paragraph("CLABE", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaClabe = new PdfPCell(new iTextSharp.text.Paragraph("CLABE", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaClabe);
                 PdfPCell celdaClabe_V = new PdfPCell(new iTextSharp.text.Paragraph(Empleado.Clabe, FontFactory.GetFont("Arial", 7f)));
                 tablaPeriodo.AddCell(celdaClabe_V);
-                PdfPCell celdaBanco = new PdfPCell(new iTextSharp.text.Paragraph("Banco", FontFactory.GetFont("Arial", 7f, Font.BOLD)));
+                PdfPCell celdaBanco = new PdfPCell(new iTextSharp.text.Paragraph("Banco", FontFactory.GetFont("Arial", 7f, iTextSharp.text.Font.BOLD)));
                 tablaPeriodo.AddCell(celdaBanco);
                 PdfPCell celdaBanco_V = new PdfPCell(new iTextSharp.text.Paragraph(banco, FontFactory.GetFont("Arial", 7f)));
                 // Spanning three columns completes the last row of six: CLABE label, CLABE value,

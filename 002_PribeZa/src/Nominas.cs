@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Web.Services.Protocols;
 using System.Diagnostics;
 using System.Globalization;
-using MetodosCronox;
-using PribeZa.TextBoxPesos;
 
 namespace PribeZa
 {
-    public partial class Nominas : Form
+    public partial class Nominas : FormularioNomina
     {
 
         #region Metodos

@@ -307,9 +307,9 @@ namespace PribeZa
             this.DdlTipoIncapacidad.Size = new System.Drawing.Size(110, 21);
             this.DdlTipoIncapacidad.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.DdlTipoIncapacidad.Items.AddRange(new object[] {
-            "Enfermedad general",
             "Riesgo de trabajo",
-            "Maternidad"});
+            "Maternidad",
+            "Enfermedad general"});
             this.DdlTipoIncapacidad.Name = "DdlTipoIncapacidad";
             this.DdlTipoIncapacidad.TabIndex = 23;
             // 
