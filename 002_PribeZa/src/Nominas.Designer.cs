@@ -135,51 +135,22 @@ namespace PribeZa
             return TotalSuficiente(Recibo.Percepciones.Sum(P => P.Gravado + P.Exento), Recibo.Deducciones.Sum(D => D.Gravado + D.Exento), Recibo.Total_Dias);
         }
 
-        /// <summary>
-        /// The concepts of the calculation become the receipt's rows: the employee's pay (or the
-        /// SAT's wages, 001), Sunday and vacation premiums, bonuses, the employment subsidy, the
-        /// overtime, the sick leave, the income tax (deduction 2) and the social security (1).
-        /// </summary>
+        /// <summary>The concepts of the calculation become the receipt's rows.</summary>
         private void AsignarPercepciones(NominaCalculoInfo calculo, int claveEmpleado, int clavePercepcion, string claveInterna, string concepto)
         {
+            EmpleadosPlantillaInfo Recibo = Conceptos(calculo, claveEmpleado, clavePercepcion, claveInterna, concepto);
             dgvPercepciones.Rows.Clear();
             dgvDeducciones.Rows.Clear();
             dgvHorasExtra.Rows.Clear();
             dgvIncapacidades.Rows.Clear();
-            List<PercepcionInfo> Percepciones = new PercepcionControl().Cargar(new PercepcionInfo());
-            List<DeduccionInfo> Deducciones = new DeduccionControl().Cargar(new DeduccionInfo());
-            Action<string, string, double, double> Percepcion = (clave, nombre, gravado, exento) =>
-            {
-                PercepcionInfo Catalogo = Percepciones.Find(P => P.ClaveInterna == clave);
-                if (Catalogo != null && gravado + exento > 0)
-                    dgvPercepciones.Rows.Add(Catalogo.ClavePercepcion, Catalogo.ClaveInterna, claveEmpleado, nombre ?? Catalogo.Concepto, gravado.ToString("C2"), exento.ToString("C2"), "X");
-            };
-            Action<int, double> Deduccion = (clave, importe) =>
-            {
-                DeduccionInfo Catalogo = Deducciones.Find(D => D.ClaveDeduccion == clave);
-                if (Catalogo != null && importe > 0)
-                    dgvDeducciones.Rows.Add(Catalogo.ClaveDeduccion, Catalogo.ClaveInterna, claveEmpleado, Catalogo.Concepto, importe.ToString("C2"), 0.ToString("C2"), "X");
-            };
-            if (clavePercepcion > 0)
-                dgvPercepciones.Rows.Add(clavePercepcion, claveInterna, claveEmpleado, concepto, calculo.SueldoTotal.ToString("C2"), 0.ToString("C2"), "X");
-            else
-                Percepcion("001", null, calculo.SueldoTotal, 0);
-            Percepcion("001", "Vacaciones", calculo.MontoVacaciones, 0);
-            Percepcion("020", null, calculo.MontoDomingo + calculo.PrimaDominical - calculo.PrimaDominicalE, calculo.PrimaDominicalE);
-            Percepcion("021", null, calculo.PrimaVacacional, 0);
-            Percepcion("010", null, calculo.PuntualidadGravada ? calculo.Puntualidad : 0, calculo.PuntualidadGravada ? 0 : calculo.Puntualidad);
-            Percepcion("016", "Premio de asistencia", calculo.AsistenciaGravada ? calculo.Asistencia : 0, calculo.AsistenciaGravada ? 0 : calculo.Asistencia);
-            Percepcion("017", null, 0, calculo.Subsidio);
-            // The law allows three extra hours a day: the days are those the hours take.
-            if (calculo.HorasExtraDobles > 0)
-                dgvHorasExtra.Rows.Add(string.Empty, claveEmpleado, Math.Ceiling(calculo.HorasExtraDobles / 3), "Dobles", calculo.HorasExtraDobles, calculo.TotalHorasExtraDobles.ToString("C2"), 0.ToString("C2"), "X");
-            if (calculo.HorasExtraTriples > 0)
-                dgvHorasExtra.Rows.Add(string.Empty, claveEmpleado, Math.Ceiling(calculo.HorasExtraTriples / 3), "Triples", calculo.HorasExtraTriples, calculo.TotalHorasExtraTriples.ToString("C2"), 0.ToString("C2"), "X");
-            if (calculo.DiasIncapacidadIMMS + calculo.DiasIncapacidadPatron > 0)
-                dgvIncapacidades.Rows.Add(string.Empty, claveEmpleado, calculo.DiasIncapacidadIMMS + calculo.DiasIncapacidadPatron, new[] { "Riesgo de Trabajo", "Maternidad", "Enfermedad en General" }[Math.Max(0, Math.Min(2, calculo.TipoIncapacidad))],
-                    (calculo.MontoIncapacidadIMSS + calculo.MontoIncapacidadPatron).ToString("C2"), 0.ToString("C2"), "X");
-            Deduccion(2, calculo.ISR);
-            Deduccion(1, calculo.TotalIMSS);
+            foreach (EmpleadoPercepcionInfo P in Recibo.Percepciones)
+                dgvPercepciones.Rows.Add(P.ClavePercepcion, P.ClaveInterna, claveEmpleado, P.Concepto, P.Gravado.ToString("C2"), P.Exento.ToString("C2"), "X");
+            foreach (EmpleadoDeduccionInfo D in Recibo.Deducciones)
+                dgvDeducciones.Rows.Add(D.ClaveDeduccion, D.ClaveInterna, claveEmpleado, D.Concepto, D.Gravado.ToString("C2"), D.Exento.ToString("C2"), "X");
+            foreach (EmpleadoHorasInfo H in Recibo.HorasExtra)
+                dgvHorasExtra.Rows.Add(string.Empty, claveEmpleado, H.Dias, H.Tipo, H.Horas, H.Gravado.ToString("C2"), H.Exento.ToString("C2"), "X");
+            foreach (EmpleadoIncapacidadInfo I in Recibo.Incapacidades)
+                dgvIncapacidades.Rows.Add(string.Empty, claveEmpleado, I.Dias, I.Tipo, I.Gravado.ToString("C2"), I.Exento.ToString("C2"), "X");
         }
 
         #region Código generado por el Diseñador de Windows Forms
