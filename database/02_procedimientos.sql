@@ -1811,4 +1811,14 @@ BEGIN
     UPDATE Nominas n SET n.MensajeTimbrado = MensajeTimbrado WHERE n.ClaveNomina = ClaveNomina;
 END $$
 
+-- El reporte "Nómina": los recibos pagados en el periodo, de los empleados de la lista de claves ('' todos).
+DROP PROCEDURE IF EXISTS stp_Reporte_Nomina $$
+CREATE PROCEDURE stp_Reporte_Nomina(IN ClaveEmpleado VARCHAR(5000), IN FechaInicio DATETIME, IN FechaFin DATETIME)
+BEGIN
+    SELECT e.Nombre AS NombreEmpleado, n.FechaPago AS Fecha
+    FROM Nominas n JOIN Empleados e ON e.ClaveEmpleado = n.ClaveEmpleado
+    WHERE (IFNULL(ClaveEmpleado, '') = '' OR FIND_IN_SET(n.ClaveEmpleado, ClaveEmpleado) > 0) AND n.FechaPago BETWEEN FechaInicio AND FechaFin
+    ORDER BY e.Nombre, n.FechaPago;
+END $$
+
 DELIMITER ;

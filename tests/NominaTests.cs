@@ -96,6 +96,61 @@ namespace PribeZa.Tests
         }
 
         [Fact]
+        public void GenerarNomina_LosRecibosDeLosEmpleadosDeUnaPlantilla()
+        {
+            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla"), dos = SemanaTrabajada(2403, "Dos Plantilla");
+            PlantillaInfo plantilla = new PlantillaInfo { Nombre = "Semanal", FechaPago = new DateTime(2026, 3, 9) };
+            plantilla.EmpleadosPlantillas.Add(new EmpleadosPlantillaInfo { ClaveEmpleado = uno.ClaveEmpleado });
+            EmpleadosPlantillaInfo conPrestamo = new EmpleadosPlantillaInfo { ClaveEmpleado = dos.ClaveEmpleado };
+            conPrestamo.Deducciones.Add(new EmpleadoDeduccionInfo { ClaveDeduccion = 12, Concepto = "Anticipo de salarios", Gravado = 300 });
+            plantilla.EmpleadosPlantillas.Add(conPrestamo);
+            new PlantillaControl().Guardar(plantilla);
+            try
+            {
+                using (Dialogos dialogos = new Dialogos())
+                using (GenerarNomina generar = new GenerarNomina())
+                {
+                    generar.Show();
+                    Control<ComboBox>(generar, "cmbPlantilla").SelectedItem = "Semanal";
+                    Control<DateTimePicker>(generar, "dtpInicio").Value = new DateTime(2026, 3, 2);
+                    Control<DateTimePicker>(generar, "dtpFin").Value = new DateTime(2026, 3, 8);
+                    Control<Button>(generar, "btnCalcular").PerformClick();
+                    Assert.Equal(2, Control<DataGridView>(generar, "dgvEmpleados").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    Pulsar(generar, "TsbGuardar");
+                    Assert.Contains("Se han guardado 2 recibos de nómina.", dialogos.Mensajes);
+                }
+                NominaElectronicaInfo deUno = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = uno.ClaveEmpleado }).Single();
+                NominaElectronicaInfo deDos = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = dos.ClaveEmpleado }).Single();
+                Assert.Equal(new DateTime(2026, 3, 9), deUno.FechaPago);
+                Assert.Equal(2400, deUno.Percepciones.Single(p => p.ClaveInterna == "001").Gravado);
+                Assert.Equal(114.98, deUno.Deducciones.Single(d => d.ClaveInterna == "002").Gravado, 2);
+                Assert.DoesNotContain(deUno.Deducciones, d => d.ClaveInterna == "012");
+                Assert.Equal(300, deDos.Deducciones.Single(d => d.ClaveInterna == "012").Gravado);
+
+                // The "Nómina" report lists the receipts paid that day.
+                string ruta = Path.Combine(Path.GetTempPath(), "Nomina" + Guid.NewGuid().ToString("N") + ".csv");
+                using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Plantilla" })
+                using (Filtros filtros = new Filtros("Nómina", false))
+                {
+                    filtros.Show();
+                    Control<Button>(filtros, "BtnCargar").PerformClick();
+                    Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = new DateTime(2026, 3, 9);
+                    Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = new DateTime(2026, 3, 9);
+                    Pulsar(filtros, "TsbExportarExcel");
+                }
+                string reporte = File.ReadAllText(ruta);
+                Assert.Contains("\"Dos Plantilla\",\"09/03/2026\"", reporte);
+                Assert.Contains("\"Uno Plantilla\",\"09/03/2026\"", reporte);
+            }
+            finally
+            {
+                new PlantillaControl().Borrar(new PlantillaControl().Cargar(new PlantillaInfo()).Single(p => p.Nombre == "Semanal"));
+                Borrar(uno);
+                Borrar(dos);
+            }
+        }
+
+        [Fact]
         public void PercepcionesYDeducciones_UnConceptoNuevoSeGuardaConSuTipoDelSat()
         {
             using (Dialogos dialogos = new Dialogos())

@@ -1118,6 +1118,27 @@ namespace PribeZa
                         #region Total Nomina
                         case "Nomina":
                         case "Nómina":
+                            // The receipts paid in the period, of the listed employees (all when none is listed).
+                            string ClavesNo = string.Empty;
+                            for (int i = 0; i < DgvListaEmpleados.RowCount; i++)
+                                ClavesNo += (i > 0 ? "," : string.Empty) + DgvListaEmpleados.Rows[i].Cells["ClaveEmpleado"].Value;
+                            List<NominaInfo> Recibos = new NominaControl().Cargar(new NominaInfo { MotivoExtra = ClavesNo, InicioActividades = DtpFechaInicioAsistencia.Value.Date, FinActividades = DtpFechaFinAsistencia.Value.Date.AddDays(1).AddSeconds(-1) });
+                            if (Recibos.Count == 0)
+                            {
+                                Funcion.MensajeCronox("No se encontraron nóminas", MensajeTipoCronox.Alerta);
+                                return;
+                            }
+                            _Fila = new Fila { InicioX = 0, Tipo = Formato.Arial11Negrita };
+                            _Fila.Columnas.Add(_Fila.CrearColumna("Nombre del empleado", 0, Formato.Arial24Negrita, 1));
+                            _Fila.Columnas.Add(_Fila.CrearColumna("Fecha de pago", 0, Formato.Arial24Negrita));
+                            Filas.Add(_Fila);
+                            foreach (NominaInfo Recibo in Recibos)
+                            {
+                                _Fila = new Fila { InicioX = 0, Tipo = Formato.Mixta };
+                                _Fila.Columnas.Add(_Fila.CrearColumna(Recibo.NombreEmpleado, 0, Formato.Arial24Negrita));
+                                _Fila.Columnas.Add(_Fila.CrearColumna(Recibo.HoraInicio.ToString("dd/MM/yyyy"), 0, Formato.Arial24Negrita));
+                                Filas.Add(_Fila);
+                            }
                             break;
                         #endregion
                         #region Totales
