@@ -2,7 +2,9 @@
 -- La contraseña de la sucursal "actual" y la del usuario van cifradas como las cifra el
 -- acceso (ValidarUsuario): la de la base de datos es "pribeza" y la del usuario "admin".
 
-INSERT INTO ConfiguracionGeneral (Nombre, NombreUsuarioCreo, NombreUsuarioActualizo) VALUES ('Empresa', 'Administrador', 'Administrador');
+-- The company logo: a blank picture whose last byte is the branch tier the program reads
+-- (ConfiguracionGeneralControl.CargarLimiteSucursal); 1 gives the same limit, 10, as no logo at all.
+INSERT INTO ConfiguracionGeneral (Nombre, NombreUsuarioCreo, NombreUsuarioActualizo, Logotipo) VALUES ('Empresa', 'Administrador', 'Administrador', X'89504e470d0a1a0a0000000d494844520000001000000010080200000090916836000000144944415478da63f84f226018d530aa61f86a0000afadfd1f6de8a0ca0000000049454e44ae42608201');
 
 INSERT INTO Sucursales (NombreSucursal, ServidorBD, BaseDatos, Puerto, Usuario, Contrasena)
 VALUES ('actual', '127.0.0.1', DATABASE(), '3306', 'pribeza', '26zluWuTssrFhwZxyhq+Yg==');
@@ -25,6 +27,7 @@ INSERT INTO Privilegios (ClaveGrupo, Modulo, Visualizar, Crear, Modificar, Elimi
     (1, 'TablaImpuestos', 1, 1, 1, 1, 1, 1, 1, 1),
     (1, 'Plantillas', 1, 1, 1, 1, 1, 1, 1, 1),
     (1, 'Nominas', 1, 1, 1, 1, 1, 1, 1, 1),
+    (1, 'GenerarNomina', 1, 1, 1, 1, 1, 1, 1, 1),
     (1, 'Dispositivos', 1, 1, 1, 1, 1, 1, 1, 1),
     (1, 'Bitacora', 1, 1, 1, 1, 1, 1, 1, 1),
     (1, 'DescargarDesdeArchivo', 1, 1, 1, 1, 1, 1, 1, 1),

@@ -955,6 +955,7 @@ namespace PribeZa
                                                     switch (NombreModulo)
                                                     {
                                                         case "Nominas":
+                                                        case "GenerarNomina":
                                                         case "Plantillas":
                                                         case "Percepciones":
                                                         case "Deducciones":

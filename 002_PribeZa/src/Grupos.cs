@@ -13,7 +13,7 @@ namespace PribeZa
     {
         public static readonly string[] Modulos = {
             "Horarios", "Empleados", "Bonificaciones", "AsistenteH", "CambiarHorarios", "PermisosMasivos", "SancionesMasivas",
-            "Grupos", "Usuarios", "Percepciones", "Deducciones", "TablaImpuestos", "Plantillas", "Nominas",
+            "Grupos", "Usuarios", "Percepciones", "Deducciones", "TablaImpuestos", "Plantillas", "Nominas", "GenerarNomina",
             "Dispositivos", "Bitacora", "DescargarDesdeArchivo", "Permisos", "Sanciones", "Justificaciones", "Editor",
             "RAsistencia", "RInasistencia", "RInasistenciaD", "RDetallado", "RBitacora", "REmpleados", "RHorarios", "RGrupos",
             "RUsuarios", "RPermisos", "RSanciones", "RJustificaciones", "RBonificaciones", "RDiasFeriados", "PreNomina",

@@ -105,6 +105,7 @@ namespace PribeZa
         private ToolStripDropDownButton TsdNomina;
         private ToolStripMenuItem TsmPlantillas;
         private ToolStripMenuItem TsmNominas;
+        private ToolStripMenuItem TsmGenerarNomina;
         public ToolStripLabel lklRecordatorioTimbres;
         private ToolStripMenuItem TsmPermisosMasivos;
         private ToolStripMenuItem TsmSancionesMasivas;
@@ -1225,6 +1226,13 @@ namespace PribeZa
             FormulatioNomina.Show();
         }
 
+        private void TsmGenerarNomina_Click(object sender, EventArgs e)
+        {
+            GenerarNomina FormularioGenerar = new GenerarNomina();
+            FormularioGenerar.MdiParent = this;
+            FormularioGenerar.Show();
+        }
+
         private void TsmPermisosMasivos_Click(object sender, EventArgs e)
         {
             PermisosMasivos Formulario = new PermisosMasivos();
@@ -1831,6 +1839,7 @@ namespace PribeZa
             this.TsmTablaImpuestos = new System.Windows.Forms.ToolStripMenuItem();
             this.TsmPlantillas = new System.Windows.Forms.ToolStripMenuItem();
             this.TsmNominas = new System.Windows.Forms.ToolStripMenuItem();
+            this.TsmGenerarNomina = new System.Windows.Forms.ToolStripMenuItem();
             this.tsdDispositivos = new System.Windows.Forms.ToolStripDropDownButton();
             this.TsmDispositivos = new System.Windows.Forms.ToolStripMenuItem();
             this.TsmBitacora = new System.Windows.Forms.ToolStripMenuItem();
@@ -2224,7 +2233,8 @@ namespace PribeZa
             this.TsmDeducciones,
             this.TsmTablaImpuestos,
             this.TsmPlantillas,
-            this.TsmNominas});
+            this.TsmNominas,
+            this.TsmGenerarNomina});
             this.TsdNomina.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
             this.TsdNomina.ForeColor = System.Drawing.Color.White;
             this.TsdNomina.Image = global::PribeZa.Properties.Resources.nomina;
@@ -2304,6 +2314,17 @@ namespace PribeZa
             this.TsmNominas.Text = "Nómina";
             this.TsmNominas.ToolTipText = "Plantillas";
             this.TsmNominas.Click += new System.EventHandler(this.TsmNominaElectronica_Click);
+            // 
+            // TsmGenerarNomina: the payroll of a template's employees at once.
+            // 
+            this.TsmGenerarNomina.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.TsmGenerarNomina.ForeColor = System.Drawing.Color.White;
+            this.TsmGenerarNomina.Image = global::PribeZa.Properties.Resources.nomina;
+            this.TsmGenerarNomina.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.TsmGenerarNomina.Name = "TsmGenerarNomina";
+            this.TsmGenerarNomina.Size = new System.Drawing.Size(186, 42);
+            this.TsmGenerarNomina.Text = "Generar Nómina";
+            this.TsmGenerarNomina.Click += new System.EventHandler(this.TsmGenerarNomina_Click);
             // 
             // tsdDispositivos
             // 
