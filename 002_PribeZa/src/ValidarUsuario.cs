@@ -307,6 +307,18 @@ namespace PribeZa
 
         #region Eventos Forma
 
+        /// <summary>
+        /// The time clock's check (before enrolling fingers, modo 1, or before exiting, modo 0):
+        /// the owner's Tag is 1 once a user's password is accepted, 0 otherwise.
+        /// </summary>
+        private Form Dueno;
+
+        public ValidarUsuario(Form owner, int modo) : this((Principal)null)
+        {
+            Dueno = owner;
+            Dueno.Tag = 0;
+        }
+
         public ValidarUsuario(Principal formVentana)
         {
             VentanaPrincipal = formVentana;
@@ -331,6 +343,12 @@ namespace PribeZa
                 {
                     if (ValidarContrasena())
                     {
+                        if (Dueno != null)
+                        {
+                            Dueno.Tag = 1;
+                            Close();
+                            return;
+                        }
                         Funcion.Restricciones(VentanaPrincipal,"Principal");
                         try
                         {
@@ -439,6 +457,11 @@ namespace PribeZa
         
         private void TsbSalir_Click(object sender, EventArgs e)
         {
+            if (Dueno != null)
+            {
+                Close();
+                return;
+            }
             Application.Exit();
         }
 
