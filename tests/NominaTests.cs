@@ -45,7 +45,7 @@ namespace PribeZa.Tests
             ImpuestosControl impuestos = new ImpuestosControl();
             impuestos.Borrar(new ImpuestosInfo { Tipo = 2 });
             impuestos.Guardar(new ImpuestosInfo { Tipo = 2, LimiteInferior = 0.01, LimiteSuperior = 4910.18, CuotaFija = 0, Porcentaje = 1.92, IngresoDesde = 0.01, IngresoHasta = 1768.96, CreditoSalario = 407.02 });
-            impuestos.Guardar(new ImpuestosInfo { Tipo = 2, LimiteInferior = 4910.19, LimiteSuperior = 41675.85, CuotaFija = 94.25, Porcentaje = 6.40, IngresoDesde = 1768.97, IngresoHasta = 99999, CreditoSalario = 0 });
+            impuestos.Guardar(new ImpuestosInfo { Tipo = 2, LimiteInferior = 4910.19, LimiteSuperior = 41675.85, CuotaFija = 94.25, Porcentaje = 6.40, IngresoDesde = 1768.97, IngresoHasta = 3472.84, CreditoSalario = 406.62 });
             new CuotaImssControl().Borrar();
             new CuotaImssControl().Guardar(new CuotaImssInfo { ExcedenteEspecie = 0.40, Prestaciones = 0.25, Pensionados = 0.375, Invalidez = 0.625, Vejez = 1.125, Salario = 80.04 });
             return empleado;
@@ -91,6 +91,79 @@ namespace PribeZa.Tests
             }
             finally
             {
+                Borrar(empleado);
+            }
+        }
+
+        /// <summary>
+        /// Saved and stamped from the window: the receipt's CFDI is generated (the original
+        /// string's transform beside the running program), sealed and stamped at the stand-in
+        /// service, and a low pay gets the employment subsidy instead of the income tax.
+        /// </summary>
+        [Fact]
+        public void Nominas_GuardarYTimbrarLlevaElReciboAlCfdiYAlTimbre()
+        {
+            EmpleadoInfo empleado = SemanaTrabajada(2404, "Eva Timbre");
+            empleado.SueldoDiario = 100;
+            // What the receipt's payroll complement takes from the employee.
+            empleado.RFC = "TIEE800101AB1";
+            empleado.CURP = "TIEE800101MDFMVV09";
+            empleado.Regimen = "2";
+            empleado.RiesgoPuesto = "1";
+            empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
+            new EmpleadoControl().Guardar(empleado);
+            string carpeta = Path.GetDirectoryName(new Uri(typeof(NominaTests).Assembly.CodeBase).LocalPath);
+            string xslt = Path.Combine(Application.StartupPath, "cadenaoriginal_3_2.xslt");
+            File.Copy(Path.Combine(carpeta, "cadenaoriginal_3_2.xslt"), xslt, true);
+            System.Net.Sockets.TcpListener libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            ServicioTimbrado.Servicio pac = new ServicioTimbrado.Servicio(puerto, 5);
+            ConfiguracionGeneralInfo empresa = new ConfiguracionGeneralControl().Cargar();
+            empresa.RFC = "EPR010101AAA";
+            empresa.NoCertificado = "30001000000300023708";
+            empresa.CertificadoCer = File.ReadAllBytes(Path.Combine(carpeta, "Datos", "csd.cer"));
+            new ConfiguracionGeneralControl().Guardar(empresa);
+            Properties.Settings ajustes = Properties.Settings.Default;
+            ajustes.intFacturaElectronica = 1;
+            ajustes.TipoPAC = 0;
+            ajustes.URLWS = "http://127.0.0.1:" + puerto + "/TimbradoEIT.asmx";
+            ajustes.ClienteID = 9;
+            ajustes.RFC = "EPR010101AAA";
+            ajustes.RegimenFiscal = "Régimen general";
+            ajustes.CertificadoCer = empresa.CertificadoCer;
+            ajustes.CertificadoKey = File.ReadAllBytes(Path.Combine(carpeta, "Datos", "csd.key"));
+            ajustes.Contrasena = "12345678a";
+            ajustes.RutaXMl = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cfdi" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                using (Dialogos dialogos = new Dialogos { Buscar = "Eva Timbre" })
+                using (Nominas nominas = new Nominas())
+                {
+                    nominas.Show();
+                    Pulsar(nominas, "TsbNuevo");
+                    Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
+                    Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
+                    Control<TextBox>(nominas, "txtDias").Text = "7";
+                    Control<TextBox>(nominas, "TxtDescripcion").Text = "Semana 10";
+                    Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
+                    DataGridViewRow[] percepciones = Control<DataGridView>(nominas, "dgvPercepciones").Rows.Cast<DataGridViewRow>().ToArray();
+                    Assert.Contains(percepciones, r => (string)r.Cells["ClaveInternaP"].Value == "017" && (string)r.Cells["ExentoP"].Value != "$0.00");
+                    Assert.DoesNotContain(Control<DataGridView>(nominas, "dgvDeducciones").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ClaveInternaD"].Value == "002");
+                    Pulsar(nominas, "TsbGuardarTimbrar");
+                    Assert.Contains(dialogos.Mensajes, m => m.Contains("Se ha timbrado con éxito el recibo"));
+                }
+                NominaElectronicaInfo recibo = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single();
+                Assert.Equal("Activa", recibo.Estatus);
+                Assert.StartsWith("||3.2|", recibo.CadenaOriginal);
+                Assert.Contains("<tfd:TimbreFiscalDigital", System.Text.Encoding.UTF8.GetString(recibo.Xml));
+            }
+            finally
+            {
+                ajustes.intFacturaElectronica = 0;
+                File.Delete(xslt);
+                pac.Detener();
                 Borrar(empleado);
             }
         }
