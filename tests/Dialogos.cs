@@ -10,7 +10,8 @@ namespace PribeZa.Tests
     /// <summary>
     /// Answers the modal windows a job opens, the way a user would: the save dialog gets Ruta, the
     /// search dialog chooses the first row that shows Buscar, the preview is counted and closed,
-    /// message windows are read and closed, and questions are answered yes.
+    /// message windows are read and closed, and questions are answered yes; the time clock's
+    /// questions get the buttons queued in Botones, in turn.
     /// </summary>
     public class Dialogos : IDisposable
     {
@@ -18,6 +19,7 @@ namespace PribeZa.Tests
         public string Buscar;
         public int Paginas = -1;
         public List<string> Mensajes = new List<string>();
+        public Queue<string> Botones = new Queue<string>();
         readonly Timer Reloj = new Timer { Interval = 100 };
 
         public Dialogos()
@@ -73,6 +75,10 @@ namespace PribeZa.Tests
                     else
                         ventana.Close();
                 }
+                else if (Botones.Count > 0 && ventana.Controls.Find(Botones.Peek(), true).Length > 0)
+                {
+                    ((Button)ventana.Controls.Find(Botones.Dequeue(), true)[0]).PerformClick();
+                }
                 else if (ventana.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
                 {
                     Todos(ventana).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Ruta;
@@ -114,14 +120,15 @@ namespace PribeZa.Tests
             return new FuncionesCronox().Encriptar(texto, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256);
         }
 
-        /// <summary>An employee with a fixed schedule, 9:00 to 18:00 every day.</summary>
-        public static EmpleadoInfo Empleado(int numero, string nombre)
+        /// <summary>An employee with a fixed schedule, 9:00 to 18:00 every day unless dia gives each day.</summary>
+        public static EmpleadoInfo Empleado(int numero, string nombre, Func<int, TiemposHorarioInfo> dia = null, bool soloClave = false)
         {
-            List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 }).ToList();
+            dia = dia ?? (d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 });
+            List<TiemposHorarioInfo> dias = Enumerable.Range(0, 7).Select(dia).ToList();
             new HorarioControl().Guardar(new HorarioInfo { Nombre = "Horario " + nombre, TipoHorario = "Fijo", Tiempos = dias });
             int horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Horario " + nombre, ConsultaNormal = 1 }).Single().ClaveHorario;
             EmpleadoControl empleados = new EmpleadoControl();
-            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = numero, Nombre = nombre, EstadoEmpresa = "Activo", ClaveHorario = horario, FotografiaGuardar = new Bitmap(8, 8) });
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = numero, Nombre = nombre, EstadoEmpresa = "Activo", ClaveHorario = horario, UsarSoloClave = soloClave, FotografiaGuardar = new Bitmap(8, 8) });
             return empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = numero, ConsultaNormal = 1 }).Single();
         }
 

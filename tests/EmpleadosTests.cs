@@ -296,7 +296,7 @@ namespace PribeZa.Tests
         static int Presentaciones;
 
         /// <summary>Puts a finger on the reader stand-ins: stripes or rings, in a file of its own.</summary>
-        static void Presentar(string carpeta, bool anillos)
+        internal static void Presentar(string carpeta, bool anillos)
         {
             string ruta = System.IO.Path.Combine(carpeta, "dedo" + ++Presentaciones + ".png");
             using (Bitmap dedo = new Bitmap(256, 256))
@@ -312,12 +312,14 @@ namespace PribeZa.Tests
             Environment.SetEnvironmentVariable("PRIBEZA_HUELLA", ruta);
         }
 
-        static void Esperar(Func<bool> condicion)
+        internal static void Esperar(Func<bool> condicion)
         {
-            for (int i = 0; i < 100 && !condicion(); i++)
+            // Short sleeps, as an idle message loop: the clock reads its state when a queued
+            // update runs, so it must run about when it is queued.
+            for (int i = 0; i < 2000 && !condicion(); i++)
             {
                 Application.DoEvents();
-                Thread.Sleep(50);
+                Thread.Sleep(2);
             }
             Assert.True(condicion());
         }
