@@ -34,6 +34,8 @@ namespace MicrosoftMSDN
             {
                 e.Graphics.MeasureString(texto, Font, area.Size, formato, out caracteres, out lineas);
                 if (caracteres == 0) caracteres = 1;
+                // Mono leaves out the trailing line breaks it has no need to draw.
+                if (caracteres >= texto.TrimEnd().Length) caracteres = texto.Length;
                 if (!measureOnly)
                     e.Graphics.DrawString(texto.Substring(0, caracteres), Font, new SolidBrush(ForeColor), area, formato);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -153,6 +154,64 @@ namespace PribeZa.Tests
                 Pulsar(filtros, "TsbExportarExcel");
                 Assert.Contains(texto, System.IO.File.ReadAllText(ruta));
             }
+            Borrar(empleado);
+        }
+    
+        static void Boton(Form ventana, string nombre)
+        {
+            foreach (string barra in new[] { "tlsBarra", "tlsBarra2" })
+                if (Control<ToolStrip>(ventana, barra).Items[nombre] != null)
+                    Control<ToolStrip>(ventana, barra).Items[nombre].PerformClick();
+        }
+
+        [Fact]
+        public void Actas_ElFormatoDelEditorSeLlenaConElEmpleadoYSeImprime()
+        {
+            EmpleadoInfo empleado = Empleado(1301, "Olga Acta");
+            RegistroInfo retardo = new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 0, Fecha = new DateTime(2026, 3, 3, 9, 20, 0), Retardo = true, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = new DateTime(2026, 3, 3, 9, 0, 0), HoraFin = 540 };
+            new RegistroControl().Guardar(retardo);
+            string plantilla = Path.Combine(Path.GetDirectoryName(new Uri(typeof(EventosTests).Assembly.CodeBase).LocalPath), "Formatos", "Acta.rtf");
+            string formatos = Path.Combine(Application.StartupPath, "Formatos");
+            Directory.CreateDirectory(formatos);
+            File.Delete(Path.Combine(formatos, "Prueba.rtf"));
+            using (Dialogos dialogos = new Dialogos { Ruta = plantilla, Buscar = "Olga Acta" })
+            {
+                // The editor: the shipped format opened, a field added at its end, saved among the formats, previewed.
+                using (frmEditor editor = new frmEditor())
+                {
+                    editor.Show();
+                    Boton(editor, "tsbAbrir");
+                    RichTextBox texto = Control<RichTextBox>(editor, "rtbTexto");
+                    Assert.Contains("<¡Nombre Empleado!>", texto.Text);
+                    texto.Select(texto.TextLength, 0);
+                    ((ToolStripComboBox)Control<ToolStrip>(editor, "tlsBarra2").Items["tscCampos"]).SelectedItem = "UltimoDiaTrabajo";
+                    dialogos.Ruta = Path.Combine(formatos, "Prueba.rtf");
+                    Boton(editor, "tsbGuardarComo");
+                    Boton(editor, "tsbVistaPrevia");
+                    Assert.True(dialogos.Paginas > 0);
+                }
+                // The Actas report: that format filled for the employee and the period's punches.
+                dialogos.Paginas = -1;
+                using (Filtros filtros = new Filtros("Actas", false))
+                {
+                    filtros.Show();
+                    Control<Button>(filtros, "BtnCargar").PerformClick();
+                    Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = new DateTime(2026, 3, 2);
+                    Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = new DateTime(2026, 3, 6);
+                    ComboBox formato = Control<ComboBox>(filtros, "DdlFormatosActas");
+                    formato.SelectedItem = formato.Items.Cast<string>().Single(f => f.EndsWith("Prueba"));
+                    Control<TextBox>(filtros, "TxtNombreJefe").Text = "Pedro Jefe";
+                    Pulsar(filtros, "TsbVerReporte");
+                    Assert.True(dialogos.Paginas > 0);
+                    string llena = ((RichTextBox)typeof(Filtros).GetField("m_rtbNuevo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(filtros)).Text;
+                    Assert.Contains("se levanta la presente acta a Olga Acta", llena);
+                    Assert.Contains("retardos de los días 03/03/2026, las faltas", llena);
+                    Assert.Contains("Pedro Jefe", llena);
+                    Assert.EndsWith("03/03/2026", llena.TrimEnd());
+                    Assert.DoesNotContain("<¡", llena);
+                }
+            }
+            File.Delete(Path.Combine(formatos, "Prueba.rtf"));
             Borrar(empleado);
         }
     }

@@ -1141,6 +1141,52 @@ namespace PribeZa
                             }
                             break;
                         #endregion
+                        #region Actas
+                        case "Actas":
+                            // The chosen format (Formatos, written with the acts editor) with its fields,
+                            // the editor's "<¡Campo!>", filled for the first listed employee; PrintPage prints it.
+                            if (DgvListaEmpleados.RowCount == 0 || DdlFormatosActas.SelectedIndex < 0)
+                            {
+                                Funcion.MensajeCronox("Por favor seleccione un empleado y un formato", MensajeTipoCronox.Alerta);
+                                return;
+                            }
+                            m_strArchivo = System.IO.Path.GetFileName(DdlFormatosActas.Text) + ".rtf";
+                            m_rtbNuevo.LoadFile(Application.StartupPath + @"\Formatos\" + m_strArchivo, RichTextBoxStreamType.RichText);
+                            EmpleadoInfo EmpleadoActa = new EmpleadoControl().Cargar(new EmpleadoInfo { ClaveEmpleado = Convert.ToInt32(DgvListaEmpleados.Rows[0].Cells["ClaveEmpleado"].Value), ConsultaNormal = 1 })[0];
+                            ConfiguracionGeneralInfo Empresa = new ConfiguracionGeneralControl().Cargar();
+                            RegistroInfo FiltroActa = new RegistroInfo { ClaveEmpleado = EmpleadoActa.ClaveEmpleado };
+                            FiltroActa.JustificacionI.FechaHoraReal = DtpFechaInicioAsistencia.Value.Date;
+                            FiltroActa.JustificacionI.FechaActualizacion = DtpFechaFinAsistencia.Value.Date.AddDays(1).AddSeconds(-1);
+                            List<RegistroInfo> RegistrosActa = new RegistroControl().Cargar(FiltroActa);
+                            // A late start that completes a block of lates is marked late and absent.
+                            Func<bool, bool, string> DiasMarcados = (retardo, falta) => string.Join(", ", RegistrosActa.FindAll(r => r.TipoEvento == 0 && r.Retardo == retardo && r.Falta == falta).ConvertAll(r => r.Fecha.ToString("dd/MM/yyyy")).ToArray());
+                            Func<TextBox, double> Monto = caja => caja.Text == string.Empty ? 0 : double.Parse(caja.Text);
+                            double TotalPagar = Monto(txtAguinaldo) + Monto(txtVacacionesProporcionales) + Monto(txtPrimaVacacional) - Monto(txtImss) - Monto(txtIspt);
+                            DateTime Aniversario = EmpleadoActa.FechaIngreso.AddYears(DateTime.Today.Year - EmpleadoActa.FechaIngreso.Year);
+                            if (Aniversario > DateTime.Today)
+                                Aniversario = Aniversario.AddYears(-1);
+                            Dictionary<string, string> Campos = new Dictionary<string, string> {
+                                { "Ciudad", Empresa.Ciudad }, { "Estado", Empresa.Estado }, { "Empresa", Empresa.Nombre },
+                                { "Hora 24", DateTime.Now.ToString("HH:mm") }, { "Hora 12", DateTime.Now.ToString("hh:mm tt") },
+                                { "Dia", DateTime.Today.Day.ToString() }, { "Mes", DateTime.Today.ToString("MMMM") }, { "Año", DateTime.Today.Year.ToString() },
+                                { "Nombre Empleado", EmpleadoActa.Nombre }, { "Puesto Empleado", EmpleadoActa.Puesto },
+                                { "Jefe Inmediato", TxtNombreJefe.Text }, { "Cargo Jefe Inmediato", txtPuestoJefe.Text },
+                                { "Cord Admtvo", TxtNombreCoord.Text }, { "Cargo Cord Admtvo", TxtPuestoCoord.Text },
+                                { "Dias Retardos", DiasMarcados(true, false) }, { "Dias Faltas Retardos", DiasMarcados(true, true) }, { "Dias Faltas", DiasMarcados(false, true) },
+                                { "FechaAntiguedad", EmpleadoActa.FechaIngreso.ToString("dd/MM/yyyy") }, { "TotalAños", (Aniversario.Year - EmpleadoActa.FechaIngreso.Year).ToString() },
+                                { "TotalDias", (DateTime.Today - EmpleadoActa.FechaIngreso).Days.ToString() }, { "Dias", (DateTime.Today - Aniversario).Days.ToString() },
+                                { "Aguinaldo", txtAguinaldo.Text }, { "VacacionesProp", txtVacacionesProporcionales.Text }, { "PrimaVacacional", txtPrimaVacacional.Text },
+                                { "IMSS", txtImss.Text }, { "ISPT", txtIspt.Text }, { "TotalPagar", TotalPagar.ToString("N2") },
+                                { "UltimoDiaTrabajo", RegistrosActa.Count > 0 ? RegistrosActa[RegistrosActa.Count - 1].Fecha.ToString("dd/MM/yyyy") : string.Empty },
+                                { "CantidadLetra", Funcion.NumLetra(TotalPagar, false, "Pesos") } };
+                            foreach (KeyValuePair<string, string> Campo in Campos)
+                                for (int Posicion; (Posicion = m_rtbNuevo.Find("<¡" + Campo.Key + "!>")) >= 0; )
+                                {
+                                    m_rtbNuevo.Select(Posicion, Campo.Key.Length + 4);
+                                    m_rtbNuevo.SelectedText = Campo.Value;
+                                }
+                            break;
+                        #endregion
                         #region Totales
                         // "Totales" falls through and shares the "Inasistencia" logic.
                         case "Totales":
