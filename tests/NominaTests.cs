@@ -29,18 +29,19 @@ namespace PribeZa.Tests
         /// A week of an employee paid 400 a day, who punches in and out every workday, with the
         /// monthly tax table and the social-security quotas.
         /// </summary>
-        static EmpleadoInfo SemanaTrabajada(int numero, string nombre)
+        static EmpleadoInfo SemanaTrabajada(int numero, string nombre, int salida = 18, int ultimoDia = 6)
         {
             EmpleadoInfo empleado = Empleado(numero, nombre);
             empleado.SueldoDiario = 400;
+            empleado.PagarTiempoExtra = 1;
             empleado.SeguroSocial = "12345678901";
             empleado.FechaIngreso = new DateTime(2020, 1, 6);
             empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
             new EmpleadoControl().Guardar(empleado);
-            for (DateTime dia = new DateTime(2026, 3, 2); dia.Day <= 6; dia = dia.AddDays(1))
+            for (DateTime dia = new DateTime(2026, 3, 2); dia.Day <= ultimoDia; dia = dia.AddDays(1))
             {
                 new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 0, Fecha = dia.AddHours(9), InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = dia.AddHours(9), HoraFin = 540 });
-                new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 5, Fecha = dia.AddHours(18), InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = dia.AddHours(9), HoraFin = 540 });
+                new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 5, Fecha = dia.AddHours(salida), InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = dia.AddHours(9), HoraFin = 540 });
             }
             ImpuestosControl impuestos = new ImpuestosControl();
             impuestos.Borrar(new ImpuestosInfo { Tipo = 2 });
@@ -221,6 +222,56 @@ namespace PribeZa.Tests
                 Borrar(uno);
                 Borrar(dos);
             }
+        }
+
+        /// <summary>The week's receipt as the Nominas window computes it when the employee is chosen.</summary>
+        static void Calcular(EmpleadoInfo empleado, Action<Nominas> revisar)
+        {
+            try
+            {
+                using (new Dialogos { Buscar = empleado.Nombre })
+                using (Nominas nominas = new Nominas())
+                {
+                    nominas.Show();
+                    Pulsar(nominas, "TsbNuevo");
+                    Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
+                    Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
+                    Control<TextBox>(nominas, "txtDias").Text = "7";
+                    Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
+                    revisar(nominas);
+                }
+            }
+            finally
+            {
+                Borrar(empleado);
+            }
+        }
+
+        [Fact]
+        public void Nominas_HorasExtraDoblesHasta18YTriplesLasDemas()
+        {
+            // Four hours past the schedule every workday: 20 hours, at 400 / 8 an hour.
+            Calcular(SemanaTrabajada(2411, "Omar Extra", salida: 22), nominas =>
+            {
+                DataGridViewRow[] horas = Control<DataGridView>(nominas, "dgvHorasExtra").Rows.Cast<DataGridViewRow>().ToArray();
+                Assert.Equal(new object[] { "Dobles", 18.0, "$1,800.00" }, new[] { horas[0].Cells["TipoH"].Value, horas[0].Cells["HorasH"].Value, horas[0].Cells["GravadoH"].Value });
+                Assert.Equal(new object[] { "Triples", 2.0, "$300.00" }, new[] { horas[1].Cells["TipoH"].Value, horas[1].Cells["HorasH"].Value, horas[1].Cells["GravadoH"].Value });
+            });
+        }
+
+        [Theory]
+        [InlineData(0, "Riesgo de Trabajo", "$1,200.00")]
+        [InlineData(2, "Enfermedad en General", "$720.00")]
+        public void Nominas_IncapacidadPorSuTipo(int tipo, string nombre, string importe)
+        {
+            // Sick from Wednesday to Friday: a work risk is paid whole, a general illness at 60 %.
+            EmpleadoInfo empleado = SemanaTrabajada(2412 + tipo, "Ines Incapacidad", ultimoDia: 3);
+            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoPermiso = 7, TipoIncapacidad = tipo, FechaInicio = new DateTime(2026, 3, 4), FechaFin = new DateTime(2026, 3, 6), Motivo = "Incapacidad" });
+            Calcular(empleado, nominas =>
+            {
+                DataGridViewRow incapacidad = Control<DataGridView>(nominas, "dgvIncapacidades").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new object[] { 3.0, nombre, importe }, new[] { incapacidad.Cells["DiasI"].Value, incapacidad.Cells["TipoI"].Value, incapacidad.Cells["GravadoI"].Value });
+            });
         }
 
         [Fact]
