@@ -146,6 +146,8 @@ namespace PribeZa.Tests
 
                     Control<TextBox>(acceso, "TxtContrasena").Text = "clave1";
                     aceptar.PerformClick();
+                    // The user's colours are kept in the machine registry and read back without an error.
+                    Assert.DoesNotContain(dialogos.Mensajes, m => m.Contains("excepción"));
                     ToolStrip barra = Control<ToolStrip>(principal, "TlsBarra");
                     Func<string, bool> disponible = nombre => barra.Items.OfType<ToolStripDropDownButton>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(m => m.Name == nombre).Available;
                     Assert.True(disponible("TsmEmpleados"));

@@ -5,9 +5,9 @@ using static PribeZa.Properties.Settings;
 namespace PribeZa
 {
     /// <summary>
-    /// Inicio: the home window. In the main window it is the MDI child under which the user logs
-    /// in: when the stored connection doesn't open, the connection window comes first, then the
-    /// login (ValidarUsuario). Shown on its own (the time clock's start) it is a splash that closes
+    /// Inicio: the home window. In the main window it is the MDI child that leads to the login:
+    /// when the stored connection doesn't open, the connection window comes first, then the login
+    /// (ValidarUsuario), and it closes. Shown on its own (the time clock's start) it is a splash that closes
     /// itself.
     /// </summary>
     public partial class Inicio : Form
@@ -49,6 +49,8 @@ namespace PribeZa
             if (!Conectado)
                 new ConexionDB(VentanaPrincipal).ShowDialog(VentanaPrincipal);
             new ValidarUsuario(VentanaPrincipal).Show(VentanaPrincipal);
+            // The main window's colours, connection and backup items need it alone (one open form).
+            Close();
         }
     }
 }

@@ -1375,7 +1375,7 @@ namespace PribeZa
                     Lectura.SetValue("ColorEdicion", Properties.Settings.Default.ColorEditable.ToArgb().ToString(), RegistryValueKind.String);
                     Lectura.SetValue("ColorNoEdicion", Properties.Settings.Default.ColorNoEditable.ToArgb().ToString(), RegistryValueKind.String);
                     Lectura.SetValue("ColorSinFoco", Properties.Settings.Default.ColorSinFoco.ToArgb().ToString(), RegistryValueKind.String);
-                    Lectura.SetValue("OcultarBarra", Properties.Settings.Default.OcultarBarra ? 1 : 0, RegistryValueKind.String);
+                    Lectura.SetValue("OcultarBarra", Properties.Settings.Default.OcultarBarra ? "1" : "0", RegistryValueKind.String);
                 }
 
                 //Primero comprobamos desde las clave 
