@@ -28,7 +28,7 @@ namespace PribeZa.Tests
             Reloj.Start();
         }
 
-        static IEnumerable<Control> Todos(Control padre)
+        internal static IEnumerable<Control> Todos(Control padre)
         {
             foreach (Control hijo in padre.Controls)
             {
@@ -141,7 +141,7 @@ namespace PribeZa.Tests
 
         public static void Pulsar(Control ventana, string boton)
         {
-            foreach (ToolStrip barra in ventana.Controls.Find("TsOperaciones", true).Concat(ventana.Controls.Find("TsNavegacion", true)))
+            foreach (ToolStrip barra in Dialogos.Todos(ventana).OfType<ToolStrip>().ToList())
                 if (barra.Items[boton] != null)
                     barra.Items[boton].PerformClick();
         }

@@ -157,13 +157,6 @@ namespace PribeZa.Tests
             Borrar(empleado);
         }
     
-        static void Boton(Form ventana, string nombre)
-        {
-            foreach (string barra in new[] { "tlsBarra", "tlsBarra2" })
-                if (Control<ToolStrip>(ventana, barra).Items[nombre] != null)
-                    Control<ToolStrip>(ventana, barra).Items[nombre].PerformClick();
-        }
-
         [Fact]
         public void Actas_ElFormatoDelEditorSeLlenaConElEmpleadoYSeImprime()
         {
@@ -180,14 +173,14 @@ namespace PribeZa.Tests
                 using (frmEditor editor = new frmEditor())
                 {
                     editor.Show();
-                    Boton(editor, "tsbAbrir");
+                    Pulsar(editor, "tsbAbrir");
                     RichTextBox texto = Control<RichTextBox>(editor, "rtbTexto");
                     Assert.Contains("<¡Nombre Empleado!>", texto.Text);
                     texto.Select(texto.TextLength, 0);
                     ((ToolStripComboBox)Control<ToolStrip>(editor, "tlsBarra2").Items["tscCampos"]).SelectedItem = "UltimoDiaTrabajo";
                     dialogos.Ruta = Path.Combine(formatos, "Prueba.rtf");
-                    Boton(editor, "tsbGuardarComo");
-                    Boton(editor, "tsbVistaPrevia");
+                    Pulsar(editor, "tsbGuardarComo");
+                    Pulsar(editor, "tsbVistaPrevia");
                     Assert.True(dialogos.Paginas > 0);
                 }
                 // The Actas report: that format filled for the employee and the period's punches.

@@ -26,6 +26,23 @@ namespace PribeZa.Tests
         }
 
         /// <summary>
+        /// The Nominas window with a new receipt for the week of 2 March 2026 (seven days), computed
+        /// for the employee the open Dialogos finds through the employee search.
+        /// </summary>
+        static Nominas AbrirSemana()
+        {
+            Nominas nominas = new Nominas();
+            nominas.Show();
+            Pulsar(nominas, "TsbNuevo");
+            Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
+            Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
+            Control<TextBox>(nominas, "txtDias").Text = "7";
+            Control<TextBox>(nominas, "TxtDescripcion").Text = "Semana 10";
+            Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
+            return nominas;
+        }
+
+        /// <summary>
         /// A week of an employee paid 400 a day, who punches in and out every workday, with the
         /// monthly tax table and the social-security quotas.
         /// </summary>
@@ -59,15 +76,8 @@ namespace PribeZa.Tests
             try
             {
                 using (Dialogos dialogos = new Dialogos { Buscar = "Iris Nómina" })
-                using (Nominas nominas = new Nominas())
+                using (Nominas nominas = AbrirSemana())
                 {
-                    nominas.Show();
-                    Pulsar(nominas, "TsbNuevo");
-                    Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
-                    Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
-                    Control<TextBox>(nominas, "txtDias").Text = "7";
-                    Control<TextBox>(nominas, "TxtDescripcion").Text = "Semana 10";
-                    Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
                     // Six days of 400 (the week's five, and the rest day) and the tax they bear.
                     DataGridView percepciones = Control<DataGridView>(nominas, "dgvPercepciones");
                     Assert.Equal("$2,400.00", percepciones.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ClaveInternaP"].Value == "001").Cells["GravadoP"].Value);
@@ -140,15 +150,8 @@ namespace PribeZa.Tests
             try
             {
                 using (Dialogos dialogos = new Dialogos { Buscar = "Eva Timbre" })
-                using (Nominas nominas = new Nominas())
+                using (Nominas nominas = AbrirSemana())
                 {
-                    nominas.Show();
-                    Pulsar(nominas, "TsbNuevo");
-                    Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
-                    Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
-                    Control<TextBox>(nominas, "txtDias").Text = "7";
-                    Control<TextBox>(nominas, "TxtDescripcion").Text = "Semana 10";
-                    Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
                     DataGridViewRow[] percepciones = Control<DataGridView>(nominas, "dgvPercepciones").Rows.Cast<DataGridViewRow>().ToArray();
                     Assert.Contains(percepciones, r => (string)r.Cells["ClaveInternaP"].Value == "017" && (string)r.Cells["ExentoP"].Value != "$0.00");
                     Assert.DoesNotContain(Control<DataGridView>(nominas, "dgvDeducciones").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ClaveInternaD"].Value == "002");
@@ -230,16 +233,8 @@ namespace PribeZa.Tests
             try
             {
                 using (new Dialogos { Buscar = empleado.Nombre })
-                using (Nominas nominas = new Nominas())
-                {
-                    nominas.Show();
-                    Pulsar(nominas, "TsbNuevo");
-                    Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
-                    Control<DateTimePicker>(nominas, "dtpFin").Value = new DateTime(2026, 3, 8);
-                    Control<TextBox>(nominas, "txtDias").Text = "7";
-                    Control<Button>(nominas, "btnBuscarEmpleado").PerformClick();
+                using (Nominas nominas = AbrirSemana())
                     revisar(nominas);
-                }
             }
             finally
             {
