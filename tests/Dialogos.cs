@@ -11,7 +11,7 @@ namespace PribeZa.Tests
     /// Answers the modal windows a job opens, the way a user would: the save dialog gets Ruta, the
     /// search dialog chooses the first row that shows Buscar, the preview is counted and closed,
     /// message windows are read and closed, and questions are answered yes; the time clock's
-    /// questions get the buttons queued in Botones, in turn.
+    /// questions get the buttons queued in Botones, in turn; any other window is handed to Otra.
     /// </summary>
     public class Dialogos : IDisposable
     {
@@ -20,6 +20,7 @@ namespace PribeZa.Tests
         public int Paginas = -1;
         public List<string> Mensajes = new List<string>();
         public Queue<string> Botones = new Queue<string>();
+        public Action<Form> Otra = ventana => { };
         readonly Timer Reloj = new Timer { Interval = 100 };
 
         public Dialogos()
@@ -84,6 +85,8 @@ namespace PribeZa.Tests
                     Todos(ventana).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Ruta;
                     ((Button)ventana.AcceptButton).PerformClick();
                 }
+                else
+                    Otra(ventana);
             }
         }
 

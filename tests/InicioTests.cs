@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -118,9 +119,20 @@ namespace PribeZa.Tests
         {
             GrupoInfo grupo = new GrupoInfo { Nombre = "Solo empleados", NombreUsuarioCreo = "Administrador" };
             grupo.Privilegios.Add(new PrivilegiosInfo { Modulo = "Empleados", Visualizar = 1 });
+            grupo.Privilegios.Add(new PrivilegiosInfo { Modulo = "CambiarColores", Visualizar = 1 });
             new GrupoControl().Guardar(grupo);
             short clave = new GrupoControl().Cargar(new GrupoInfo { Nombre = "Solo empleados", ConsultaNormal = 1 }).Single().ClaveGrupo;
             new UsuarioControl().Guardar(new UsuarioInfo { Nombre = "Lola", Contrasena = CifrarComoAcceso("clave1"), NombreGrupo = "Solo empleados", Estado = "Activo", NombreUsuarioCreo = "Administrador" });
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Software\Evolución IT\Cronox\Opciones\Lola", false);
+            // A fresh install: the connection is saved over the default colours, and a new start reads them back.
+            foreach (System.Configuration.SettingsProperty propiedad in Properties.Settings.Default.Properties)
+                if (propiedad.PropertyType == typeof(Color))
+                {
+                    Properties.Settings.Default.PropertyValues.Remove(propiedad.Name);
+                    Properties.Settings.Default.PropertyValues.Add(new System.Configuration.SettingsPropertyValue(propiedad));
+                }
+            new BaseDatos();
+            Properties.Settings.Default.Reload();
             try
             {
                 using (Dialogos dialogos = new Dialogos())
@@ -153,6 +165,30 @@ namespace PribeZa.Tests
                     Assert.True(disponible("TsmEmpleados"));
                     Assert.False(disponible("TsmHorarios"));
                     Assert.False(disponible("TsmUsuarios"));
+
+                    // A colour chosen in Personalizar ▸ Cambiar Colores is the user's at the next login. It
+                    // opens with the main window alone: Mono keeps earlier prints' status windows, hidden.
+                    foreach (Form oculta in Application.OpenForms.Cast<Form>().Where(v => !v.Visible).ToList())
+                        oculta.Dispose();
+                    dialogos.Otra = ventana =>
+                    {
+                        if (!(ventana is Colores)) return;
+                        Control<TextBox>(ventana, "txtColorBarrasSistema").BackColor = Color.FromArgb(128, 0, 64);
+                        Pulsar(ventana, "TsbAceptar");
+                    };
+                    barra.Items.OfType<ToolStripDropDownButton>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(m => m.Name == "TsmCambiarColores").PerformClick();
+                    acceso = new ValidarUsuario(principal);
+                    acceso.Show(principal);
+                    for (int i = 0; i < 200 && Control<ComboBox>(acceso, "DdlUsuarios").FindStringExact("Lola") < 0; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Control<ComboBox>(acceso, "DdlUsuarios").SelectedIndex = Control<ComboBox>(acceso, "DdlUsuarios").FindStringExact("Lola");
+                    Control<TextBox>(acceso, "TxtContrasena").Text = "clave1";
+                    Pulsar(acceso, "TsbAceptar");
+                    Assert.Equal(Color.FromArgb(128, 0, 64).ToArgb(), Properties.Settings.Default.ColorBarrasSistema.ToArgb());
+                    Assert.DoesNotContain(dialogos.Mensajes, m => m.Contains("excepción"));
                 }
             }
             finally

@@ -7,7 +7,7 @@ namespace PribeZa
     /// <summary>
     /// Colores del sistema. The main window writes the current colours into the public boxes and
     /// the check box before ShowDialog; a click on a box picks its colour, and Aceptar saves them
-    /// all to Settings, which the main window reads back.
+    /// all to Settings, which the main window reads back, and to the user's colour key that the login reads.
     /// </summary>
     public partial class Colores : Form
     {
@@ -45,6 +45,9 @@ namespace PribeZa
                 Valores.ColorSinFoco = txtColorSinfocoControl.BackColor;
                 Valores.OcultarBarra = chkOcultarBarra.Checked;
                 Valores.Save();
+                // The login reads the user's colours from this key: the main window writes it anew from the settings.
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Software\Evolución IT\Cronox\Opciones\" + Valores.NombreUsuario + @"\ColoresSistema\", false);
+                ((Principal)Owner).LeerRegistroColores();
                 Close();
             }
             catch (Exception ex)
