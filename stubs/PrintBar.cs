@@ -65,7 +65,11 @@ namespace PrintBar
         {
             using (PrintDialog dialogo = new PrintDialog { Document = Document, UseEXDialog = true })
                 if (dialogo.ShowDialog(this) == DialogResult.OK)
+                {
+                    // Mono leaves the preview's controller on the document: the print goes to the printer.
+                    Document.PrintController = new StandardPrintController();
                     Document.Print();
+                }
         }
 
         void ConfigurarPagina()

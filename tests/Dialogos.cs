@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PribeZa.Tests
 {
     /// <summary>
     /// Answers the modal windows a job opens, the way a user would: the save dialog gets Ruta, the
-    /// search dialog chooses the first row that shows Buscar, the preview is counted and closed,
+    /// search dialog chooses the first row that shows Buscar, the preview is counted, printed when
+    /// Imprimir asks it, and closed, a print dialog is accepted,
     /// message windows are read and closed, and questions are answered yes; the time clock's
     /// questions get the buttons queued in Botones, in turn; any other window is handed to Otra.
     /// </summary>
@@ -18,6 +20,7 @@ namespace PribeZa.Tests
         public string Ruta;
         public string Buscar;
         public int Paginas = -1;
+        public bool Imprimir, Impreso;
         public List<string> Mensajes = new List<string>();
         public Queue<string> Botones = new Queue<string>();
         public Action<Form> Otra = ventana => { };
@@ -47,12 +50,23 @@ namespace PribeZa.Tests
                     continue;
                 if (ventana is VistaPrevia)
                 {
-                    PrintDocument documento = Todos(ventana).OfType<PrintPreviewControl>().First().Document;
-                    PreviewPrintController vista = new PreviewPrintController();
-                    documento.PrintController = vista;
-                    documento.Print();
-                    Paginas = vista.GetPreviewPageInfo().Length;
-                    ventana.Close();
+                    // The pages the preview itself shows (Mono keeps them in page_infos).
+                    PrintPreviewControl vista = Todos(ventana).OfType<PrintPreviewControl>().First();
+                    vista.Refresh();
+                    Paginas = ((PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista) ?? new PreviewPageInfo[0]).Length;
+                    if (Imprimir)
+                    {
+                        // The bar's Imprimir after this tick, so that the next one answers its print dialog.
+                        Imprimir = false;
+                        vista.Document.EndPrint += (s, a) => Impreso = !vista.Document.PrintController.IsPreview;
+                        ventana.BeginInvoke((Action)(() =>
+                        {
+                            Todos(ventana).OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).First(b => b.Text == "Imprimir").PerformClick();
+                            ventana.Close();
+                        }));
+                    }
+                    else
+                        ventana.Close();
                 }
                 else if (ventana is Busquedas)
                 {
@@ -82,7 +96,8 @@ namespace PribeZa.Tests
                 }
                 else if (ventana.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
                 {
-                    Todos(ventana).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = Ruta;
+                    foreach (ComboBox ruta in Todos(ventana).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Take(1))
+                        ruta.Text = Ruta;
                     ((Button)ventana.AcceptButton).PerformClick();
                 }
                 else

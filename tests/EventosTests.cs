@@ -177,7 +177,7 @@ namespace PribeZa.Tests
                     RichTextBox texto = Control<RichTextBox>(editor, "rtbTexto");
                     Assert.Contains("<¡Nombre Empleado!>", texto.Text);
                     texto.Select(texto.TextLength, 0);
-                    ((ToolStripComboBox)Control<ToolStrip>(editor, "tlsBarra2").Items["tscCampos"]).SelectedItem = "UltimoDiaTrabajo";
+                    ((ToolStripComboBox)Control<ToolStrip>(editor, "tlsBarra2").Items["tscCampos"]).SelectedItem = "Año";
                     dialogos.Ruta = Path.Combine(formatos, "Prueba.rtf");
                     Pulsar(editor, "tsbGuardarComo");
                     Pulsar(editor, "tsbVistaPrevia");
@@ -200,7 +200,7 @@ namespace PribeZa.Tests
                     Assert.Contains("se levanta la presente acta a Olga Acta", llena);
                     Assert.Contains("retardos de los días 03/03/2026, las faltas", llena);
                     Assert.Contains("Pedro Jefe", llena);
-                    Assert.EndsWith("03/03/2026", llena.TrimEnd());
+                    Assert.EndsWith(DateTime.Today.Year.ToString(), llena.TrimEnd());
                     Assert.DoesNotContain("<¡", llena);
                 }
             }

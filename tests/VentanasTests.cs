@@ -69,6 +69,12 @@ namespace PribeZa.Tests
                 filtros.Show();
                 Pulsar(filtros, "TsbVerReporte");
                 Assert.Equal(1, dialogos.Paginas);
+                // A second preview shows its page, and its Imprimir prints on the printer.
+                dialogos.Paginas = -1;
+                dialogos.Imprimir = true;
+                Pulsar(filtros, "TsbVerReporte");
+                Assert.Equal(1, dialogos.Paginas);
+                Assert.True(dialogos.Impreso);
 
                 Pulsar(filtros, "TsbExportarExcel");
                 string[] lineas = File.ReadAllLines(ruta);

@@ -24,6 +24,8 @@ namespace PribeZa
         private void InicializarBarra()
         {
             this.Preview = new PrintPreviewControl();
+            // Mono's preview reuses a controller an earlier preview left on the document, and then shows no pages.
+            this.Documento.PrintController = new StandardPrintController();
             this.Preview.Document = this.Documento;
             this.Preview.Dock = DockStyle.Fill;
             this.Preview.Location = new System.Drawing.Point(0, 25);

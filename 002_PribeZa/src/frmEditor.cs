@@ -521,10 +521,10 @@ namespace PribeZa
             sbCodigo.Append("\\blue" + this.rtbTexto.SelectionColor.B.ToString() + ";}\n");
             sbCodigo.Append("{\\*\\generator Msftedit 5.41.15.1507;}" +
                                 "\\viewkind4\\uc1\\pard\\nowidctlpar\\f0\\fs24 " +
-                                "<\\'a1" + this.tscCampos.Text + "!> }");
+                                "<\\'a1" + string.Concat(Array.ConvertAll(this.tscCampos.Text.ToCharArray(), c => c > 127 ? "\\'" + ((int)c).ToString("x2") : c.ToString())) + "!> }");
             // SelectedRtf replaces the current selection, or inserts at the caret, with this
-            // fragment. The field name appears between the markers "<¡" and "!>" (the "¡" written
-            // as its code page 1252 escape, which every RTF reader takes).
+            // fragment. The field name appears between the markers "<¡" and "!>" (the "¡" and every
+            // character above 127 written as its code page 1252 escape, which every RTF reader takes).
             this.rtbTexto.SelectedRtf = sbCodigo.ToString();
         }
 
