@@ -1195,12 +1195,12 @@ CREATE OR REPLACE VIEW Jornadas AS
         WHERE r.TipoEvento = 0
     ) b $$
 
--- Las jornadas de los empleados de la lista (vacía: todos) en el rango.
+-- Las jornadas de los empleados de la lista (vacía: todos) en el rango; HoraInicio, la hora del horario en la fecha de la jornada.
 DROP PROCEDURE IF EXISTS stp_Reporte_Asistencia_Nuevo $$
 CREATE PROCEDURE stp_Reporte_Asistencia_Nuevo(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
 BEGIN
     SELECT j.ClaveRegistro, j.ClaveEmpleado, e.ClaveHorario, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, IFNULL(h.Nombre, '') AS NombreHorario,
-        j.InicioActividades, j.FinActividades, j.HoraInicio, j.MinutosLaborales, j.TotalHoras, j.HorasLaborales, j.TotalComida, j.TiempoComida,
+        j.InicioActividades, j.FinActividades, TIMESTAMP(DATE(j.InicioActividades), TIME(j.HoraInicio)) AS HoraInicio, j.MinutosLaborales, j.TotalHoras, j.HorasLaborales, j.TotalComida, j.TiempoComida,
         '00:00:00' AS HorasAcumuladas, j.HorasPermiso, j.MinutosBonificacion, j.DiaFeriado, j.PermisoComida,
         e.RecibeBonoTemprano, e.RecibeBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.PorcentajePagarExtra AS PorcentajeTiempoExtra,
         e.TipoBonoTemprano, e.TipoBonoAsistencia, j.TotalLaboradas, j.TiempoExcedente, j.ExtraPagadas
@@ -1212,15 +1212,15 @@ BEGIN
     ORDER BY j.ClaveEmpleado, j.InicioActividades;
 END $$
 
--- Un renglón por inicio de actividades de los empleados de la lista (vacía: todos) en el rango: la hora del horario
--- (HoraInicio), la permitida para el bono de puntualidad (más la holgura del empleado, NuevoInicio) y si la cumplió.
+-- Un renglón por inicio de actividades de los empleados de la lista (vacía: todos) en el rango: la hora del horario en
+-- su fecha (HoraInicio), la permitida para el bono de puntualidad (más la holgura del empleado, NuevoInicio) y si la cumplió.
 DROP PROCEDURE IF EXISTS stp_Reporte_Bonificaciones $$
 CREATE PROCEDURE stp_Reporte_Bonificaciones(IN ClaveEmpleado VARCHAR(500), IN FechaInicio DATETIME, IN FechaFin DATETIME)
 BEGIN
     SELECT d.*, d.InicioActividades <= d.NuevoInicio AS MantenerBono
     FROM (
-        SELECT j.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Departamento, e.Puesto, j.InicioActividades, j.HoraInicio,
-            j.HoraInicio + INTERVAL TIME_TO_SEC(TIME(e.MinutosHolguraBonificacion)) SECOND AS NuevoInicio,
+        SELECT j.ClaveEmpleado, e.NumeroEmpleado, e.Nombre AS NombreEmpleado, e.Departamento, e.Puesto, j.InicioActividades, TIMESTAMP(DATE(j.InicioActividades), TIME(j.HoraInicio)) AS HoraInicio,
+            TIMESTAMP(DATE(j.InicioActividades), TIME(j.HoraInicio)) + INTERVAL TIME_TO_SEC(TIME(e.MinutosHolguraBonificacion)) SECOND AS NuevoInicio,
             e.Bonificaciones AS RecibeBono, e.TipoBonificacion AS TipoBono, e.PorcentajePagarExtra AS PorcentajeTiempoExtra, j.DiaFeriado,
             e.TipoBonoTemprano, e.TipoBonoAsistencia, e.Sueldo, e.MontoBonoTemprano, e.MontoBonoAsistencia, e.RecibeBonoTemprano, e.RecibeBonoAsistencia,
             j.MinutosLaborales, j.HorasPermiso AS TiempoPermiso, '00:00:00' AS ExtraPagadas, '00:00:00' AS HorasAcumuladas
@@ -1233,7 +1233,7 @@ END $$
 
 -- La bitácora de asistencia: un renglón por inicio de actividades de los empleados de la lista (vacía: todos) en el
 -- rango, con su fin, el horario de la checada, lo trabajado, las justificaciones y los motivos de permisos y sanciones
--- de ese día (separados por comas).
+-- de ese día (separados por comas); también las de falta (la ventana no filtra por falta).
 DROP PROCEDURE IF EXISTS stp_Reporte_Bitacora $$
 CREATE PROCEDURE stp_Reporte_Bitacora(IN ClaveEmpleado VARCHAR(500), IN ConFalta TINYINT(1), IN FechaInicio DATETIME, IN FechaFin DATETIME)
 BEGIN
@@ -1249,7 +1249,7 @@ BEGIN
         LEFT JOIN Horarios h ON h.ClaveHorario = e.ClaveHorario
         LEFT JOIN Justificaciones x ON x.ClaveRegistro = j.ClaveRegistro
     WHERE (ClaveEmpleado = '' OR FIND_IN_SET(j.ClaveEmpleado, ClaveEmpleado) > 0)
-        AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin) AND (ConFalta OR NOT j.Falta)
+        AND DATE(j.InicioActividades) BETWEEN DATE(FechaInicio) AND DATE(FechaFin)
     ORDER BY j.ClaveEmpleado, j.InicioActividades;
 END $$
 

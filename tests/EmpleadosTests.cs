@@ -148,7 +148,8 @@ namespace PribeZa.Tests
         [Fact]
         public void ReportesDeEmpleadosYHorarios_EnVistaPreviaYCsv()
         {
-            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Reporte", TipoHorario = "Fijo", MinutosRetardo = 7, Tiempos = new List<TiemposHorarioInfo> { new TiemposHorarioInfo { Dia = 0, NumeroHorario = 1 } } });
+            // One weekly pattern, numbered 1 as the Horarios window stores it.
+            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Reporte", TipoHorario = "Fijo", MinutosRetardo = 7, NumeroHorarios = 1, Tiempos = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1 }).ToList() });
             HorarioInfo horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Reporte", ConsultaNormal = 1 }).Single();
             EmpleadoControl empleados = new EmpleadoControl();
             empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 971, Nombre = "Irma Reporte", Area = "Ventas", Puesto = "Cajera", ClaveHorario = horario.ClaveHorario, FotografiaGuardar = new Bitmap(8, 8) });

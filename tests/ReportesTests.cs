@@ -36,9 +36,10 @@ namespace PribeZa.Tests
             new DiasFeriadosControl().Guardar(new DiasFeriadosInfo { Fecha = Lunes.AddDays(4), Comentario = "Feriado", Estado = "Activo" });
         }
 
-        void Checar(DateTime fecha, int evento, bool retardo)
+        /// <summary>A punch as the clock stores it: the schedule's start as a time of 1 January 1900.</summary>
+        void Checar(DateTime fecha, int evento, bool retardo, bool falta = false)
         {
-            new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = Empleado.ClaveEmpleado, TipoEvento = evento, Fecha = fecha, Retardo = retardo, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = fecha.Date.AddHours(9), HoraFin = 540 });
+            new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = Empleado.ClaveEmpleado, TipoEvento = evento, Fecha = fecha, Retardo = retardo, Falta = falta, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), HoraInicio = new DateTime(1900, 1, 1, 9, 0, 0), HoraFin = 540 });
         }
 
         public void Dispose()
@@ -79,12 +80,16 @@ namespace PribeZa.Tests
         public void PreNomina_HorasExtraPagadasYFaltasPorDia()
         {
             DateTime antes = DateTime.Now.AddSeconds(-1);
-            using (new Dialogos { Buscar = "Nora Semana" })
+            using (Dialogos dialogos = new Dialogos { Buscar = "Nora Semana" })
             using (Filtros filtros = new Filtros("Pre-Nómina", false))
             {
                 filtros.Show();
                 Control<Button>(filtros, "BtnCargar").PerformClick();
+                // Over 31 days the window warns beside the dates.
                 Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = Lunes;
+                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(40);
+                Pulsar(filtros, "TsbVerReporte");
+                Assert.Empty(dialogos.Mensajes);
                 Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
                 // The workbook goes to the temporary folder and to the system to open (nothing opens it here).
                 Pulsar(filtros, "TsbVerReporte");
@@ -93,11 +98,11 @@ namespace PribeZa.Tests
             using (OfficeOpenXml.ExcelPackage paquete = new OfficeOpenXml.ExcelPackage(libro))
             {
                 OfficeOpenXml.ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
-                // Rows 5 to 9: Monday to Friday; columns: normal overtime hours, extra, rest, holiday, permit, absence.
+                // Rows 5 to 9: Monday to Friday; columns: normal hours, paid overtime, rest, holiday, permit, absence.
                 Func<int, string> dia = fila => string.Join("|", Enumerable.Range(3, 6).Select(c => Convert.ToString(hoja.Cells[fila, c].Value)));
-                Assert.Equal("2|0||||", dia(5));
+                Assert.Equal("9|2||||", dia(5));
                 // Tuesday's 4:35 past the schedule pay only the 3-hour limit.
-                Assert.Equal("3|0||||", dia(6));
+                Assert.Equal("9|3||||", dia(6));
                 Assert.Equal("0|0||||Sí", dia(7));
                 Assert.Equal("0|0|||Sí|", dia(8));
                 Assert.Equal("0|0||Sí||", dia(9));
@@ -110,7 +115,16 @@ namespace PribeZa.Tests
         {
             string archivo = Path.Combine(Application.StartupPath, "ArchivosNomiPaq", "Nomipaq_20260302_20260306.txt");
             File.Delete(archivo);
-            // It then offers to open the folder (nothing opens it here).
+            // The concepts' codes, typed in Control del Sistema; the file then offers to open the folder (nothing opens it here).
+            using (new Dialogos { Buscar = "Nora Semana" })
+            using (ControlSistema control = new ControlSistema())
+            {
+                control.Show();
+                Control<TextBox>(control, "TxtNomipaqHorasExtras").Text = "HE2";
+                Control<TextBox>(control, "TxtNomipaqFaltas").Text = "FAL";
+                Control<TextBox>(control, "TxtNomipaqPermisoConSueldo").Text = "PCS";
+                Pulsar(control, "TsbGuardar");
+            }
             using (new Dialogos { Buscar = "Nora Semana" })
             using (Filtros filtros = new Filtros("Exportar a Nomipaq", false))
             {
@@ -120,10 +134,10 @@ namespace PribeZa.Tests
                 Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
                 Pulsar(filtros, "TsbVerReporte");
             }
-            string[] dias = File.ReadAllLines(archivo).Where(l => l.StartsWith("D ")).Select(l => l.Substring(25, 4).Trim() + " " + l.Substring(89).Trim().Split(' ')[0] + " " + l.Substring(89).Trim().Split(' ')[1]).ToArray();
+            string[] dias = File.ReadAllLines(archivo).Where(l => l.StartsWith("D ")).Select(l => l.Substring(25, 4).Trim() + " " + l.Substring(49, 33).Trim() + " " + l.Substring(89).Trim().Split(' ')[0] + " " + l.Substring(89).Trim().Split(' ')[1]).ToArray();
             // Week 9 of the period that began on 5 January: the paid overtime of Monday and
             // Tuesday, Wednesday's absence and Thursday's permit; nothing for the holiday.
-            Assert.Equal(new[] { "9 2.00 02/03/2026", "9 3.00 03/03/2026", "9 1.00 04/03/2026", "9 1.00 05/03/2026" }, dias);
+            Assert.Equal(new[] { "9 HE2 2.00 02/03/2026", "9 HE2 3.00 03/03/2026", "9 FAL 1.00 04/03/2026", "9 PCS 1.00 05/03/2026" }, dias);
         }
 
         [Theory]
@@ -152,6 +166,8 @@ namespace PribeZa.Tests
         [Fact]
         public void ReporteBitacora_ElLibroDeLaSemanaConSusIncidencias()
         {
+            // Wednesday's start, past the absence limit, is still an absence.
+            Checar(Lunes.AddDays(2).AddHours(9).AddMinutes(45), 0, true, true);
             string[] antes = Directory.GetFiles(Path.GetTempPath(), "*.xlsx");
             Func<FileInfo> libro = () => new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx").SingleOrDefault(f => !antes.Contains(f.FullName) && f.Length > 0);
             using (new Dialogos { Buscar = "Nora Semana" })
@@ -177,7 +193,7 @@ namespace PribeZa.Tests
                 string[] renglon = Enumerable.Range(1, 30).Select(c => Convert.ToString(hoja.Cells[16, c].Value)).Where(v => v != "").ToArray();
                 // Attended, late, unjustified absence, permit, holiday; then the overtime past the schedule.
                 Assert.Equal(new[] { "2001", "Nora Semana", "Semana", "A", "R", "FI", "P", "D" }, renglon.Take(8));
-                Assert.Equal(2.08, double.Parse(renglon[8], System.Globalization.CultureInfo.InvariantCulture), 2);
+                Assert.Equal(2.0833, double.Parse(renglon[8], System.Globalization.CultureInfo.InvariantCulture), 4);
             }
         }
 

@@ -109,6 +109,26 @@ namespace PribeZa
             this.TxtNumeroCuenta = new System.Windows.Forms.TextBox();
             this.LblLeyendaRecibo = new System.Windows.Forms.Label();
             this.TxtLeyendaRecibo = new System.Windows.Forms.TextBox();
+            this.LblNomipaqDiasTrabajados = new System.Windows.Forms.Label();
+            this.TxtNomipaqDiasTrabajados = new System.Windows.Forms.TextBox();
+            this.LblNomipaqHorasExtras = new System.Windows.Forms.Label();
+            this.TxtNomipaqHorasExtras = new System.Windows.Forms.TextBox();
+            this.LblNomipaqDescanso = new System.Windows.Forms.Label();
+            this.TxtNomipaqDescanso = new System.Windows.Forms.TextBox();
+            this.LblNomipaqVacaciones = new System.Windows.Forms.Label();
+            this.TxtNomipaqVacaciones = new System.Windows.Forms.TextBox();
+            this.LblNomipaqPermisosSinSueldo = new System.Windows.Forms.Label();
+            this.TxtNomipaqPermisosSinSueldo = new System.Windows.Forms.TextBox();
+            this.LblNomipaqPermisoConSueldo = new System.Windows.Forms.Label();
+            this.TxtNomipaqPermisoConSueldo = new System.Windows.Forms.TextBox();
+            this.LblNomipaqIncapacidad = new System.Windows.Forms.Label();
+            this.TxtNomipaqIncapacidad = new System.Windows.Forms.TextBox();
+            this.LblNomipaqMaternidad = new System.Windows.Forms.Label();
+            this.TxtNomipaqMaternidad = new System.Windows.Forms.TextBox();
+            this.LblNomipaqFeriado = new System.Windows.Forms.Label();
+            this.TxtNomipaqFeriado = new System.Windows.Forms.TextBox();
+            this.LblNomipaqFaltas = new System.Windows.Forms.Label();
+            this.TxtNomipaqFaltas = new System.Windows.Forms.TextBox();
             this.TsOperaciones.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -807,11 +827,181 @@ namespace PribeZa
             this.TxtLeyendaRecibo.Name = "TxtLeyendaRecibo";
             this.TxtLeyendaRecibo.TabIndex = 83;
             // 
+            // LblNomipaqDiasTrabajados
+            // 
+            this.LblNomipaqDiasTrabajados.AutoSize = true;
+            this.LblNomipaqDiasTrabajados.Location = new System.Drawing.Point(12, 1237);
+            this.LblNomipaqDiasTrabajados.Text = "Nomipaq, días trabajados:";
+            this.LblNomipaqDiasTrabajados.Name = "LblNomipaqDiasTrabajados";
+            this.LblNomipaqDiasTrabajados.TabIndex = 84;
+            // 
+            // TxtNomipaqDiasTrabajados
+            // 
+            this.TxtNomipaqDiasTrabajados.Location = new System.Drawing.Point(180, 1234);
+            this.TxtNomipaqDiasTrabajados.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqDiasTrabajados.Name = "TxtNomipaqDiasTrabajados";
+            this.TxtNomipaqDiasTrabajados.TabIndex = 85;
+            // 
+            // LblNomipaqHorasExtras
+            // 
+            this.LblNomipaqHorasExtras.AutoSize = true;
+            this.LblNomipaqHorasExtras.Location = new System.Drawing.Point(12, 1265);
+            this.LblNomipaqHorasExtras.Text = "Nomipaq, horas extra:";
+            this.LblNomipaqHorasExtras.Name = "LblNomipaqHorasExtras";
+            this.LblNomipaqHorasExtras.TabIndex = 86;
+            // 
+            // TxtNomipaqHorasExtras
+            // 
+            this.TxtNomipaqHorasExtras.Location = new System.Drawing.Point(180, 1262);
+            this.TxtNomipaqHorasExtras.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqHorasExtras.Name = "TxtNomipaqHorasExtras";
+            this.TxtNomipaqHorasExtras.TabIndex = 87;
+            // 
+            // LblNomipaqDescanso
+            // 
+            this.LblNomipaqDescanso.AutoSize = true;
+            this.LblNomipaqDescanso.Location = new System.Drawing.Point(12, 1293);
+            this.LblNomipaqDescanso.Text = "Nomipaq, descanso:";
+            this.LblNomipaqDescanso.Name = "LblNomipaqDescanso";
+            this.LblNomipaqDescanso.TabIndex = 88;
+            // 
+            // TxtNomipaqDescanso
+            // 
+            this.TxtNomipaqDescanso.Location = new System.Drawing.Point(180, 1290);
+            this.TxtNomipaqDescanso.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqDescanso.Name = "TxtNomipaqDescanso";
+            this.TxtNomipaqDescanso.TabIndex = 89;
+            // 
+            // LblNomipaqVacaciones
+            // 
+            this.LblNomipaqVacaciones.AutoSize = true;
+            this.LblNomipaqVacaciones.Location = new System.Drawing.Point(12, 1321);
+            this.LblNomipaqVacaciones.Text = "Nomipaq, vacaciones:";
+            this.LblNomipaqVacaciones.Name = "LblNomipaqVacaciones";
+            this.LblNomipaqVacaciones.TabIndex = 90;
+            // 
+            // TxtNomipaqVacaciones
+            // 
+            this.TxtNomipaqVacaciones.Location = new System.Drawing.Point(180, 1318);
+            this.TxtNomipaqVacaciones.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqVacaciones.Name = "TxtNomipaqVacaciones";
+            this.TxtNomipaqVacaciones.TabIndex = 91;
+            // 
+            // LblNomipaqPermisosSinSueldo
+            // 
+            this.LblNomipaqPermisosSinSueldo.AutoSize = true;
+            this.LblNomipaqPermisosSinSueldo.Location = new System.Drawing.Point(12, 1349);
+            this.LblNomipaqPermisosSinSueldo.Text = "Nomipaq, permiso sin sueldo:";
+            this.LblNomipaqPermisosSinSueldo.Name = "LblNomipaqPermisosSinSueldo";
+            this.LblNomipaqPermisosSinSueldo.TabIndex = 92;
+            // 
+            // TxtNomipaqPermisosSinSueldo
+            // 
+            this.TxtNomipaqPermisosSinSueldo.Location = new System.Drawing.Point(180, 1346);
+            this.TxtNomipaqPermisosSinSueldo.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqPermisosSinSueldo.Name = "TxtNomipaqPermisosSinSueldo";
+            this.TxtNomipaqPermisosSinSueldo.TabIndex = 93;
+            // 
+            // LblNomipaqPermisoConSueldo
+            // 
+            this.LblNomipaqPermisoConSueldo.AutoSize = true;
+            this.LblNomipaqPermisoConSueldo.Location = new System.Drawing.Point(12, 1377);
+            this.LblNomipaqPermisoConSueldo.Text = "Nomipaq, permiso con sueldo:";
+            this.LblNomipaqPermisoConSueldo.Name = "LblNomipaqPermisoConSueldo";
+            this.LblNomipaqPermisoConSueldo.TabIndex = 94;
+            // 
+            // TxtNomipaqPermisoConSueldo
+            // 
+            this.TxtNomipaqPermisoConSueldo.Location = new System.Drawing.Point(180, 1374);
+            this.TxtNomipaqPermisoConSueldo.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqPermisoConSueldo.Name = "TxtNomipaqPermisoConSueldo";
+            this.TxtNomipaqPermisoConSueldo.TabIndex = 95;
+            // 
+            // LblNomipaqIncapacidad
+            // 
+            this.LblNomipaqIncapacidad.AutoSize = true;
+            this.LblNomipaqIncapacidad.Location = new System.Drawing.Point(12, 1405);
+            this.LblNomipaqIncapacidad.Text = "Nomipaq, incapacidad:";
+            this.LblNomipaqIncapacidad.Name = "LblNomipaqIncapacidad";
+            this.LblNomipaqIncapacidad.TabIndex = 96;
+            // 
+            // TxtNomipaqIncapacidad
+            // 
+            this.TxtNomipaqIncapacidad.Location = new System.Drawing.Point(180, 1402);
+            this.TxtNomipaqIncapacidad.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqIncapacidad.Name = "TxtNomipaqIncapacidad";
+            this.TxtNomipaqIncapacidad.TabIndex = 97;
+            // 
+            // LblNomipaqMaternidad
+            // 
+            this.LblNomipaqMaternidad.AutoSize = true;
+            this.LblNomipaqMaternidad.Location = new System.Drawing.Point(12, 1433);
+            this.LblNomipaqMaternidad.Text = "Nomipaq, maternidad:";
+            this.LblNomipaqMaternidad.Name = "LblNomipaqMaternidad";
+            this.LblNomipaqMaternidad.TabIndex = 98;
+            // 
+            // TxtNomipaqMaternidad
+            // 
+            this.TxtNomipaqMaternidad.Location = new System.Drawing.Point(180, 1430);
+            this.TxtNomipaqMaternidad.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqMaternidad.Name = "TxtNomipaqMaternidad";
+            this.TxtNomipaqMaternidad.TabIndex = 99;
+            // 
+            // LblNomipaqFeriado
+            // 
+            this.LblNomipaqFeriado.AutoSize = true;
+            this.LblNomipaqFeriado.Location = new System.Drawing.Point(12, 1461);
+            this.LblNomipaqFeriado.Text = "Nomipaq, día feriado:";
+            this.LblNomipaqFeriado.Name = "LblNomipaqFeriado";
+            this.LblNomipaqFeriado.TabIndex = 100;
+            // 
+            // TxtNomipaqFeriado
+            // 
+            this.TxtNomipaqFeriado.Location = new System.Drawing.Point(180, 1458);
+            this.TxtNomipaqFeriado.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqFeriado.Name = "TxtNomipaqFeriado";
+            this.TxtNomipaqFeriado.TabIndex = 101;
+            // 
+            // LblNomipaqFaltas
+            // 
+            this.LblNomipaqFaltas.AutoSize = true;
+            this.LblNomipaqFaltas.Location = new System.Drawing.Point(12, 1489);
+            this.LblNomipaqFaltas.Text = "Nomipaq, faltas:";
+            this.LblNomipaqFaltas.Name = "LblNomipaqFaltas";
+            this.LblNomipaqFaltas.TabIndex = 102;
+            // 
+            // TxtNomipaqFaltas
+            // 
+            this.TxtNomipaqFaltas.Location = new System.Drawing.Point(180, 1486);
+            this.TxtNomipaqFaltas.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqFaltas.Name = "TxtNomipaqFaltas";
+            this.TxtNomipaqFaltas.TabIndex = 103;
+            // 
             // ControlSistema
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(480, 560);
+            this.Controls.Add(this.TxtNomipaqDiasTrabajados);
+            this.Controls.Add(this.LblNomipaqDiasTrabajados);
+            this.Controls.Add(this.TxtNomipaqHorasExtras);
+            this.Controls.Add(this.LblNomipaqHorasExtras);
+            this.Controls.Add(this.TxtNomipaqDescanso);
+            this.Controls.Add(this.LblNomipaqDescanso);
+            this.Controls.Add(this.TxtNomipaqVacaciones);
+            this.Controls.Add(this.LblNomipaqVacaciones);
+            this.Controls.Add(this.TxtNomipaqPermisosSinSueldo);
+            this.Controls.Add(this.LblNomipaqPermisosSinSueldo);
+            this.Controls.Add(this.TxtNomipaqPermisoConSueldo);
+            this.Controls.Add(this.LblNomipaqPermisoConSueldo);
+            this.Controls.Add(this.TxtNomipaqIncapacidad);
+            this.Controls.Add(this.LblNomipaqIncapacidad);
+            this.Controls.Add(this.TxtNomipaqMaternidad);
+            this.Controls.Add(this.LblNomipaqMaternidad);
+            this.Controls.Add(this.TxtNomipaqFeriado);
+            this.Controls.Add(this.LblNomipaqFeriado);
+            this.Controls.Add(this.TxtNomipaqFaltas);
+            this.Controls.Add(this.LblNomipaqFaltas);
             this.Controls.Add(this.TxtLeyendaRecibo);
             this.Controls.Add(this.LblLeyendaRecibo);
             this.Controls.Add(this.TxtNumeroCuenta);
@@ -996,5 +1186,25 @@ namespace PribeZa
         private System.Windows.Forms.TextBox TxtNumeroCuenta;
         private System.Windows.Forms.Label LblLeyendaRecibo;
         private System.Windows.Forms.TextBox TxtLeyendaRecibo;
+        private System.Windows.Forms.Label LblNomipaqDiasTrabajados;
+        private System.Windows.Forms.TextBox TxtNomipaqDiasTrabajados;
+        private System.Windows.Forms.Label LblNomipaqHorasExtras;
+        private System.Windows.Forms.TextBox TxtNomipaqHorasExtras;
+        private System.Windows.Forms.Label LblNomipaqDescanso;
+        private System.Windows.Forms.TextBox TxtNomipaqDescanso;
+        private System.Windows.Forms.Label LblNomipaqVacaciones;
+        private System.Windows.Forms.TextBox TxtNomipaqVacaciones;
+        private System.Windows.Forms.Label LblNomipaqPermisosSinSueldo;
+        private System.Windows.Forms.TextBox TxtNomipaqPermisosSinSueldo;
+        private System.Windows.Forms.Label LblNomipaqPermisoConSueldo;
+        private System.Windows.Forms.TextBox TxtNomipaqPermisoConSueldo;
+        private System.Windows.Forms.Label LblNomipaqIncapacidad;
+        private System.Windows.Forms.TextBox TxtNomipaqIncapacidad;
+        private System.Windows.Forms.Label LblNomipaqMaternidad;
+        private System.Windows.Forms.TextBox TxtNomipaqMaternidad;
+        private System.Windows.Forms.Label LblNomipaqFeriado;
+        private System.Windows.Forms.TextBox TxtNomipaqFeriado;
+        private System.Windows.Forms.Label LblNomipaqFaltas;
+        private System.Windows.Forms.TextBox TxtNomipaqFaltas;
     }
 }

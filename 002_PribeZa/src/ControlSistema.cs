@@ -11,8 +11,8 @@ namespace PribeZa
     /// <summary>
     /// Control del sistema: the general configuration (ConfiguracionGeneralControl): the company,
     /// the working days, the backup reminders, how the clock registers events, the reader, the
-    /// logo and the electronic payroll data. The stored configuration is loaded first, so the
-    /// values this window does not show are saved back unchanged.
+    /// logo, the electronic payroll data and the Nomipaq export's concept codes. The stored
+    /// configuration is loaded first, so the values this window does not show are saved back unchanged.
     /// </summary>
     public partial class ControlSistema : Form
     {
@@ -64,6 +64,9 @@ namespace PribeZa
                 DdlTipoPAC.SelectedIndex = C.TipoPAC;
                 TxtURLWS.Text = C.URLWS; TxtUsuarioTimbrado.Text = C.UsuarioTimbrado; TxtContrasenaTimbrado.Text = C.ContrasenaTimbrado;
                 TxtNumeroCuenta.Text = C.NumeroCuenta; TxtLeyendaRecibo.Text = C.LeyendaRecibo;
+                TxtNomipaqDiasTrabajados.Text = C.DiasTrabajados; TxtNomipaqHorasExtras.Text = C.HorasExtras; TxtNomipaqDescanso.Text = C.Descanso;
+                TxtNomipaqVacaciones.Text = C.Vacaciones; TxtNomipaqPermisosSinSueldo.Text = C.PermisosSinSueldo; TxtNomipaqPermisoConSueldo.Text = C.PermisoConSueldo;
+                TxtNomipaqIncapacidad.Text = C.Incapacidad; TxtNomipaqMaternidad.Text = C.Maternidad; TxtNomipaqFeriado.Text = C.Feriado; TxtNomipaqFaltas.Text = C.Faltas;
             }
             catch (Exception ex)
             {
@@ -160,6 +163,9 @@ namespace PribeZa
                 C.TipoPAC = Math.Max(0, DdlTipoPAC.SelectedIndex);
                 C.URLWS = TxtURLWS.Text.Trim(); C.UsuarioTimbrado = TxtUsuarioTimbrado.Text.Trim(); C.ContrasenaTimbrado = TxtContrasenaTimbrado.Text;
                 C.NumeroCuenta = TxtNumeroCuenta.Text.Trim(); C.LeyendaRecibo = TxtLeyendaRecibo.Text;
+                C.DiasTrabajados = TxtNomipaqDiasTrabajados.Text.Trim(); C.HorasExtras = TxtNomipaqHorasExtras.Text.Trim(); C.Descanso = TxtNomipaqDescanso.Text.Trim();
+                C.Vacaciones = TxtNomipaqVacaciones.Text.Trim(); C.PermisosSinSueldo = TxtNomipaqPermisosSinSueldo.Text.Trim(); C.PermisoConSueldo = TxtNomipaqPermisoConSueldo.Text.Trim();
+                C.Incapacidad = TxtNomipaqIncapacidad.Text.Trim(); C.Maternidad = TxtNomipaqMaternidad.Text.Trim(); C.Feriado = TxtNomipaqFeriado.Text.Trim(); C.Faltas = TxtNomipaqFaltas.Text.Trim();
                 C.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
                 new ConfiguracionGeneralControl().Guardar(C);
                 Funcion.MensajeCronox("Se ha guardado con éxito la configuración.", MensajeTipoCronox.Información);

@@ -362,17 +362,15 @@ namespace PribeZa
                                 _Fila.Tipo = Formato.LineaNegra;
                                 Filas.Add(_Fila);
                                 _Fila.Dispose();
-                                // Each schedule has NumeroHorarios weekly patterns. Fixed
-                                // schedules are expected to have one.
-                                for (int NoHorario = 0; NoHorario < HorarioAuxiliar.NumeroHorarios; NoHorario++)
+                                // Each schedule has NumeroHorarios weekly patterns, numbered from 1
+                                // as the clock reads them. Fixed schedules are expected to have one.
+                                for (int NoHorario = 1; NoHorario <= HorarioAuxiliar.NumeroHorarios; NoHorario++)
                                 {
                                     if (HorarioAuxiliar.TipoHorario.Equals("Rotativo"))
                                     {
                                         _Fila = new Fila();
                                         _Fila.InicioX = 0;
                                         _Fila.Tipo = Formato.Arial9Negrita;
-                                        // Find returns null when the pattern number has no time
-                                        // entry, and the next line would then throw.
                                         TiemposHorarioInfo HorarioRotativo = HorarioAuxiliar.Tiempos.Find(TiempoI => TiempoI.NumeroHorario == NoHorario);
                                         _Fila.Columnas.Add(_Fila.CrearColumna(HorarioRotativo.NombreHorario, 0, Formato.Arial24Negrita));
                                         Filas.Add(_Fila);

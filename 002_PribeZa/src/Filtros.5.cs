@@ -442,10 +442,13 @@ namespace PribeZa
                             string[] Datos = Hora.Split('|');
                             if (Datos[0] == Dia.ToShortDateString())
                             {
-                                Normales += double.Parse(Datos[1]);
-                                Extra += double.Parse(Datos[3]);
+                                Extra += double.Parse(Datos[1]) + double.Parse(Datos[3]);
                             }
                         }
+                        // The entries hold the paid overtime (up to 9 hours a week | rest day | past them);
+                        // the normal hours are those worked within the schedule.
+                        foreach (AsistenciaNuevoInfo Asistencia in Asistencias.FindAll(a => a.InicioActividades.Date == Dia))
+                            Normales += Math.Round((Asistencia.TotalLaboradas - Asistencia.TiempoExcedente).TotalHours, 2);
                         bool Descanso = Descansos.Contains(Dia.ToShortDateString());
                         bool Feriado = DiasFeriados.Contains(Dia);
                         bool Permiso = Permisos.Exists(p => p.FechaInicio.Date == Dia);

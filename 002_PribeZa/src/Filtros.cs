@@ -714,6 +714,7 @@ namespace PribeZa
             {
                 case "Pre-Nómina":
                 case "Conteo de Personas":
+                    ValidarFechas();
                     ChecarOffice();
                     break;
                 case "Exportar a Nomipaq":

@@ -771,7 +771,7 @@ namespace PribeZa {
                                 if (registrosRepetidos != null) {
                                     string extraTotalPagadas = registrosRepetidos.ExtraPagadas.ToString("HH:mm:ss");
                                     string[] extraPagadas = extraTotalPagadas.Split(':');
-                                    tiempoExtra = double.Parse(extraPagadas[0]) + (double.Parse(extraPagadas[1]) / 60) + (double.Parse(extraPagadas[0]) / 6000);
+                                    tiempoExtra = double.Parse(extraPagadas[0]) + (double.Parse(extraPagadas[1]) / 60) + (double.Parse(extraPagadas[2]) / 3600);
 
                                     if (tiempoExtra > 0) {
                                         EmpleadoInfo filtrosEmp = new EmpleadoInfo();
