@@ -101,7 +101,6 @@ namespace PribeZa.Tests
                 Control<TextBox>(ventana, "TxtNombre").Text = "Julia Campos";
                 foreach (string nombre in new[] { "TxtDireccion", "TxtCiudad", "TxtTelefono", "TxtCodigoPostal", "TxtDepartamento", "TxtPuesto" })
                     Control<TextBox>(ventana, nombre).Text = "1";
-                Control<ComboBox>(ventana, "DdlEstados").SelectedItem = "Jalisco";
                 Control<ComboBox>(ventana, "cmbRegimenFiscal").SelectedIndex = 0;
                 Control<TextBox>(ventana, "TxtRetardosFalta").Text = "3";
                 Control<ComboBox>(ventana, "DdlPeriodoSueldo").SelectedItem = "Semanal";
@@ -126,6 +125,7 @@ namespace PribeZa.Tests
 
                 EmpleadoInfo julia = empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 612, ConsultaNormal = 1 }).Single();
                 Assert.Equal("Oficina", julia.NombreHorario);
+                Assert.Equal("Aguascalientes", julia.Estado);
                 Assert.Equal(25, julia.Sueldo, 6);
                 Assert.Equal("Puntual", julia.TipoBonoTemprano);
                 Assert.True(((Bitmap)julia.Fotografia).GetPixel(60, 75).R > 200 && ((Bitmap)julia.Fotografia).GetPixel(60, 75).G < 60);

@@ -34,10 +34,12 @@ namespace PribeZa.Tests
             {
                 sanciones.Show();
                 Control<Button>(sanciones, "BtnBuscarEmpleados").PerformClick();
-                // The same day twice, then another Wednesday once Wednesdays take no sanctions.
+                // The same day twice, a working day in the shipped configuration (as the login reads it),
+                // then another Wednesday once Wednesdays take no sanctions.
+                bool descanso = new ConfiguracionGeneralControl().Cargar().Miercoles;
                 for (int vez = 0; vez < 3; vez++)
                 {
-                    Properties.Settings.Default.Miercoles = vez == 2;
+                    Properties.Settings.Default.Miercoles = vez == 2 || descanso;
                     Pulsar(sanciones, "TsbNuevo");
                     Control<ComboBox>(sanciones, "DdlTipo").SelectedIndex = 3;
                     Control<MonthCalendar>(sanciones, "McaFecha").SetDate(dia.AddDays(vez == 2 ? 7 : 0));

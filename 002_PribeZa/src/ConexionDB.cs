@@ -88,6 +88,10 @@ namespace PribeZa
                     "; user id=" + TxtNombreUsuario . Text +
                     "; password=" + TxtContrasenia . Text + "; database=" + 
                     TxtNombreBaseDatos . Text + ";";
+                // Kept for the fields of the next visit; GuardarConexion saves the settings.
+                Properties . Settings . Default . ServidorDB = TxtNombreServidor . Text;
+                Properties . Settings . Default . UsuarioDB = TxtNombreUsuario . Text;
+                Properties . Settings . Default . NombreDB = TxtNombreBaseDatos . Text;
                 
                 if ( Evolucion . GuardarConexion ( Conexion , 0 ) )
                 {

@@ -129,6 +129,8 @@ namespace PribeZa
             this.TxtNomipaqFeriado = new System.Windows.Forms.TextBox();
             this.LblNomipaqFaltas = new System.Windows.Forms.Label();
             this.TxtNomipaqFaltas = new System.Windows.Forms.TextBox();
+            this.LblDireccionXML = new System.Windows.Forms.Label();
+            this.TxtDireccionXML = new System.Windows.Forms.TextBox();
             this.TsOperaciones.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -290,7 +292,7 @@ namespace PribeZa
             // 
             this.LblDias.Location = new System.Drawing.Point(12, 300);
             this.LblDias.Size = new System.Drawing.Size(260, 14);
-            this.LblDias.Text = "Días laborales:";
+            this.LblDias.Text = "Días de descanso:";
             this.LblDias.Name = "LblDias";
             this.LblDias.TabIndex = 18;
             // 
@@ -977,11 +979,28 @@ namespace PribeZa
             this.TxtNomipaqFaltas.Name = "TxtNomipaqFaltas";
             this.TxtNomipaqFaltas.TabIndex = 103;
             // 
+            // LblDireccionXML
+            // 
+            this.LblDireccionXML.AutoSize = true;
+            this.LblDireccionXML.Location = new System.Drawing.Point(12, 1517);
+            this.LblDireccionXML.Text = "Carpeta de los recibos:";
+            this.LblDireccionXML.Name = "LblDireccionXML";
+            this.LblDireccionXML.TabIndex = 104;
+            // 
+            // TxtDireccionXML
+            // 
+            this.TxtDireccionXML.Location = new System.Drawing.Point(180, 1514);
+            this.TxtDireccionXML.Size = new System.Drawing.Size(260, 20);
+            this.TxtDireccionXML.Name = "TxtDireccionXML";
+            this.TxtDireccionXML.TabIndex = 105;
+            // 
             // ControlSistema
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(480, 560);
+            this.Controls.Add(this.TxtDireccionXML);
+            this.Controls.Add(this.LblDireccionXML);
             this.Controls.Add(this.TxtNomipaqDiasTrabajados);
             this.Controls.Add(this.LblNomipaqDiasTrabajados);
             this.Controls.Add(this.TxtNomipaqHorasExtras);
@@ -1206,5 +1225,7 @@ namespace PribeZa
         private System.Windows.Forms.TextBox TxtNomipaqFeriado;
         private System.Windows.Forms.Label LblNomipaqFaltas;
         private System.Windows.Forms.TextBox TxtNomipaqFaltas;
+        private System.Windows.Forms.Label LblDireccionXML;
+        private System.Windows.Forms.TextBox TxtDireccionXML;
     }
 }

@@ -10,9 +10,10 @@ namespace PribeZa
 {
     /// <summary>
     /// Control del sistema: the general configuration (ConfiguracionGeneralControl): the company,
-    /// the working days, the backup reminders, how the clock registers events, the reader, the
-    /// logo, the electronic payroll data and the Nomipaq export's concept codes. The stored
-    /// configuration is loaded first, so the values this window does not show are saved back unchanged.
+    /// the rest days (no sanction starts or ends on them), the backup reminders, how the clock
+    /// registers events, the reader, the logo, the electronic payroll data (with the receipts'
+    /// folder) and the Nomipaq export's concept codes. The stored configuration is loaded first,
+    /// so the values this window does not show are saved back unchanged.
     /// </summary>
     public partial class ControlSistema : Form
     {
@@ -67,6 +68,7 @@ namespace PribeZa
                 TxtNomipaqDiasTrabajados.Text = C.DiasTrabajados; TxtNomipaqHorasExtras.Text = C.HorasExtras; TxtNomipaqDescanso.Text = C.Descanso;
                 TxtNomipaqVacaciones.Text = C.Vacaciones; TxtNomipaqPermisosSinSueldo.Text = C.PermisosSinSueldo; TxtNomipaqPermisoConSueldo.Text = C.PermisoConSueldo;
                 TxtNomipaqIncapacidad.Text = C.Incapacidad; TxtNomipaqMaternidad.Text = C.Maternidad; TxtNomipaqFeriado.Text = C.Feriado; TxtNomipaqFaltas.Text = C.Faltas;
+                TxtDireccionXML.Text = C.DireccionXML;
             }
             catch (Exception ex)
             {
@@ -166,6 +168,7 @@ namespace PribeZa
                 C.DiasTrabajados = TxtNomipaqDiasTrabajados.Text.Trim(); C.HorasExtras = TxtNomipaqHorasExtras.Text.Trim(); C.Descanso = TxtNomipaqDescanso.Text.Trim();
                 C.Vacaciones = TxtNomipaqVacaciones.Text.Trim(); C.PermisosSinSueldo = TxtNomipaqPermisosSinSueldo.Text.Trim(); C.PermisoConSueldo = TxtNomipaqPermisoConSueldo.Text.Trim();
                 C.Incapacidad = TxtNomipaqIncapacidad.Text.Trim(); C.Maternidad = TxtNomipaqMaternidad.Text.Trim(); C.Feriado = TxtNomipaqFeriado.Text.Trim(); C.Faltas = TxtNomipaqFaltas.Text.Trim();
+                C.DireccionXML = TxtDireccionXML.Text.Trim();
                 C.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
                 new ConfiguracionGeneralControl().Guardar(C);
                 Funcion.MensajeCronox("Se ha guardado con éxito la configuración.", MensajeTipoCronox.Información);

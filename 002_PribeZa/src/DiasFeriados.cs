@@ -6,7 +6,8 @@ namespace PribeZa
 {
     /// <summary>
     /// Catálogo de días feriados (DiasFeriadosControl). The list shows every holiday; choosing a
-    /// row loads it into the fields, Nuevo clears them for a new one. A date can hold one holiday.
+    /// row loads it into the fields, Nuevo clears them for a new one, and Guardar waits for Nuevo
+    /// or Editar. A date can hold one holiday.
     /// </summary>
     public partial class DiasFeriados : Form
     {
@@ -49,6 +50,7 @@ namespace PribeZa
         {
             if (Cargando || DgvDiasFeriados.SelectedRows.Count != 1)
                 return;
+            TsbGuardar.Enabled = false;
             DataGridViewRow Renglon = DgvDiasFeriados.SelectedRows[0];
             ClaveDiaFeriado = Int16.Parse(Renglon.Cells["Clave"].Value.ToString());
             FechaOriginal = Convert.ToDateTime(Renglon.Cells["Fecha"].Value.ToString());
@@ -64,6 +66,12 @@ namespace PribeZa
             TxtComentario.Text = string.Empty;
             CbxActivo.Checked = true;
             DgvDiasFeriados.ClearSelection();
+            TsbGuardar.Enabled = sender != null;
+        }
+
+        private void TsbEditar_Click(object sender, EventArgs e)
+        {
+            TsbGuardar.Enabled = ClaveDiaFeriado != 0;
         }
 
         private void TsbGuardar_Click(object sender, EventArgs e)

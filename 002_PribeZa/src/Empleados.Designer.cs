@@ -35,6 +35,8 @@ namespace PribeZa
             try
             {
                 Funcion.Restricciones(this, "Empleados");
+                // Saving reads a state as always chosen: a new employee starts with the first.
+                DdlEstados.SelectedIndex = 0;
                 CargarPercepciones();
                 foreach (BonificacionesInfo Bono in new BonificacionesControl().Cargar(new BonificacionesInfo()))
                     (Bono.Tipo == 0 ? DdlBonificacionTemprano : DdlBonificacionAsistencia).Items.Add(new ElementoBono(Bono.ClaveBonificacion, Bono.Nombre));

@@ -25,6 +25,7 @@ namespace PribeZa
         {
             this.TsOperaciones = new System.Windows.Forms.ToolStrip();
             this.TsbNuevo = new System.Windows.Forms.ToolStripButton();
+            this.TsbEditar = new System.Windows.Forms.ToolStripButton();
             this.TsbGuardar = new System.Windows.Forms.ToolStripButton();
             this.TsbEliminar = new System.Windows.Forms.ToolStripButton();
             this.TsbReporte = new System.Windows.Forms.ToolStripButton();
@@ -52,6 +53,7 @@ namespace PribeZa
             this.TsOperaciones.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.TsOperaciones.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.TsbNuevo,
+            this.TsbEditar,
             this.TsbGuardar,
             this.TsbEliminar,
             this.TsbReporte,
@@ -66,6 +68,12 @@ namespace PribeZa
             this.TsbNuevo.Name = "TsbNuevo";
             this.TsbNuevo.Text = "Nuevo";
             this.TsbNuevo.Click += new System.EventHandler(this.TsbNuevo_Click);
+            // 
+            // TsbEditar
+            // 
+            this.TsbEditar.Name = "TsbEditar";
+            this.TsbEditar.Text = "Editar";
+            this.TsbEditar.Click += new System.EventHandler(this.TsbEditar_Click);
             // 
             // TsbGuardar
             // 
@@ -221,6 +229,7 @@ namespace PribeZa
 
         private System.Windows.Forms.ToolStrip TsOperaciones;
         private System.Windows.Forms.ToolStripButton TsbNuevo;
+        private System.Windows.Forms.ToolStripButton TsbEditar;
         private System.Windows.Forms.ToolStripButton TsbGuardar;
         private System.Windows.Forms.ToolStripButton TsbEliminar;
         private System.Windows.Forms.ToolStripButton TsbReporte;

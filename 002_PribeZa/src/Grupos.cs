@@ -70,6 +70,7 @@ namespace PribeZa
         {
             if (DdlGrupos.SelectedIndex < 0)
                 return;
+            TsbGuardar.Enabled = false;
             GrupoInfo Grupo = GruposCargados[DdlGrupos.SelectedIndex];
             ClaveGrupo = Grupo.ClaveGrupo;
             TxtNombre.Text = Grupo.Nombre;
@@ -82,6 +83,15 @@ namespace PribeZa
             DdlGrupos.SelectedIndex = -1;
             TxtNombre.Text = string.Empty;
             MostrarPrivilegios(new List<PrivilegiosInfo>());
+            TsbGuardar.Enabled = sender != null;
+        }
+
+        /// <summary>
+        /// As in the other catalogues, Guardar waits for Nuevo or Editar, which the group's privileges show.
+        /// </summary>
+        private void TsbEditar_Click(object sender, EventArgs e)
+        {
+            TsbGuardar.Enabled = ClaveGrupo != 0;
         }
 
         private static short Marcado(DataGridViewRow renglon, string columna)

@@ -58,6 +58,7 @@ namespace PribeZa
         {
             if (Cargando || DgvSucursales.SelectedRows.Count != 1)
                 return;
+            TsbGuardar.Enabled = false;
             DataGridViewRow Renglon = DgvSucursales.SelectedRows[0];
             ClaveSucursal = Int16.Parse(Renglon.Cells["Clave"].Value.ToString());
             TxtNombreSucursal.Text = Renglon.Cells["Nombre"].Value.ToString();
@@ -75,6 +76,15 @@ namespace PribeZa
                 Caja.Text = string.Empty;
             TxtPuerto.Text = "3306";
             DgvSucursales.ClearSelection();
+            TsbGuardar.Enabled = sender != null;
+        }
+
+        /// <summary>
+        /// As in the other catalogues, Guardar waits for Nuevo or Editar, which the group's privileges show.
+        /// </summary>
+        private void TsbEditar_Click(object sender, EventArgs e)
+        {
+            TsbGuardar.Enabled = ClaveSucursal != 0;
         }
 
         private string CadenaConexion()
