@@ -1638,12 +1638,15 @@ BEGIN
     FROM IncapacidadesPlantillas i WHERE i.ClaveEmpleadosPlantilla = ClaveEmpleadosPlantilla ORDER BY i.Clave;
 END $$
 
--- Nóminas: el recibo (su clave nueva como resultado) y, en la misma transacción, sus renglones.
+-- Nóminas: el recibo (su clave nueva como resultado) y, en la misma transacción, sus renglones. Un recibo nuevo toma el
+-- folio siguiente de la configuración (FolioProximaNomina), que avanza en uno.
 DROP PROCEDURE IF EXISTS stp_Nominas_Guardar $$
 CREATE PROCEDURE stp_Nominas_Guardar(IN ClaveNomina INT, IN Total_Dias DOUBLE, IN Descripcion VARCHAR(500), IN FechaPago DATETIME,
     IN FechaInicio DATETIME, IN FechaFin DATETIME, IN ClaveUsuario INT, IN ClaveEmpleado INT, IN Folio VARCHAR(40), IN Serie VARCHAR(25), IN EstadoActual INT)
 BEGIN
     IF ClaveNomina = 0 THEN
+        SELECT c.FolioProximaNomina INTO Folio FROM ConfiguracionGeneral c LIMIT 1 FOR UPDATE;
+        UPDATE ConfiguracionGeneral c SET c.FolioProximaNomina = CAST(Folio AS UNSIGNED) + 1 WHERE c.FolioProximaNomina <> '';
         INSERT INTO Nominas (ClaveEmpleado, ClaveUsuario, Total_Dias, Descripcion, FechaPago, FechaInicio, FechaFin, Serie, Folio, EstadoActual)
         VALUES (ClaveEmpleado, ClaveUsuario, Total_Dias, Descripcion, FechaPago, FechaInicio, FechaFin, Serie, Folio, EstadoActual);
         SELECT LAST_INSERT_ID();

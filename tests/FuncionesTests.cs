@@ -24,7 +24,8 @@ namespace PribeZa.Tests
         public void NumLetra_EscribeLaCantidadConSuMoneda()
         {
             Funciones funciones = new Funciones();
-            Assert.Equal("UN MIL DOCIENTOS TREINTA Y CUATRO PESOS 50/100 M.N.", funciones.NumLetra(1234.5, false, "pesos"));
+            Assert.Equal("UN MIL DOSCIENTOS TREINTA Y CUATRO PESOS 50/100 M.N.", funciones.NumLetra(1234.5, false, "pesos"));
+            Assert.Equal("DOSCIENTOS CINCUENTA PESOS 00/100 M.N.", new FuncionesCronox().NumLetra(250, false, "pesos"));
             Assert.Equal("(CERO PESOS 75/100 M.N.)", funciones.NumLetra(0.75, true, "pesos"));
             Assert.Equal("DOS MILLONES QUINIENTOS MIL  PESOS 00/100 M.N.", new FuncionesCronox().NumLetra(2500000, false, "pesos"));
         }

@@ -26,12 +26,13 @@ namespace PribeZa.Tests
         }
 
         /// <summary>
-        /// The Nominas window with a new receipt for the week of 2 March 2026 (seven days), computed
-        /// for the employee the open Dialogos finds through the employee search.
+        /// The Nominas window (in the main window given) with a new receipt for the week of 2 March
+        /// 2026 (seven days), computed for the employee the open Dialogos finds through the employee search.
         /// </summary>
-        static Nominas AbrirSemana()
+        static Nominas AbrirSemana(Form principal = null)
         {
-            Nominas nominas = new Nominas();
+            principal?.Show();
+            Nominas nominas = new Nominas { MdiParent = principal };
             nominas.Show();
             Pulsar(nominas, "TsbNuevo");
             Control<DateTimePicker>(nominas, "dtpInicio").Value = new DateTime(2026, 3, 2);
@@ -69,22 +70,36 @@ namespace PribeZa.Tests
             return empleado;
         }
 
+        /// <summary>The next receipt's folio, as Control del Sistema stores it.</summary>
+        static void Folio(string siguiente)
+        {
+            ConfiguracionGeneralInfo configuracion = new ConfiguracionGeneralControl().Cargar();
+            configuracion.FolioProximaNomina = siguiente;
+            new ConfiguracionGeneralControl().Guardar(configuracion);
+        }
+
         [Fact]
         public void Nominas_ElReciboSeCalculaDeLaAsistenciaSeGuardaYSeLista()
         {
-            EmpleadoInfo empleado = SemanaTrabajada(2401, "Iris Nómina");
+            // An hour of overtime on each of the five days; the receipts' next folio is 41.
+            EmpleadoInfo empleado = SemanaTrabajada(2401, "Iris Nómina", 19);
+            Folio("41");
             try
             {
                 using (Dialogos dialogos = new Dialogos { Buscar = "Iris Nómina" })
                 using (Nominas nominas = AbrirSemana())
                 {
-                    // Six days of 400 (the week's five, and the rest day) and the tax they bear.
+                    // Six days of 400 (the week's five, and the rest day) and the tax they bear with the overtime.
                     DataGridView percepciones = Control<DataGridView>(nominas, "dgvPercepciones");
                     Assert.Equal("$2,400.00", percepciones.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ClaveInternaP"].Value == "001").Cells["GravadoP"].Value);
                     DataGridViewRow isr = Control<DataGridView>(nominas, "dgvDeducciones").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ClaveInternaD"].Value == "002");
-                    Assert.Equal("$114.98", isr.Cells["GravadoD"].Value);
+                    Assert.Equal("$121.38", isr.Cells["GravadoD"].Value);
                     Pulsar(nominas, "TsbGuardar");
                     Assert.Contains("Se ha guardado con éxito el registro.", dialogos.Mensajes);
+                    NominaElectronicaInfo guardado = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single();
+                    Assert.Equal(guardado.HorasExtra.Sum(h => h.Gravado), guardado.Percepciones.Single(p => p.ClaveInterna == "019").Gravado, 2);
+                    Assert.Equal("41", guardado.Folio);
+                    Assert.Equal("42", new ConfiguracionGeneralControl().Cargar().FolioProximaNomina);
 
                     // Listed, and printed: the PDF receipt carries the employee and the net pay.
                     DataGridView lista = Control<DataGridView>(nominas, "DgvListaNominas");
@@ -150,16 +165,22 @@ namespace PribeZa.Tests
             try
             {
                 using (Dialogos dialogos = new Dialogos { Buscar = "Eva Timbre" })
-                using (Nominas nominas = AbrirSemana())
+                using (Form principal = new Form { IsMdiContainer = true })
+                using (Nominas nominas = AbrirSemana(principal))
                 {
                     DataGridViewRow[] percepciones = Control<DataGridView>(nominas, "dgvPercepciones").Rows.Cast<DataGridViewRow>().ToArray();
                     Assert.Contains(percepciones, r => (string)r.Cells["ClaveInternaP"].Value == "017" && (string)r.Cells["ExentoP"].Value != "$0.00");
                     Assert.DoesNotContain(Control<DataGridView>(nominas, "dgvDeducciones").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ClaveInternaD"].Value == "002");
                     Pulsar(nominas, "TsbGuardarTimbrar");
                     Assert.Contains(dialogos.Mensajes, m => m.Contains("Se ha timbrado con éxito el recibo"));
+
+                    // Cancelled at the service from the list.
+                    Control<DataGridView>(nominas, "DgvListaNominas").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NombreEmpleado"].Value == "Eva Timbre").Selected = true;
+                    dialogos.Botones.Enqueue("BtnCancelarPAC");
+                    Pulsar(nominas, "TsbEliminar");
+                    Assert.Equal(2, new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single().EstadoActual);
                 }
                 NominaElectronicaInfo recibo = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single();
-                Assert.Equal("Activa", recibo.Estatus);
                 Assert.StartsWith("||3.2|", recibo.CadenaOriginal);
                 Assert.Contains("<tfd:TimbreFiscalDigital", System.Text.Encoding.UTF8.GetString(recibo.Xml));
             }
@@ -175,7 +196,8 @@ namespace PribeZa.Tests
         [Fact]
         public void GenerarNomina_LosRecibosDeLosEmpleadosDeUnaPlantilla()
         {
-            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla"), dos = SemanaTrabajada(2403, "Dos Plantilla");
+            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla", 19), dos = SemanaTrabajada(2403, "Dos Plantilla");
+            Folio("7");
             PlantillaInfo plantilla = new PlantillaInfo { Nombre = "Semanal", FechaPago = new DateTime(2026, 3, 9) };
             plantilla.EmpleadosPlantillas.Add(new EmpleadosPlantillaInfo { ClaveEmpleado = uno.ClaveEmpleado });
             EmpleadosPlantillaInfo conPrestamo = new EmpleadosPlantillaInfo { ClaveEmpleado = dos.ClaveEmpleado };
@@ -200,9 +222,11 @@ namespace PribeZa.Tests
                 NominaElectronicaInfo deDos = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = dos.ClaveEmpleado }).Single();
                 Assert.Equal(new DateTime(2026, 3, 9), deUno.FechaPago);
                 Assert.Equal(2400, deUno.Percepciones.Single(p => p.ClaveInterna == "001").Gravado);
-                Assert.Equal(114.98, deUno.Deducciones.Single(d => d.ClaveInterna == "002").Gravado, 2);
+                Assert.Equal(121.38, deUno.Deducciones.Single(d => d.ClaveInterna == "002").Gravado, 2);
                 Assert.DoesNotContain(deUno.Deducciones, d => d.ClaveInterna == "012");
                 Assert.Equal(300, deDos.Deducciones.Single(d => d.ClaveInterna == "012").Gravado);
+                Assert.Equal(deUno.HorasExtra.Sum(h => h.Gravado), deUno.Percepciones.Single(p => p.ClaveInterna == "019").Gravado, 2);
+                Assert.Equal(new[] { "7", "8" }, new[] { deUno.Folio, deDos.Folio });
 
                 // The "Nómina" report lists the receipts paid that day.
                 string ruta = Path.Combine(Path.GetTempPath(), "Nomina" + Guid.NewGuid().ToString("N") + ".csv");
@@ -362,7 +386,13 @@ namespace PribeZa.Tests
                     filaAna = empleados.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NombreEmpleado"].Value == "Ana Nómina").Index;
                     Clic(empleados, "NombreEmpleado", filaAna);
                     Assert.Equal("$1,000.00", Control<DataGridView>(plantillas, "dgvPercepciones").Rows[0].Cells["GravadoP"].Value);
+                    Assert.Equal("Sueldos, Salarios Rayas y Jornales", Control<DataGridView>(plantillas, "dgvPercepciones").Rows[0].Cells["ClaveP"].FormattedValue);
                     Assert.Equal("Otros", Control<DataGridView>(plantillas, "dgvDeducciones").Rows[0].Cells["NombreD"].Value);
+
+                    // A new template right after: its employees are added at once.
+                    Pulsar(plantillas, "TsbNuevo");
+                    Control<Button>(plantillas, "btnBuscar").PerformClick();
+                    Assert.Equal(2, empleados.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 }
                 PlantillaInfo guardada = new PlantillaControl().Cargar(new PlantillaInfo()).Single(p => p.Nombre == "Quincena");
                 EmpleadosPlantillaInfo deAna = guardada.EmpleadosPlantillas.Single(e => e.ClaveEmpleado == ana.ClaveEmpleado);

@@ -207,9 +207,9 @@ namespace PribeZa
                         return "CIENTO " + Decenas(Centenas % 100);
                 case 2:
                     if (Centenas % 200 == 0)
-                        return "DOCIENTOS";
+                        return "DOSCIENTOS";
                     else
-                        return "DOCIENTOS " + Decenas(Centenas % 100);
+                        return "DOSCIENTOS " + Decenas(Centenas % 100);
                 case 3:
                     if (Centenas % 300 == 0)
                         return "TRECIENTOS";

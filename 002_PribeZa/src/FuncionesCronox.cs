@@ -170,8 +170,8 @@ namespace PribeZa
                     }
                 case 2:
                     {
-                        if ((Centenas % 200) == 0) return "DOCIENTOS";
-                        return "DOCIENTOS " + Decenas(Centenas % 100);
+                        if ((Centenas % 200) == 0) return "DOSCIENTOS";
+                        return "DOSCIENTOS " + Decenas(Centenas % 100);
                     }
                 case 3:
                     {

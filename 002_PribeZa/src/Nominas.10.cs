@@ -615,10 +615,9 @@ namespace PribeZa
                 RSA rsa = new RSACryptoServiceProvider();
 
                 sx.KeyInfo = new KeyInfo();
-                X509Certificate2 certificado = new X509Certificate2();
                 // The certificate comes from the CertificadoCer setting and is only used to
-                // describe the signer in KeyInfo.
-                certificado.Import(Properties.Settings.Default.CertificadoCer);
+                // describe the signer in KeyInfo; Mono loads it by the constructor alone.
+                X509Certificate2 certificado = new X509Certificate2(Properties.Settings.Default.CertificadoCer);
                 KeyInfoX509Data keyData = new KeyInfoX509Data(certificado);
                 // Adds issuer name and serial number alongside the certificate, so the receiver
                 // can identify it in either form.

@@ -39,8 +39,7 @@ namespace PribeZa
 				System.Security.Cryptography.RSA rSACryptoServiceProvider = new System.Security.Cryptography.RSACryptoServiceProvider();
 				signedXml.SigningKey = rSACryptoServiceProvider;
 				signedXml.KeyInfo = new System.Security.Cryptography.Xml.KeyInfo();
-				System.Security.Cryptography.X509Certificates.X509Certificate2 x509Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2();
-				x509Certificate.Import(Default.CertificadoCer);
+				System.Security.Cryptography.X509Certificates.X509Certificate2 x509Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Default.CertificadoCer);
 				System.Security.Cryptography.Xml.KeyInfoX509Data keyInfoX509Data = new System.Security.Cryptography.Xml.KeyInfoX509Data(x509Certificate);
 				keyInfoX509Data.AddIssuerSerial(x509Certificate.IssuerName.Name, x509Certificate.SerialNumber);
 				signedXml.KeyInfo.AddClause(keyInfoX509Data);

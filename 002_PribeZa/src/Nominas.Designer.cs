@@ -82,6 +82,8 @@ namespace PribeZa
                 Funcion.MensajeCronox("Por favor, seleccione un empleado.", MensajeTipoCronox.Alerta);
                 return false;
             }
+            // The overtime joins the earnings as their "019" line, as Guardar y Timbrar does.
+            AgregarHorasExtra();
             NominaElectronicaInfo Recibo = new NominaElectronicaInfo
             {
                 ClaveNomina = txtClave.Text != string.Empty ? int.Parse(txtClave.Text) : 0,

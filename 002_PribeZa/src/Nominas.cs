@@ -14,15 +14,11 @@ namespace PribeZa
         #region Metodos
 
         /// <summary>
-        /// Builds the payroll record from the four grids, saves it, and when electronic invoicing
-        /// is on generates the CFDI and opens the stamping dialog. Returns true whenever the save
-        /// gives a positive ID, even if generation or stamping then fails; false on a non-positive
-        /// ID or a SystemException.
+        /// Overtime rows are folded into a single "019" perception line before saving, so that
+        /// line carries the overtime total alongside the detailed overtime rows.
         /// </summary>
-        public bool AsignarValoresTimbrado()
+        private void AgregarHorasExtra()
         {
-            // Overtime rows are folded into a single "019" perception line before saving, so that
-            // line carries the overtime total alongside the detailed overtime rows.
             if (dgvHorasExtra.RowCount > 0)
             {
                 double Gravado = 0;
@@ -70,9 +66,20 @@ namespace PribeZa
                     dgvPercepciones.Rows.Add(Renglon);
                 }
             }
+        }
+
+        /// <summary>
+        /// Builds the payroll record from the four grids, saves it, and when electronic invoicing
+        /// is on generates the CFDI and opens the stamping dialog. Returns true whenever the save
+        /// gives a positive ID, even if generation or stamping then fails; false on a non-positive
+        /// ID or a SystemException.
+        /// </summary>
+        public bool AsignarValoresTimbrado()
+        {
+            AgregarHorasExtra();
 
             // Disability rows are folded into a single "006" deduction line, mirroring the
-            // overtime handling above.
+            // overtime handling of AgregarHorasExtra.
             if (dgvIncapacidades.RowCount > 0)
             {
                 double Gravado = 0;

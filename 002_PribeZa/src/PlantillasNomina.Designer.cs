@@ -144,6 +144,17 @@ namespace PribeZa
                 dgvIncapacidades.Rows.Add(Incapacidad.Dias, Incapacidad.Tipo, Incapacidad.Gravado.ToString("C2"), Incapacidad.Exento.ToString("C2"));
         }
 
+        /// <summary>Mono's combo cells show their value, not its DisplayMember: an earning shows its concept.</summary>
+        private void dgvPercepciones_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            PercepcionInfo Percepcion = e.ColumnIndex == ClaveP.Index && e.Value is short ? CatalogoPercepciones.Find(P => P.ClavePercepcion == (short)e.Value) : null;
+            if (Percepcion != null)
+            {
+                e.Value = Percepcion.Concepto;
+                e.FormattingApplied = true;
+            }
+        }
+
         /// <summary>A new row of concepts starts at zero, which the grids' edit handlers read.</summary>
         private void Conceptos_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
         {
@@ -161,6 +172,8 @@ namespace PribeZa
             DtpFechaPago.Value = DateTime.Today;
             ListaEmpleados = new List<EmpleadosPlantillaInfo>();
             dgvEmpleados.Rows.Clear();
+            // Agregar empleados fills the current row: the cleared grid's is its new row.
+            dgvEmpleados.CurrentCell = dgvEmpleados.Rows[0].Cells["NoEmpleado"];
             CargarDatosEmpleado(0);
             TabControlPlantillas.SelectedIndex = 1;
             Habilitar_Deshabilitar(true);
@@ -543,6 +556,7 @@ namespace PribeZa
             this.dgvPercepciones.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvPercepciones_CellBeginEdit);
             this.dgvPercepciones.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPercepciones_CellEndEdit);
             this.dgvPercepciones.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvPercepciones_CellValidating);
+            this.dgvPercepciones.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvPercepciones_CellFormatting);
             this.dgvPercepciones.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.Conceptos_DefaultValuesNeeded);
             // 
             // LblDeduccion
