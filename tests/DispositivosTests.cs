@@ -100,12 +100,23 @@ namespace PribeZa.Tests
                     alta.ExecuteNonQuery();
                 }
             }
+            // A ZK clock with an empty log and a tc clock with a punch of the next day are read after it, in the same download.
+            string historia = Path.Combine(Application.StartupPath, "90-Puerta.dat");
+            File.Delete(historia);
+            Environment.SetEnvironmentVariable("PRIBEZA_ZK", Path.GetTempFileName());
+            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 90, Nombre = "Puerta", Tipo = "ZK X628", Ip = "127.0.0.1", Status = 1, GenerarEmpleado = true, FechaEliminar = DateTime.Today });
+            string reloj = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tc" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllLines(Path.Combine(reloj, "registros.txt"), new[] { "2102,2026-03-04 08:52:00,0" });
+            Environment.SetEnvironmentVariable("PRIBEZA_TC", reloj);
+            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 95, Nombre = "Patio", Tipo = "tc350", Ip = "127.0.0.1", Status = 1, FechaEliminar = DateTime.Today });
+            new BitacoraControl().Borrar(new BitacoraInfo());
             try
             {
                 using (Dialogos dialogos = new Dialogos())
                 using (Dispositivos dispositivos = new Dispositivos())
                 {
                     dispositivos.Show();
+                    Pulsar(dispositivos, "TsbNuevo");
                     Control<TextBox>(dispositivos, "TxtNombre").Text = "Acceso";
                     Control<NumericUpDown>(dispositivos, "NudClave").Value = 8;
                     Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
@@ -115,11 +126,14 @@ namespace PribeZa.Tests
                     Pulsar(dispositivos, "TsbGuardar");
                     Pulsar(dispositivos, "TsbDescargar");
                 }
-                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida, (int)EnumTipoEvento.Entrada }, Eventos(empleado));
                 // The unknown badge becomes an employee to complete, with no schedule yet.
                 EmpleadoInfo nuevo = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2199, ConsultaNormal = 1 }).Single();
                 Assert.Equal("Pendiente De Capturar", nuevo.Nombre);
                 Assert.Empty(Eventos(nuevo));
+                // The clocks after it store nothing of them, and the new employee is the event database's alone.
+                Assert.False(File.Exists(historia) && File.ReadAllText(historia).Trim() != "");
+                Assert.Equal(new[] { new DispositivosControl().Cargar(new DispositivosInfo()).Single(d => d.Clave == 8).ClaveDispositivo.ToString() }, new BitacoraControl().Cargar(new BitacoraInfo()).Where(b => b.Evento == "Empleados Pendientes de Capturar").Select(b => b.Lector));
                 new EmpleadoControl().Borrar(nuevo);
                 using (MySqlConnection conexion = new MySqlConnection(eventos))
                 {
@@ -150,8 +164,12 @@ namespace PribeZa.Tests
                     Control<Button>(examinar, "BtnExaminar").PerformClick();
                     Pulsar(examinar, "TsbDescargar");
                     Assert.Contains(dialogos.Mensajes, m => m.Contains("Último registro: 2026-03-04 18:02:00"));
+                    // The next day in the fixed-width format: a header, then the badge in five characters.
+                    File.WriteAllLines(archivo, new[] { "SN=0001", " 2103\t2026-03-05 08:57:00\t0", " 2103\t2026-03-05 18:03:00\t1" });
+                    Control<ComboBox>(examinar, "DdlFormato").SelectedItem = "Otro (ancho fijo)";
+                    Pulsar(examinar, "TsbDescargar");
                 }
-                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+                Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida, (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
             }
             finally
             {
@@ -174,7 +192,7 @@ namespace PribeZa.Tests
             File.WriteAllBytes(Path.Combine(reloj, "huella-2150-1.dat"), new byte[] { 9, 8, 7, 6 });
             File.WriteAllLines(Path.Combine(reloj, "registros.txt"), new[] { "2104,2026-03-05 08:52:00,0", "2104,2026-03-05 18:01:00,1" });
             Environment.SetEnvironmentVariable("PRIBEZA_TC", reloj);
-            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 3, Nombre = "Bodega", Tipo = "tc350", Ip = "127.0.0.1", Status = 1, FechaEliminar = DateTime.Today });
+            new DispositivosControl().Guardar(new DispositivosInfo { Clave = 3, Nombre = "Bodega", Tipo = "tc350", Ip = "127.0.0.1", Status = 1, EliminarRegistros = 1, FechaEliminar = DateTime.Today });
             try
             {
                 using (Dialogos dialogos = new Dialogos())
@@ -193,6 +211,8 @@ namespace PribeZa.Tests
                 Assert.Equal(new byte[] { 9, 8, 7, 6 }, new TemplateControl().Cargar(new TemplateInfo { ClaveEmpleado = visitante.ClaveEmpleado, TipoLector = 300 }).Single().TemplateBiomini);
                 new EmpleadoControl().Borrar(visitante);
                 Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
+                // "Eliminar registros descargados": the clock is emptied once they are stored.
+                Assert.Empty(File.ReadAllLines(Path.Combine(reloj, "registros.txt")).Where(l => l.Trim() != ""));
             }
             finally
             {

@@ -321,6 +321,9 @@ namespace PribeZa
                                         {
                                             AlmacenarRegistros(System.IO.Path.GetTempPath() + "registros.dat", CarpetaHistorica, Reloj.ClaveDispositivo, Reloj.SegundosRegistro, false, new DateTime(1900, 1, 1));
                                         }                                       
+                                        // Once stored, the clock's punches are deleted when the device asks it, as the ZK clocks do.
+                                        if (Reloj.EliminarRegistros == 1)
+                                            Interfaz.BorrarRegistros(Reloj.Clave);
                                         try
                                         {
                                             // Deleted once stored so the next reader does not
@@ -435,6 +438,11 @@ namespace PribeZa
                                         // clean-up and the rows stay in the source database.
                                         _DispositivosControl.BorrarBDMySql
                                             (Funcion.Desencriptar(Reloj.DatosConexion, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "INITVECTOR_16CHR", 256), ultimoIdentificador);
+                                        try
+                                        {
+                                            File.Delete(System.IO.Path.GetTempPath() + "registros.dat");
+                                        }
+                                        catch { }
                                     }
                                     catch (Exception ex)
                                     {
@@ -579,6 +587,11 @@ namespace PribeZa
                                         {
                                             AlmacenarRegistros(System.IO.Path.GetTempPath() + "registros.dat", CarpetaHistorica, Reloj.ClaveDispositivo, Reloj.SegundosRegistro, false, new DateTime(1900, 1, 1));
                                         }
+                                        try
+                                        {
+                                            File.Delete(System.IO.Path.GetTempPath() + "registros.dat");
+                                        }
+                                        catch { }
                                     }
                                     catch (Exception ex)
                                     {
@@ -1415,8 +1428,8 @@ namespace PribeZa
             // The pending-employee note is written only when a device key is given.
             if (claveDispositivo != 0)
             {
-                // EmpleadosPendientes is never reset in this class, so the note counts every
-                // employee created with schedule 0 since the instance was built.
+                // The note counts the employees created with schedule 0 for this device's file; the
+                // count then starts again for the next device.
                 if (EmpleadosPendientes > 0)
                 {
                     BitacoraInfo Bitacora = new BitacoraInfo();
@@ -1427,6 +1440,7 @@ namespace PribeZa
 
                     BitacoraControl _BitacoraControl = new BitacoraControl();
                     _BitacoraControl.Guardar(Bitacora);
+                    EmpleadosPendientes = 0;
                 }
             }
 
@@ -1529,6 +1543,7 @@ namespace PribeZa
                                 if (Lista[0].Reemplazar && DateTime.Compare(DateTime.Today, Lista[0].FechaReemplazar) == 0)
                                     ReemplazarHorarioN();
 
+                                CalcularNumeroHorario(Convert.ToDateTime(Fecha), Lista[0].FechaInicioHorario);
                                 TipoEvento = DeterminaTipoEventoN();
 
                                 if (TipoEvento == (int)EnumTipoEvento.Entrada && Lista[0].ActualizarHorario == true)
