@@ -139,18 +139,22 @@ namespace PribeZa.Tests
                 using (Principal principal = new Principal())
                 {
                     principal.Show();
-                    // The home window opens the login, which lists the branch's users once shown.
-                    ValidarUsuario acceso = null;
-                    ComboBox usuarios = null;
-                    for (int i = 0; i < 200 && (usuarios == null || usuarios.FindStringExact("Lola") < 0); i++)
+                    // The open login, which lists the branch's users once shown, with Lola chosen.
+                    Func<ValidarUsuario> entrar = () =>
                     {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                        acceso = Application.OpenForms.OfType<ValidarUsuario>().FirstOrDefault();
-                        usuarios = acceso == null ? null : Control<ComboBox>(acceso, "DdlUsuarios");
-                    }
+                        ValidarUsuario ventana = null;
+                        for (int i = 0; i < 200 && (ventana == null || Control<ComboBox>(ventana, "DdlUsuarios").FindStringExact("Lola") < 0); i++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                            ventana = Application.OpenForms.OfType<ValidarUsuario>().FirstOrDefault();
+                        }
+                        Control<ComboBox>(ventana, "DdlUsuarios").SelectedIndex = Control<ComboBox>(ventana, "DdlUsuarios").FindStringExact("Lola");
+                        return ventana;
+                    };
+                    // The home window opens the login.
+                    ValidarUsuario acceso = entrar();
                     ToolStripItem aceptar = Control<ToolStrip>(acceso, "tsMovimientos").Items["TsbAceptar"];
-                    usuarios.SelectedIndex = usuarios.FindStringExact("Lola");
                     Control<TextBox>(acceso, "TxtContrasena").Text = "otra";
                     aceptar.PerformClick();
                     Assert.Contains(dialogos.Mensajes, m => m.Contains("La contraseña de acceso no es válida"));
@@ -161,10 +165,10 @@ namespace PribeZa.Tests
                     // The user's colours are kept in the machine registry and read back without an error.
                     Assert.DoesNotContain(dialogos.Mensajes, m => m.Contains("excepción"));
                     ToolStrip barra = Control<ToolStrip>(principal, "TlsBarra");
-                    Func<string, bool> disponible = nombre => barra.Items.OfType<ToolStripDropDownButton>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(m => m.Name == nombre).Available;
-                    Assert.True(disponible("TsmEmpleados"));
-                    Assert.False(disponible("TsmHorarios"));
-                    Assert.False(disponible("TsmUsuarios"));
+                    Func<string, ToolStripItem> menu = nombre => barra.Items.OfType<ToolStripDropDownButton>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(m => m.Name == nombre);
+                    Assert.True(menu("TsmEmpleados").Available);
+                    Assert.False(menu("TsmHorarios").Available);
+                    Assert.False(menu("TsmUsuarios").Available);
 
                     // A colour chosen in Personalizar ▸ Cambiar Colores is the user's at the next login. It
                     // opens with the main window alone: Mono keeps earlier prints' status windows, hidden.
@@ -176,15 +180,9 @@ namespace PribeZa.Tests
                         Control<TextBox>(ventana, "txtColorBarrasSistema").BackColor = Color.FromArgb(128, 0, 64);
                         Pulsar(ventana, "TsbAceptar");
                     };
-                    barra.Items.OfType<ToolStripDropDownButton>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(m => m.Name == "TsmCambiarColores").PerformClick();
-                    acceso = new ValidarUsuario(principal);
-                    acceso.Show(principal);
-                    for (int i = 0; i < 200 && Control<ComboBox>(acceso, "DdlUsuarios").FindStringExact("Lola") < 0; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                    Control<ComboBox>(acceso, "DdlUsuarios").SelectedIndex = Control<ComboBox>(acceso, "DdlUsuarios").FindStringExact("Lola");
+                    menu("TsmCambiarColores").PerformClick();
+                    new ValidarUsuario(principal).Show(principal);
+                    acceso = entrar();
                     Control<TextBox>(acceso, "TxtContrasena").Text = "clave1";
                     Pulsar(acceso, "TsbAceptar");
                     Assert.Equal(Color.FromArgb(128, 0, 64).ToArgb(), Properties.Settings.Default.ColorBarrasSistema.ToArgb());
