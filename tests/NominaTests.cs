@@ -196,7 +196,8 @@ namespace PribeZa.Tests
         [Fact]
         public void GenerarNomina_LosRecibosDeLosEmpleadosDeUnaPlantilla()
         {
-            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla", 19), dos = SemanaTrabajada(2403, "Dos Plantilla");
+            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla", 19), dos = SemanaTrabajada(2403, "Dos Plantilla", ultimoDia: 3);
+            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = dos.ClaveEmpleado, TipoPermiso = 7, TipoIncapacidad = 2, FechaInicio = new DateTime(2026, 3, 4), FechaFin = new DateTime(2026, 3, 6), Motivo = "Incapacidad" });
             Folio("7");
             PlantillaInfo plantilla = new PlantillaInfo { Nombre = "Semanal", FechaPago = new DateTime(2026, 3, 9) };
             plantilla.EmpleadosPlantillas.Add(new EmpleadosPlantillaInfo { ClaveEmpleado = uno.ClaveEmpleado });
@@ -215,6 +216,10 @@ namespace PribeZa.Tests
                     Control<DateTimePicker>(generar, "dtpFin").Value = new DateTime(2026, 3, 8);
                     Control<Button>(generar, "btnCalcular").PerformClick();
                     Assert.Equal(2, Control<DataGridView>(generar, "dgvEmpleados").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    // The concepts show their names.
+                    Clic(Control<DataGridView>(generar, "dgvEmpleados"), "NombreEmpleado", 0);
+                    Assert.Equal("Sueldos, Salarios Rayas y Jornales", Control<DataGridView>(generar, "dgvPercepciones").Rows[0].Cells["ClaveP"].FormattedValue);
+                    Assert.Equal("ISR", Control<DataGridView>(generar, "dgvDeducciones").Rows[0].Cells["ClaveD"].FormattedValue);
                     Pulsar(generar, "TsbGuardar");
                     Assert.Contains("Se han guardado 2 recibos de nómina.", dialogos.Mensajes);
                 }
@@ -225,6 +230,7 @@ namespace PribeZa.Tests
                 Assert.Equal(121.38, deUno.Deducciones.Single(d => d.ClaveInterna == "002").Gravado, 2);
                 Assert.DoesNotContain(deUno.Deducciones, d => d.ClaveInterna == "012");
                 Assert.Equal(300, deDos.Deducciones.Single(d => d.ClaveInterna == "012").Gravado);
+                Assert.Equal(720, deDos.Deducciones.Single(d => d.ClaveInterna == "006").Gravado);
                 Assert.Equal(deUno.HorasExtra.Sum(h => h.Gravado), deUno.Percepciones.Single(p => p.ClaveInterna == "019").Gravado, 2);
                 Assert.Equal(new[] { "7", "8" }, new[] { deUno.Folio, deDos.Folio });
 
@@ -290,6 +296,10 @@ namespace PribeZa.Tests
             {
                 DataGridViewRow incapacidad = Control<DataGridView>(nominas, "dgvIncapacidades").Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal(new object[] { 3.0, nombre, importe }, new[] { incapacidad.Cells["DiasI"].Value, incapacidad.Cells["TipoI"].Value, incapacidad.Cells["GravadoI"].Value });
+                // Guardar folds it into the receipt's "006" deduction, as Guardar y Timbrar does.
+                Pulsar(nominas, "TsbGuardar");
+                NominaDeduccionInfo descuento = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single().Deducciones.Single(d => d.ClaveInterna == "006");
+                Assert.Equal(importe, descuento.Gravado.ToString("C2"));
             });
         }
 

@@ -159,6 +159,17 @@ namespace PribeZa
                 dgvIncapacidades.Rows.Add(I.Dias, I.Tipo, I.Gravado.ToString("C2"), I.Exento.ToString("C2"));
         }
 
+        /// <summary>The concept column shows the concept's name (Mono's combo cells show the raw key).</summary>
+        private void Conceptos_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            string Concepto = e.ColumnIndex != 0 || !(e.Value is short) ? null : sender == dgvPercepciones ? CatalogoPercepciones.Find(P => P.ClavePercepcion == (short)e.Value)?.Concepto : CatalogoDeducciones.Find(D => D.ClaveDeduccion == (short)e.Value)?.Concepto;
+            if (Concepto != null)
+            {
+                e.Value = Concepto;
+                e.FormattingApplied = true;
+            }
+        }
+
         /// <summary>A receipt for each employee, with its CFDI where the program issues them.</summary>
         private void TsbGuardar_Click(object sender, EventArgs e)
         {
@@ -185,6 +196,11 @@ namespace PribeZa
                         Recibo.Percepciones.Add(HorasExtra = new NominaPercepcionInfo { ClavePercepcion = CatalogoPercepciones.Find(P => P.ClaveInterna == "019").ClavePercepcion, ClaveInterna = "019", Concepto = "Horas Extra" });
                     Recibo.HorasExtra.ForEach(H => { HorasExtra.Gravado += H.Gravado; HorasExtra.Exento += H.Exento; });
                     Empleado.Incapacidades.ForEach(I => Recibo.Incapacidades.Add(new NominaIncapacidadInfo { Dias = I.Dias, Tipo = I.Tipo, Gravado = I.Gravado, Exento = I.Exento }));
+                    // The sick leaves join the deductions as their "006" line (added to one the receipt has), as Nominas does.
+                    NominaDeduccionInfo Incapacidad = Recibo.Deducciones.Find(D => D.ClaveInterna == "006");
+                    if (Recibo.Incapacidades.Count > 0 && Incapacidad == null)
+                        Recibo.Deducciones.Add(Incapacidad = new NominaDeduccionInfo { ClaveDeduccion = CatalogoDeducciones.Find(D => D.ClaveInterna == "006").ClaveDeduccion, ClaveInterna = "006", Concepto = "Descuento por Incapacidad" });
+                    Recibo.Incapacidades.ForEach(I => { Incapacidad.Gravado += I.Gravado; Incapacidad.Exento += I.Exento; });
                     int Clave = new NominaElectronicaControl().Guardar(Recibo);
                     Guardados++;
                     if (Default.intFacturaElectronica > 0)
@@ -483,6 +499,7 @@ namespace PribeZa
             this.dgvPercepciones.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvPercepciones_CellBeginEdit);
             this.dgvPercepciones.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPercepciones_CellEndEdit);
             this.dgvPercepciones.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvPercepciones_CellValidating);
+            this.dgvPercepciones.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.Conceptos_CellFormatting);
             // 
             // dgvDeducciones
             // 
@@ -503,6 +520,7 @@ namespace PribeZa
             this.dgvDeducciones.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvDeducciones_CellBeginEdit);
             this.dgvDeducciones.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDeducciones_CellEndEdit);
             this.dgvDeducciones.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgvDeducciones_CellValidating);
+            this.dgvDeducciones.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.Conceptos_CellFormatting);
             // 
             // dgvHorasExtra
             // 

@@ -82,8 +82,10 @@ namespace PribeZa
                 Funcion.MensajeCronox("Por favor, seleccione un empleado.", MensajeTipoCronox.Alerta);
                 return false;
             }
-            // The overtime joins the earnings as their "019" line, as Guardar y Timbrar does.
+            // The overtime joins the earnings as their "019" line and the disabilities the
+            // deductions as their "006" line, as Guardar y Timbrar does.
             AgregarHorasExtra();
+            AgregarIncapacidades();
             NominaElectronicaInfo Recibo = new NominaElectronicaInfo
             {
                 ClaveNomina = txtClave.Text != string.Empty ? int.Parse(txtClave.Text) : 0,

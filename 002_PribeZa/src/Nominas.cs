@@ -69,17 +69,11 @@ namespace PribeZa
         }
 
         /// <summary>
-        /// Builds the payroll record from the four grids, saves it, and when electronic invoicing
-        /// is on generates the CFDI and opens the stamping dialog. Returns true whenever the save
-        /// gives a positive ID, even if generation or stamping then fails; false on a non-positive
-        /// ID or a SystemException.
+        /// Disability rows are folded into a single "006" deduction line before saving, as
+        /// AgregarHorasExtra does for the overtime.
         /// </summary>
-        public bool AsignarValoresTimbrado()
+        private void AgregarIncapacidades()
         {
-            AgregarHorasExtra();
-
-            // Disability rows are folded into a single "006" deduction line, mirroring the
-            // overtime handling of AgregarHorasExtra.
             if (dgvIncapacidades.RowCount > 0)
             {
                 double Gravado = 0;
@@ -123,6 +117,18 @@ namespace PribeZa
                     dgvDeducciones.Rows.Add(Renglon);
                 }
             }
+        }
+
+        /// <summary>
+        /// Builds the payroll record from the four grids, saves it, and when electronic invoicing
+        /// is on generates the CFDI and opens the stamping dialog. Returns true whenever the save
+        /// gives a positive ID, even if generation or stamping then fails; false on a non-positive
+        /// ID or a SystemException.
+        /// </summary>
+        public bool AsignarValoresTimbrado()
+        {
+            AgregarHorasExtra();
+            AgregarIncapacidades();
 
             NominaElectronicaInfo Detalle = new NominaElectronicaInfo();
             // An empty key is sent as 0; a non-numeric key throws FormatException, which is not
