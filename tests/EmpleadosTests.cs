@@ -148,8 +148,14 @@ namespace PribeZa.Tests
         [Fact]
         public void ReportesDeEmpleadosYHorarios_EnVistaPreviaYCsv()
         {
-            // One weekly pattern, numbered 1 as the Horarios window stores it.
-            new HorarioControl().Guardar(new HorarioInfo { Nombre = "Reporte", TipoHorario = "Fijo", MinutosRetardo = 7, NumeroHorarios = 1, Tiempos = Enumerable.Range(0, 7).Select(d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1 }).ToList() });
+            // The Horarios window's new schedule: Monday to Friday, 9:00 to 18:00 without lunch.
+            using (new Dialogos())
+            using (Horarios ventana = new Horarios())
+            {
+                ventana.Show();
+                Control<TextBox>(ventana, "TxtNombre").Text = "Reporte";
+                Pulsar(ventana, "TsbGuardar");
+            }
             HorarioInfo horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Reporte", ConsultaNormal = 1 }).Single();
             EmpleadoControl empleados = new EmpleadoControl();
             empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 971, Nombre = "Irma Reporte", Area = "Ventas", Puesto = "Cajera", ClaveHorario = horario.ClaveHorario, FotografiaGuardar = new Bitmap(8, 8) });
@@ -173,7 +179,10 @@ namespace PribeZa.Tests
                 Pulsar(filtros, "TsbVerReporte");
                 Assert.Equal(1, dialogos.Paginas);
                 Pulsar(filtros, "TsbExportarExcel");
-                Assert.Contains("Reporte", System.IO.File.ReadAllText(ruta));
+                // Its working days with their times, and the hours of those days alone.
+                string texto = System.IO.File.ReadAllText(ruta);
+                Assert.Contains("\"Reporte\",\"Fijo\",\"45\"", texto);
+                Assert.Contains("\"Lunes\",\"12:00 a. m.\",\"Lun. 11:59 p. m.\",\"09:00 a. m.\",\"Lun. 06:00 p. m.\"", texto);
             }
             empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 971, ConsultaNormal = 1 }).Single());
             new HorarioControl().Borrar(horario);

@@ -170,10 +170,7 @@ namespace PribeZa.Tests
                     Assert.False(menu("TsmHorarios").Available);
                     Assert.False(menu("TsmUsuarios").Available);
 
-                    // A colour chosen in Personalizar ▸ Cambiar Colores is the user's at the next login. It
-                    // opens with the main window alone: Mono keeps earlier prints' status windows, hidden.
-                    foreach (Form oculta in Application.OpenForms.Cast<Form>().Where(v => !v.Visible).ToList())
-                        oculta.Dispose();
+                    // A colour chosen in Personalizar ▸ Cambiar Colores is the user's at the next login.
                     dialogos.Otra = ventana =>
                     {
                         if (!(ventana is Colores)) return;

@@ -123,8 +123,10 @@ namespace PribeZa.Tests
                 Control<TextBox>(control, "TxtNomipaqHorasExtras").Text = "HE2";
                 Control<TextBox>(control, "TxtNomipaqFaltas").Text = "FAL";
                 Control<TextBox>(control, "TxtNomipaqPermisoConSueldo").Text = "PCS";
+                Control<TextBox>(control, "TxtNomipaqHorasExtras3").Text = "HE3";
                 Pulsar(control, "TsbGuardar");
             }
+            Assert.Equal("HE3", new ConfiguracionGeneralControl().Cargar().HorasExtras3);
             using (new Dialogos { Buscar = "Nora Semana" })
             using (Filtros filtros = new Filtros("Exportar a Nomipaq", false))
             {

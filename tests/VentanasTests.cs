@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -82,6 +83,12 @@ namespace PribeZa.Tests
                 Assert.Contains("\"Administrador\",\"Administradores\",\"Activo\",", lineas);
                 Assert.Contains("Archivo creado satisfactoriamente", dialogos.Mensajes[0]);
             }
+            // With the previews closed, Respaldos (which needs the main window alone) opens.
+            bool respaldos = false;
+            using (new Dialogos { Otra = ventana => { respaldos |= ventana is RespaldosDB; ventana.Close(); } })
+            using (Principal principal = new Principal())
+                ((ToolStripItem)typeof(Principal).GetField("TsmRespadosBaseDatos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(principal)).PerformClick();
+            Assert.True(respaldos);
         }
 
         [Fact]

@@ -129,6 +129,8 @@ namespace PribeZa
             this.TxtNomipaqFeriado = new System.Windows.Forms.TextBox();
             this.LblNomipaqFaltas = new System.Windows.Forms.Label();
             this.TxtNomipaqFaltas = new System.Windows.Forms.TextBox();
+            this.LblNomipaqHorasExtras3 = new System.Windows.Forms.Label();
+            this.TxtNomipaqHorasExtras3 = new System.Windows.Forms.TextBox();
             this.LblDireccionXML = new System.Windows.Forms.Label();
             this.TxtDireccionXML = new System.Windows.Forms.TextBox();
             this.TsOperaciones.SuspendLayout();
@@ -979,26 +981,43 @@ namespace PribeZa
             this.TxtNomipaqFaltas.Name = "TxtNomipaqFaltas";
             this.TxtNomipaqFaltas.TabIndex = 103;
             // 
+            // LblNomipaqHorasExtras3
+            // 
+            this.LblNomipaqHorasExtras3.AutoSize = true;
+            this.LblNomipaqHorasExtras3.Location = new System.Drawing.Point(12, 1517);
+            this.LblNomipaqHorasExtras3.Text = "Nomipaq, horas extra triples:";
+            this.LblNomipaqHorasExtras3.Name = "LblNomipaqHorasExtras3";
+            this.LblNomipaqHorasExtras3.TabIndex = 104;
+            // 
+            // TxtNomipaqHorasExtras3
+            // 
+            this.TxtNomipaqHorasExtras3.Location = new System.Drawing.Point(180, 1514);
+            this.TxtNomipaqHorasExtras3.Size = new System.Drawing.Size(260, 20);
+            this.TxtNomipaqHorasExtras3.Name = "TxtNomipaqHorasExtras3";
+            this.TxtNomipaqHorasExtras3.TabIndex = 105;
+            // 
             // LblDireccionXML
             // 
             this.LblDireccionXML.AutoSize = true;
-            this.LblDireccionXML.Location = new System.Drawing.Point(12, 1517);
+            this.LblDireccionXML.Location = new System.Drawing.Point(12, 1545);
             this.LblDireccionXML.Text = "Carpeta de los recibos:";
             this.LblDireccionXML.Name = "LblDireccionXML";
-            this.LblDireccionXML.TabIndex = 104;
+            this.LblDireccionXML.TabIndex = 106;
             // 
             // TxtDireccionXML
             // 
-            this.TxtDireccionXML.Location = new System.Drawing.Point(180, 1514);
+            this.TxtDireccionXML.Location = new System.Drawing.Point(180, 1542);
             this.TxtDireccionXML.Size = new System.Drawing.Size(260, 20);
             this.TxtDireccionXML.Name = "TxtDireccionXML";
-            this.TxtDireccionXML.TabIndex = 105;
+            this.TxtDireccionXML.TabIndex = 107;
             // 
             // ControlSistema
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(480, 560);
+            this.Controls.Add(this.TxtNomipaqHorasExtras3);
+            this.Controls.Add(this.LblNomipaqHorasExtras3);
             this.Controls.Add(this.TxtDireccionXML);
             this.Controls.Add(this.LblDireccionXML);
             this.Controls.Add(this.TxtNomipaqDiasTrabajados);
@@ -1225,6 +1244,8 @@ namespace PribeZa
         private System.Windows.Forms.TextBox TxtNomipaqFeriado;
         private System.Windows.Forms.Label LblNomipaqFaltas;
         private System.Windows.Forms.TextBox TxtNomipaqFaltas;
+        private System.Windows.Forms.Label LblNomipaqHorasExtras3;
+        private System.Windows.Forms.TextBox TxtNomipaqHorasExtras3;
         private System.Windows.Forms.Label LblDireccionXML;
         private System.Windows.Forms.TextBox TxtDireccionXML;
     }

@@ -67,7 +67,7 @@ namespace PribeZa
                 TxtNumeroCuenta.Text = C.NumeroCuenta; TxtLeyendaRecibo.Text = C.LeyendaRecibo;
                 TxtNomipaqDiasTrabajados.Text = C.DiasTrabajados; TxtNomipaqHorasExtras.Text = C.HorasExtras; TxtNomipaqDescanso.Text = C.Descanso;
                 TxtNomipaqVacaciones.Text = C.Vacaciones; TxtNomipaqPermisosSinSueldo.Text = C.PermisosSinSueldo; TxtNomipaqPermisoConSueldo.Text = C.PermisoConSueldo;
-                TxtNomipaqIncapacidad.Text = C.Incapacidad; TxtNomipaqMaternidad.Text = C.Maternidad; TxtNomipaqFeriado.Text = C.Feriado; TxtNomipaqFaltas.Text = C.Faltas;
+                TxtNomipaqIncapacidad.Text = C.Incapacidad; TxtNomipaqMaternidad.Text = C.Maternidad; TxtNomipaqFeriado.Text = C.Feriado; TxtNomipaqFaltas.Text = C.Faltas; TxtNomipaqHorasExtras3.Text = C.HorasExtras3;
                 TxtDireccionXML.Text = C.DireccionXML;
             }
             catch (Exception ex)
@@ -167,7 +167,7 @@ namespace PribeZa
                 C.NumeroCuenta = TxtNumeroCuenta.Text.Trim(); C.LeyendaRecibo = TxtLeyendaRecibo.Text;
                 C.DiasTrabajados = TxtNomipaqDiasTrabajados.Text.Trim(); C.HorasExtras = TxtNomipaqHorasExtras.Text.Trim(); C.Descanso = TxtNomipaqDescanso.Text.Trim();
                 C.Vacaciones = TxtNomipaqVacaciones.Text.Trim(); C.PermisosSinSueldo = TxtNomipaqPermisosSinSueldo.Text.Trim(); C.PermisoConSueldo = TxtNomipaqPermisoConSueldo.Text.Trim();
-                C.Incapacidad = TxtNomipaqIncapacidad.Text.Trim(); C.Maternidad = TxtNomipaqMaternidad.Text.Trim(); C.Feriado = TxtNomipaqFeriado.Text.Trim(); C.Faltas = TxtNomipaqFaltas.Text.Trim();
+                C.Incapacidad = TxtNomipaqIncapacidad.Text.Trim(); C.Maternidad = TxtNomipaqMaternidad.Text.Trim(); C.Feriado = TxtNomipaqFeriado.Text.Trim(); C.Faltas = TxtNomipaqFaltas.Text.Trim(); C.HorasExtras3 = TxtNomipaqHorasExtras3.Text.Trim();
                 C.DireccionXML = TxtDireccionXML.Text.Trim();
                 C.NombreUsuarioCreo = Properties.Settings.Default.NombreUsuario;
                 new ConfiguracionGeneralControl().Guardar(C);

@@ -444,10 +444,6 @@ namespace PribeZa
                                                     _Fila.Columnas.Add(_Fila.CrearColumna(Dias[Semana]
                                                                             + " " + Fecha.ToShortTimeString(), 0, Formato.Arial24Negrita));
                                                 }
-                                                else
-                                                {
-                                                    continue;
-                                                }
                                             }
                                             else
                                             {

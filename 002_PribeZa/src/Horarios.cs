@@ -110,7 +110,7 @@ namespace PribeZa
                     SalidaComer = SalidaComer,
                     RegresoComer = RegresoComer,
                     TiempoComida = TiempoComida,
-                    TotalHoras = (Salida - TiempoComida) / 60.0
+                    TotalHoras = Laborable ? (Salida - TiempoComida) / 60.0 : 0
                 });
             }
             return Tiempos;

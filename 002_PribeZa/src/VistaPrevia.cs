@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 
@@ -47,6 +48,17 @@ namespace PribeZa
         {
             this.Controls.Remove(Preview);
             InicializarBarra();
+        }
+
+        /// <summary>
+        /// Mono's preview shows a status window for each page run and then only hides it; they close
+        /// with the preview, so the windows that need the main window alone still open.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form Estado in Application.OpenForms.Cast<Form>().Where(F => !F.Visible && F.GetType().DeclaringType == typeof(PrintControllerWithStatusDialog)).ToList())
+                Estado.Dispose();
         }
 
         private void frmVistaPrevia_Resize(object sender, System.EventArgs e)
