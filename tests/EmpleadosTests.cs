@@ -85,7 +85,8 @@ namespace PribeZa.Tests
             horarios.Guardar(new HorarioInfo { Nombre = "Oficina", TipoHorario = "Fijo", Tiempos = new List<TiemposHorarioInfo> { new TiemposHorarioInfo { Dia = 0, NumeroHorario = 1 } } });
             new BonificacionesControl().Guardar(new BonificacionesInfo { Nombre = "Puntual", Tipo = 0 });
             EmpleadoControl empleados = new EmpleadoControl();
-            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 611, Nombre = "Pedro Equipo", FotografiaGuardar = new Bitmap(8, 8) });
+            // As a device download stores an employee it doesn't know.
+            empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 611, Nombre = "Pendiente De Capturar", Estado = "Pendiente", FotografiaGuardar = new Bitmap(8, 8) });
             string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "foto.png");
             Bitmap foto = new Bitmap(300, 200);
             using (Graphics g = Graphics.FromImage(foto))
@@ -96,19 +97,41 @@ namespace PribeZa.Tests
             using (Empleados ventana = new Empleados())
             {
                 ventana.Show();
+                // The schedule is chosen with a double click on its box, the photo with a click on it.
+                Action<string, string> raton = (nombre, evento) => typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Control<Control>(ventana, nombre), new object[] { EventArgs.Empty });
+                Action completar = () =>
+                {
+                    foreach (string nombre in new[] { "TxtDireccion", "TxtCiudad", "TxtTelefono", "TxtCodigoPostal", "TxtDepartamento", "TxtPuesto" })
+                        Control<TextBox>(ventana, nombre).Text = "1";
+                    Control<ComboBox>(ventana, "cmbRegimenFiscal").SelectedIndex = 0;
+                    Control<TextBox>(ventana, "TxtRetardosFalta").Text = "3";
+                    Control<ComboBox>(ventana, "DdlPeriodoSueldo").SelectedItem = "Semanal";
+                    Control<TextBox>(ventana, "TxtSueldo").Text = "1400";
+                    dialogos.Buscar = "Oficina";
+                    raton("TxtHorario", "OnDoubleClick");
+                };
+                // The pending employee is completed and saved; a new one follows.
+                dialogos.Buscar = "Pendiente De Capturar";
+                Pulsar(ventana, "TsbBuscar");
+                Pulsar(ventana, "TsbEditar");
+                // Typed in the name, a letter is taken and a digit refused.
+                Func<char, bool> rechazada = letra =>
+                {
+                    KeyPressEventArgs tecla = new KeyPressEventArgs(letra);
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Control<TextBox>(ventana, "TxtNombre"), new object[] { tecla });
+                    return tecla.Handled;
+                };
+                Assert.Equal(new[] { false, true }, new[] { rechazada('á'), rechazada('5') });
+                Control<TextBox>(ventana, "TxtNombre").Text = "Pedro Equipo";
+                completar();
+                // There is no attendance bonus to give.
+                Control<CheckBox>(ventana, "CbxBonoAsistencia").Checked = false;
+                Pulsar(ventana, "TsbGuardar");
+                Assert.Equal("Aguascalientes", empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 611, ConsultaNormal = 1 }).Single().Estado);
                 Pulsar(ventana, "TsbNuevo");
                 Assert.Equal("612", Control<TextBox>(ventana, "TxtNumeroEmpleado").Text);
                 Control<TextBox>(ventana, "TxtNombre").Text = "Julia Campos";
-                foreach (string nombre in new[] { "TxtDireccion", "TxtCiudad", "TxtTelefono", "TxtCodigoPostal", "TxtDepartamento", "TxtPuesto" })
-                    Control<TextBox>(ventana, nombre).Text = "1";
-                Control<ComboBox>(ventana, "cmbRegimenFiscal").SelectedIndex = 0;
-                Control<TextBox>(ventana, "TxtRetardosFalta").Text = "3";
-                Control<ComboBox>(ventana, "DdlPeriodoSueldo").SelectedItem = "Semanal";
-                Control<TextBox>(ventana, "TxtSueldo").Text = "1400";
-                dialogos.Buscar = "Oficina";
-                // The schedule is chosen with a double click on its box, the photo with a click on it.
-                Action<string, string> raton = (nombre, evento) => typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Control<Control>(ventana, nombre), new object[] { EventArgs.Empty });
-                raton("TxtHorario", "OnDoubleClick");
+                completar();
                 raton("PbxFotografia", "OnClick");
                 Control<CheckBox>(ventana, "CbxBonoTemprano").Checked = true;
                 Control<CheckBox>(ventana, "CbxSupervisor").Checked = true;

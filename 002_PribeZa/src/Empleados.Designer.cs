@@ -92,7 +92,8 @@ namespace PribeZa
 
                 TxtDireccion.Text = Empleado.Domicilio;
                 TxtCiudad.Text = Empleado.Ciudad;
-                DdlEstados.SelectedItem = Empleado.Estado;
+                // A state not in the list (a download's "Pendiente") leaves the first chosen: saving reads one.
+                DdlEstados.SelectedIndex = Math.Max(DdlEstados.Items.IndexOf(Empleado.Estado), 0);
                 cboPaises.Text = Empleado.Pais;
                 TxtCodigoPostal.Text = Empleado.CodigoPostal;
                 TxtTelefono.Text = Empleado.Telefono;
@@ -255,7 +256,8 @@ namespace PribeZa
             if (Tag != null)
                 foreach (DataGridViewRow Renglon in (DataGridViewSelectedRowCollection)Tag)
                 {
-                    bool Existe = Renglon.Cells["Clave"].Value.ToString() == txtClave.Text;
+                    // The employee itself is no member of its team (a new one has no key yet; txtClave holds the last loaded).
+                    bool Existe = RegistroNuevo == 0 && Renglon.Cells["Clave"].Value.ToString() == txtClave.Text;
                     foreach (DataGridViewRow Colaborador in DgvColaboradores.Rows)
                         Existe |= Colaborador.Cells["ClaveEmpleado"].Value.ToString() == Renglon.Cells["Clave"].Value.ToString();
                     if (!Existe)

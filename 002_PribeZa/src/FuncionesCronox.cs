@@ -38,20 +38,20 @@ namespace PribeZa
                     Validacion = @"\0-9";
                     break;
                 case ValidacionTiposCronox.Letras:
-                    Validacion = @"a-zA-Z" + @"\.\,\Á\É\Í\Ó\Ú\á\é\í\ó\ú\Ü\ü\Ñ\ñ\Ç\ç" + "\x16" + "\x03" + "\x18" + @"\ ";
+                    Validacion = @"a-zA-Z" + @"\.\,ÁÉÍÓÚáéíóúÜüÑñÇç" + "\x16" + "\x03" + "\x18" + @"\ ";
                     break;
                 case ValidacionTiposCronox.Numeros_Letras:
-                    Validacion = @"a-zA-Z0-9" + @"\.\,\Á\É\Í\Ó\Ú\á\é\í\ó\ú\Ü\ü\Ñ\ñ\Ç\ç" + "\x16" + "\x03" + "\x18" + @"\ ";
+                    Validacion = @"a-zA-Z0-9" + @"\.\,ÁÉÍÓÚáéíóúÜüÑñÇç" + "\x16" + "\x03" + "\x18" + @"\ ";
                     break;
                 case ValidacionTiposCronox.Decimales:
                     Validacion = @"0-9\." + "\x16" + "\x03" + "\x18";
                     break;
                 //**************************************** Validaciones SAT
                 case ValidacionTiposCronox.RFC:
-                    Validacion = @"a-zA-Z0-9\-" + @"\Á\É\Í\Ó\Ú\á\é\í\ó\ú\Ü\ü\Ñ\ñ\Ç\ç" + "\x16" + "\x03" + "\x18";
+                    Validacion = @"a-zA-Z0-9\-" + @"ÁÉÍÓÚáéíóúÜüÑñÇç" + "\x16" + "\x03" + "\x18";
                     break;
                 case ValidacionTiposCronox.Domicilio:
-                    Validacion = @"a-zA-Z0-9\#\.\,\-\/\:\;" + @"\Á\É\Í\Ó\Ú\á\é\í\ó\ú\Ü\ü\Ñ\ñ\Ç\ç" + "\x16" + "\x03" + "\x18 ";
+                    Validacion = @"a-zA-Z0-9\#\.\,\-\/\:\;" + @"ÁÉÍÓÚáéíóúÜüÑñÇç" + "\x16" + "\x03" + "\x18 ";
                     break;
                 case ValidacionTiposCronox.EMail:
                     Validacion = @"\b[a-zA-Z0-9._%\-+']+@[a-zA-Z0-9.\-]+\.[a-zA-Z]{2,4}\b" + "\x16" + "\x03" + "\x18";
