@@ -70,6 +70,14 @@ namespace PribeZa.Tests
             return empleado;
         }
 
+        /// <summary>A week worked to Tuesday, then sick from Wednesday to Friday with the given kind of leave.</summary>
+        static EmpleadoInfo SemanaIncapacitada(int numero, string nombre, int tipo)
+        {
+            EmpleadoInfo empleado = SemanaTrabajada(numero, nombre, ultimoDia: 3);
+            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoPermiso = 7, TipoIncapacidad = tipo, FechaInicio = new DateTime(2026, 3, 4), FechaFin = new DateTime(2026, 3, 6), Motivo = "Incapacidad" });
+            return empleado;
+        }
+
         /// <summary>The next receipt's folio, as Control del Sistema stores it.</summary>
         static void Folio(string siguiente)
         {
@@ -196,8 +204,7 @@ namespace PribeZa.Tests
         [Fact]
         public void GenerarNomina_LosRecibosDeLosEmpleadosDeUnaPlantilla()
         {
-            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla", 19), dos = SemanaTrabajada(2403, "Dos Plantilla", ultimoDia: 3);
-            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = dos.ClaveEmpleado, TipoPermiso = 7, TipoIncapacidad = 2, FechaInicio = new DateTime(2026, 3, 4), FechaFin = new DateTime(2026, 3, 6), Motivo = "Incapacidad" });
+            EmpleadoInfo uno = SemanaTrabajada(2402, "Uno Plantilla", 19), dos = SemanaIncapacitada(2403, "Dos Plantilla", 2);
             Folio("7");
             PlantillaInfo plantilla = new PlantillaInfo { Nombre = "Semanal", FechaPago = new DateTime(2026, 3, 9) };
             plantilla.EmpleadosPlantillas.Add(new EmpleadosPlantillaInfo { ClaveEmpleado = uno.ClaveEmpleado });
@@ -290,8 +297,7 @@ namespace PribeZa.Tests
         public void Nominas_IncapacidadPorSuTipo(int tipo, string nombre, string importe)
         {
             // Sick from Wednesday to Friday: a work risk is paid whole, a general illness at 60 %.
-            EmpleadoInfo empleado = SemanaTrabajada(2412 + tipo, "Ines Incapacidad", ultimoDia: 3);
-            new PermisoControl().Guardar(new PermisoInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoPermiso = 7, TipoIncapacidad = tipo, FechaInicio = new DateTime(2026, 3, 4), FechaFin = new DateTime(2026, 3, 6), Motivo = "Incapacidad" });
+            EmpleadoInfo empleado = SemanaIncapacitada(2412 + tipo, "Ines Incapacidad", tipo);
             Calcular(empleado, nominas =>
             {
                 DataGridViewRow incapacidad = Control<DataGridView>(nominas, "dgvIncapacidades").Rows.Cast<DataGridViewRow>().Single();
