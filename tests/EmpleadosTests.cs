@@ -171,12 +171,16 @@ namespace PribeZa.Tests
         [Fact]
         public void ReportesDeEmpleadosYHorarios_EnVistaPreviaYCsv()
         {
-            // The Horarios window's new schedule: Monday to Friday, 9:00 to 18:00 without lunch.
+            // The Horarios window's new schedule: Monday to Friday, 9:00 to 18:00, with lunch on Monday alone.
             using (new Dialogos())
             using (Horarios ventana = new Horarios())
             {
                 ventana.Show();
                 Control<TextBox>(ventana, "TxtNombre").Text = "Reporte";
+                DataGridViewRow lunes = Control<DataGridView>(ventana, "DgvTiempos").Rows[0];
+                lunes.Cells["Comida"].Value = true;
+                lunes.Cells["SalidaComer"].Value = "13:00";
+                lunes.Cells["RegresoComer"].Value = "14:00";
                 Pulsar(ventana, "TsbGuardar");
             }
             HorarioInfo horario = new HorarioControl().Cargar(new HorarioInfo { Nombre = "Reporte", ConsultaNormal = 1 }).Single();
@@ -204,8 +208,9 @@ namespace PribeZa.Tests
                 Pulsar(filtros, "TsbExportarExcel");
                 // Its working days with their times, and the hours of those days alone.
                 string texto = System.IO.File.ReadAllText(ruta);
-                Assert.Contains("\"Reporte\",\"Fijo\",\"45\"", texto);
-                Assert.Contains("\"Lunes\",\"12:00 a. m.\",\"Lun. 11:59 p. m.\",\"09:00 a. m.\",\"Lun. 06:00 p. m.\"", texto);
+                Assert.Contains("\"Reporte\",\"Fijo\",\"44\"", texto);
+                Assert.Contains("\"Lunes\",\"12:00 a. m.\",\"Lun. 11:59 p. m.\",\"09:00 a. m.\",\"Lun. 06:00 p. m.\",\"Lun. 01:00 p. m.\",\"Lun. 02:00 p. m.\"", texto);
+                Assert.Contains("\"Martes\",\"12:00 a. m.\",\"Mar. 11:59 p. m.\",\"09:00 a. m.\",\"Mar. 06:00 p. m.\"", texto);
             }
             empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 971, ConsultaNormal = 1 }).Single());
             new HorarioControl().Borrar(horario);
@@ -259,22 +264,25 @@ namespace PribeZa.Tests
                 lunes.Cells["Entrada"].Value = "07:00";
                 lunes.Cells["Salida"].Value = "15:00";
                 lunes.Cells["Comida"].Value = true;
-                lunes.Cells["SalidaComer"].Value = "12:00";
-                lunes.Cells["RegresoComer"].Value = "13:00";
+                lunes.Cells["SalidaComer"].Value = "13:00";
+                lunes.Cells["RegresoComer"].Value = "14:00";
                 Pulsar(horarios, "TsbGuardar");
 
                 HorarioInfo guardado = mixto();
                 Assert.Equal(14, guardado.Tiempos.Count);
                 TiemposHorarioInfo primero = guardado.Tiempos.Single(t => t.NumeroHorario == 1 && t.Dia == 0);
-                // The clock reads the exit and meal times as minutes after the entry.
+                // The exit in minutes after the entry; the lunch's start after midnight, and its length.
                 Assert.Equal(new DateTime(1900, 1, 1, 7, 0, 0), primero.Entrada);
                 Assert.Equal(480, primero.Salida);
-                Assert.Equal(300, primero.SalidaComer);
+                Assert.Equal(780, primero.SalidaComer);
+                Assert.Equal(60, primero.RegresoComer);
                 Assert.Equal(7, primero.TotalHoras);
                 Assert.Equal(0, guardado.Tiempos.Single(t => t.NumeroHorario == 2 && t.Dia == 6).DiaHabilitado);
 
                 // A change from a later date waits as the temporary schedule.
                 Control<ComboBox>(horarios, "DdlHorarios").SelectedItem = "Mixto";
+                lunes = Control<DataGridView>(horarios, "DgvTiempos").Rows[0];
+                Assert.Equal(new object[] { "13:00", "14:00" }, new[] { lunes.Cells["SalidaComer"].Value, lunes.Cells["RegresoComer"].Value });
                 Control<NumericUpDown>(horarios, "NudMinutosRetardo").Value = 15;
                 Control<CheckBox>(horarios, "CbxReemplazar").Checked = true;
                 Control<DateTimePicker>(horarios, "DtpReemplazar").Value = DateTime.Today.AddDays(3);

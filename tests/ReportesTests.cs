@@ -113,8 +113,6 @@ namespace PribeZa.Tests
         [Fact]
         public void ExportarANomipaq_UnRenglonPorDiaConIncidencia()
         {
-            string archivo = Path.Combine(Application.StartupPath, "ArchivosNomiPaq", "Nomipaq_20260302_20260306.txt");
-            File.Delete(archivo);
             // The concepts' codes, typed in Control del Sistema; the file then offers to open the folder (nothing opens it here).
             using (new Dialogos { Buscar = "Nora Semana" })
             using (ControlSistema control = new ControlSistema())
@@ -127,19 +125,32 @@ namespace PribeZa.Tests
                 Pulsar(control, "TsbGuardar");
             }
             Assert.Equal("HE3", new ConfiguracionGeneralControl().Cargar().HorasExtras3);
-            using (new Dialogos { Buscar = "Nora Semana" })
-            using (Filtros filtros = new Filtros("Exportar a Nomipaq", false))
+            // The file of the range's whole days: an end at midnight leaves its own day out.
+            Func<DateTime, DateTime, string[]> exportar = (desde, hasta) =>
             {
-                filtros.Show();
-                Control<Button>(filtros, "BtnCargar").PerformClick();
-                Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = Lunes;
-                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
-                Pulsar(filtros, "TsbVerReporte");
+                string archivo = Path.Combine(Application.StartupPath, "ArchivosNomiPaq", "Nomipaq_" + desde.ToString("yyyyMMdd") + "_" + hasta.ToString("yyyyMMdd") + ".txt");
+                File.Delete(archivo);
+                using (new Dialogos { Buscar = "Nora Semana" })
+                using (Filtros filtros = new Filtros("Exportar a Nomipaq", false))
+                {
+                    filtros.Show();
+                    Control<Button>(filtros, "BtnCargar").PerformClick();
+                    Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = desde;
+                    Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = hasta;
+                    Pulsar(filtros, "TsbVerReporte");
+                }
+                return File.ReadAllLines(archivo).Where(l => l.StartsWith("D ")).Select(l => l.Substring(25, 4).Trim() + " " + l.Substring(49, 33).Trim() + " " + l.Substring(89).Trim().Split(' ')[0] + " " + l.Substring(89).Trim().Split(' ')[1]).ToArray();
+            };
+            // Week 9 of the period that began on 5 January, to Thursday: the paid overtime of Monday
+            // and Tuesday, Wednesday's absence and Thursday's permit.
+            Assert.Equal(new[] { "9 HE2 2.00 02/03/2026", "9 HE2 3.00 03/03/2026", "9 FAL 1.00 04/03/2026", "9 PCS 1.00 05/03/2026" }, exportar(Lunes, Lunes.AddDays(4)));
+            // The next week, 9:00 to 22:00 each day: three hours paid a day, the hours past nine in the range triple.
+            for (int dia = 7; dia < 12; dia++)
+            {
+                Checar(Lunes.AddDays(dia).AddHours(9), 0, false);
+                Checar(Lunes.AddDays(dia).AddHours(22), 5, false);
             }
-            string[] dias = File.ReadAllLines(archivo).Where(l => l.StartsWith("D ")).Select(l => l.Substring(25, 4).Trim() + " " + l.Substring(49, 33).Trim() + " " + l.Substring(89).Trim().Split(' ')[0] + " " + l.Substring(89).Trim().Split(' ')[1]).ToArray();
-            // Week 9 of the period that began on 5 January: the paid overtime of Monday and
-            // Tuesday, Wednesday's absence and Thursday's permit; nothing for the holiday.
-            Assert.Equal(new[] { "9 HE2 2.00 02/03/2026", "9 HE2 3.00 03/03/2026", "9 FAL 1.00 04/03/2026", "9 PCS 1.00 05/03/2026" }, dias);
+            Assert.Equal(new[] { "10 HE2 3.00 09/03/2026", "10 HE2 3.00 10/03/2026", "10 HE2 3.00 11/03/2026", "10 HE3 3.00 12/03/2026", "10 HE3 3.00 13/03/2026" }, exportar(Lunes.AddDays(7), Lunes.AddDays(12).AddSeconds(-1)));
         }
 
         [Theory]

@@ -150,7 +150,7 @@ namespace PribeZa
                                     // 9, regular is 0 and the whole record is excess.
                                     double horasAcomuladas = minutos - minutosEx;
                                     double horasNormal = 9 - horasAcomuladas;
-                                    double horasEx = minutosEx - horasNormal;
+                                    double horasEx = minutosEx - Math.Max(horasNormal, 0);
                                     if (horasNormal > 0)
                                     {
                                         horas.Add(asisE.InicioActividades.ToShortDateString() + "|" + (horasNormal).ToString() + "|0|" + horasEx.ToString());
@@ -185,7 +185,7 @@ namespace PribeZa
                                 {
                                     double horasAcomuladas = minutos - minutosEx;
                                     double horasNormal = 9 - horasAcomuladas;
-                                    double horasEx = minutosEx - horasNormal;
+                                    double horasEx = minutosEx - Math.Max(horasNormal, 0);
                                     if (horasNormal > 0)
                                     {
                                         horas.Add(asisE.InicioActividades.ToShortDateString() + "|" + (horasNormal).ToString() + "|1|" + (horasEx).ToString());

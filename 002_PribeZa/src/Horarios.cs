@@ -7,8 +7,9 @@ namespace PribeZa
     /// <summary>
     /// Horarios: a schedule with one or more weekly patterns (a rotating schedule has several) and
     /// their daily times (HorarioControl). The grid shows times as hours and minutes; they are
-    /// stored as the clock reads them: the entry and the start of the day as times, the exit, the
-    /// meal times and the end of the day as minutes after them. A change to a schedule in use may
+    /// stored as the clock reads them: the entry and the start of the day as times, the exit and
+    /// the end of the day as minutes after them, the lunch as its start in minutes after midnight
+    /// and its length (as the reports and the payroll read it). A change to a schedule in use may
     /// be applied from a later date, as a temporary schedule the clock swaps in on that day.
     /// </summary>
     public partial class Horarios : Form
@@ -79,7 +80,7 @@ namespace PribeZa
                         DgvTiempos.Rows.Add(Numero, Dia, Funcion.DiaSemana(Dia, true), Dia < 5, "00:00", "09:00", "18:00", false, "14:00", "15:00", "23:59");
                     else
                         DgvTiempos.Rows.Add(Numero, Dia, Funcion.DiaSemana(Dia, true), T.DiaHabilitado == 1, Hora(T.InicioDia), Hora(T.Entrada), Hora(T.Entrada, T.Salida),
-                            T.Comida, Hora(T.Entrada, T.SalidaComer), Hora(T.Entrada, T.RegresoComer), Hora(T.InicioDia, T.FinDia));
+                            T.Comida, Hora(T.Entrada.Date, T.SalidaComer), Hora(T.Entrada.Date, T.SalidaComer + T.RegresoComer), Hora(T.InicioDia, T.FinDia));
                 }
         }
 
@@ -91,9 +92,8 @@ namespace PribeZa
             {
                 bool Comida = Convert.ToBoolean(R.Cells["Comida"].Value);
                 int Salida = Minutos(R.Cells["Entrada"].Value, R.Cells["Salida"].Value);
-                int SalidaComer = Minutos(R.Cells["Entrada"].Value, R.Cells["SalidaComer"].Value);
-                int RegresoComer = Minutos(R.Cells["Entrada"].Value, R.Cells["RegresoComer"].Value);
-                int TiempoComida = Comida ? RegresoComer - SalidaComer : 0;
+                int SalidaComer = Minutos("00:00", R.Cells["Entrada"].Value) + Minutos(R.Cells["Entrada"].Value, R.Cells["SalidaComer"].Value);
+                int TiempoComida = Comida ? Minutos(R.Cells["SalidaComer"].Value, R.Cells["RegresoComer"].Value) : 0;
                 bool Laborable = Convert.ToBoolean(R.Cells["Laborable"].Value);
                 Tiempos.Add(new TiemposHorarioInfo
                 {
@@ -108,7 +108,7 @@ namespace PribeZa
                     Salida = Salida,
                     Comida = Comida,
                     SalidaComer = SalidaComer,
-                    RegresoComer = RegresoComer,
+                    RegresoComer = TiempoComida,
                     TiempoComida = TiempoComida,
                     TotalHoras = Laborable ? (Salida - TiempoComida) / 60.0 : 0
                 });
