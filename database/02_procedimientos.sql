@@ -1165,7 +1165,8 @@ END $$
 -- horario que la checada guardó (HoraInicio y los minutos HoraFin), la comida (de la primera salida 1 del día al regreso
 -- siguiente), lo trabajado, lo que pasa del horario y el tiempo extra que se paga: el que pasa de los minutos
 -- ConsiderarTiempoExtra, hasta LimiteTiempoExtra horas, si el empleado cobra tiempo extra; y, de ese día, las horas de
--- permiso y sus motivos, si es feriado y si tiene permiso de tomar la comida como laboral. Los reportes la filtran.
+-- permiso y sus motivos, si es feriado y si tiene permiso de tomar la comida como laboral; la holgura del empleado para el
+-- bono de puntualidad (MinutosBonificacion). Los reportes la filtran.
 CREATE OR REPLACE VIEW Jornadas AS
     SELECT b.*, SEC_TO_TIME(b.SegundosTotales) AS TotalHoras, SEC_TO_TIME(b.MinutosLaborales * 60) AS HorasLaborales,
         SEC_TO_TIME(b.SegundosComida) AS TotalComida,
@@ -1184,7 +1185,7 @@ CREATE OR REPLACE VIEW Jornadas AS
                 AND t.Dia = WEEKDAY(r.Fecha) LIMIT 1), 0) * 60) AS TiempoComida,
             SEC_TO_TIME(IFNULL((SELECT SUM(p.Duracion) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), 0) * 60) AS HorasPermiso,
             IFNULL((SELECT GROUP_CONCAT(p.Motivo) FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)), '') AS MotivosPermiso,
-            SEC_TO_TIME(GREATEST(TIMESTAMPDIFF(SECOND, r.Fecha, r.HoraInicio), 0)) AS MinutosBonificacion,
+            e.MinutosHolguraBonificacion AS MinutosBonificacion,
             (SELECT COUNT(*) FROM DiasFeriados df WHERE DATE(df.Fecha) = DATE(r.Fecha)) AS DiaFeriado,
             EXISTS (SELECT 1 FROM Permisos p WHERE p.ClaveEmpleado = r.ClaveEmpleado AND p.TipoPermiso = 11 AND DATE(r.Fecha) BETWEEN DATE(p.FechaInicio) AND DATE(p.FechaFin)) AS PermisoComida,
             e.PagarTiempoExtra, e.ConsiderarTiempoExtra, e.LimiteTiempoExtra

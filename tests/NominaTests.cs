@@ -47,9 +47,9 @@ namespace PribeZa.Tests
         /// A week of an employee paid 400 a day, who punches in and out every workday, with the
         /// monthly tax table and the social-security quotas.
         /// </summary>
-        static EmpleadoInfo SemanaTrabajada(int numero, string nombre, int salida = 18, int ultimoDia = 6)
+        static EmpleadoInfo SemanaTrabajada(int numero, string nombre, int salida = 18, int ultimoDia = 6, Func<int, TiemposHorarioInfo> horario = null)
         {
-            EmpleadoInfo empleado = Empleado(numero, nombre);
+            EmpleadoInfo empleado = Empleado(numero, nombre, horario);
             empleado.SueldoDiario = 400;
             empleado.PagarTiempoExtra = 1;
             empleado.SeguroSocial = "12345678901";
@@ -277,6 +277,39 @@ namespace PribeZa.Tests
             {
                 Borrar(empleado);
             }
+        }
+
+        /// <summary>
+        /// A punctuality bonus of 100 with 10 minutes' grace and an attendance bonus of 200, on a
+        /// Monday-to-Friday schedule: Wednesday's start inside the grace keeps both, one past it
+        /// loses punctuality, and an absence on Monday loses both.
+        /// </summary>
+        [Theory]
+        [InlineData(5, false, "$100.00", "$200.00")]
+        [InlineData(15, false, null, "$200.00")]
+        [InlineData(0, true, null, null)]
+        public void Nominas_LosBonosSeConservanOSePierden(int minutos, bool lunesAusente, string puntualidad, string asistencia)
+        {
+            EmpleadoInfo empleado = SemanaTrabajada(2420, "Dora Bono", horario: d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Descanso = d < 5 ? 0 : 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 });
+            empleado.MontoBonoTemprano = 100;
+            empleado.MontoBonoAsistencia = 200;
+            empleado.MinutosHolguraBonificacion = new DateTime(1900, 1, 1, 0, 10, 0);
+            empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
+            new EmpleadoControl().Guardar(empleado);
+            RegistroControl registros = new RegistroControl();
+            foreach (RegistroInfo checada in registros.Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado }))
+                if (checada.Fecha.Day == 2 && lunesAusente)
+                    registros.Borrar(checada);
+                else if (checada.Fecha.Day == 4 && checada.TipoEvento == 0)
+                {
+                    checada.Fecha = checada.Fecha.AddMinutes(minutos);
+                    registros.Guardar(checada);
+                }
+            Calcular(empleado, nominas =>
+            {
+                Func<string, object> bono = clave => Control<DataGridView>(nominas, "dgvPercepciones").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => (string)r.Cells["ClaveInternaP"].Value == clave)?.Cells["ExentoP"].Value;
+                Assert.Equal(new object[] { puntualidad, asistencia }, new[] { bono("010"), bono("016") });
+            });
         }
 
         [Fact]

@@ -532,7 +532,8 @@ namespace PribeZa
 
                     bool PuntualidadGravada = false;
                     bool AsistenciaGravada = false;
-                    if (BonTemp)
+                    // The bonuses keep the conditions a change of employee applies above.
+                    if (BonTemp && !Retardo && (!TieneFalta(EsFalta2, Empleado2, ClaveHorario) || !Configuracion.PuntualDependeAsistencia))
                     {
                         Puntualidad = MontoEarly;
                         // A bonus whose type contains "Monetario" is flagged as taxable. Other
@@ -542,7 +543,7 @@ namespace PribeZa
                             PuntualidadGravada = true;
                         }
                     }
-                    if (BonAsis == true)
+                    if (BonAsis == true && !Faltap && !TieneFalta(EsFalta2, Empleado2, ClaveHorario))
                     {
                         Asistencia = MontoBonAsis;
                         if (TipoBonoAsisEmpl.Contains("Monetario"))

@@ -488,16 +488,17 @@ namespace PribeZa
                         PrimaDomingoE = PrimaDomingo * dblPrimaVacaional;
                     }
 
-                    // The bonus amounts and types are taken from the last record processed. A type
-                    // containing "Monetario" marks the bonus as taxable.
-                    if (BonificacionT) {
+                    // The bonus amounts and types are taken from the last record processed, kept on
+                    // the conditions the change of employee applies. A type containing "Monetario"
+                    // marks the bonus as taxable.
+                    if (BonificacionT && !bonificacionTiempo && !(TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario) && confGeneralInfo.PuntualDependeAsistencia)) {
                         Puntualidad = dblBonificaciontemp;
                         if (strtipoTemp.Contains("Monetario")) {
                             PuntualidadGravada = true;
                         }
                     }
 
-                    if (BonificacionA) {
+                    if (BonificacionA && !bonificacionActividad && !TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario)) {
                         Asistencia = dblBonificacionact;
                         if (strTipoAct.Contains("Monetario")) {
                             AsistenciaGravada = true;
