@@ -157,6 +157,14 @@ namespace PribeZa.Tests
             new HorarioControl().Borrar(new HorarioInfo { ClaveHorario = empleado.ClaveHorario });
         }
 
+        /// <summary>A key typed into a box, as its KeyPress handlers take it: true when they refuse it.</summary>
+        public static bool Rechazada(Control caja, char letra)
+        {
+            KeyPressEventArgs tecla = new KeyPressEventArgs(letra);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(caja, new object[] { tecla });
+            return tecla.Handled;
+        }
+
         public static void Pulsar(Control ventana, string boton)
         {
             foreach (ToolStrip barra in Dialogos.Todos(ventana).OfType<ToolStrip>().ToList())

@@ -114,14 +114,9 @@ namespace PribeZa.Tests
                 dialogos.Buscar = "Pendiente De Capturar";
                 Pulsar(ventana, "TsbBuscar");
                 Pulsar(ventana, "TsbEditar");
-                // Typed in the name, a letter is taken and a digit refused.
-                Func<char, bool> rechazada = letra =>
-                {
-                    KeyPressEventArgs tecla = new KeyPressEventArgs(letra);
-                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Control<TextBox>(ventana, "TxtNombre"), new object[] { tecla });
-                    return tecla.Handled;
-                };
-                Assert.Equal(new[] { false, true }, new[] { rechazada('á'), rechazada('5') });
+                // Typed in the name, a letter is taken and a digit refused; in the number, a digit and not a dash.
+                Func<string, char, bool> rechazada = (caja, letra) => Rechazada(Control<TextBox>(ventana, caja), letra);
+                Assert.Equal(new[] { false, true, false, true }, new[] { rechazada("TxtNombre", 'á'), rechazada("TxtNombre", '5'), rechazada("TxtNumeroEmpleado", '7'), rechazada("TxtNumeroEmpleado", '-') });
                 Control<TextBox>(ventana, "TxtNombre").Text = "Pedro Equipo";
                 completar();
                 // There is no attendance bonus to give.
@@ -132,6 +127,11 @@ namespace PribeZa.Tests
                 Assert.Equal("612", Control<TextBox>(ventana, "TxtNumeroEmpleado").Text);
                 Control<TextBox>(ventana, "TxtNombre").Text = "Julia Campos";
                 completar();
+                // Not with the number of the employee edited before.
+                Control<TextBox>(ventana, "TxtNumeroEmpleado").Text = "611";
+                Pulsar(ventana, "TsbGuardar");
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Número de empleado existente"));
+                Control<TextBox>(ventana, "TxtNumeroEmpleado").Text = "612";
                 raton("PbxFotografia", "OnClick");
                 Control<CheckBox>(ventana, "CbxBonoTemprano").Checked = true;
                 Control<CheckBox>(ventana, "CbxSupervisor").Checked = true;

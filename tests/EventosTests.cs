@@ -196,6 +196,8 @@ namespace PribeZa.Tests
                     ComboBox formato = Control<ComboBox>(filtros, "DdlFormatosActas");
                     formato.SelectedItem = formato.Items.Cast<string>().Single(f => f.EndsWith("Prueba"));
                     Control<TextBox>(filtros, "TxtNombreJefe").Text = "Pedro Jefe";
+                    // The boss's position takes letters, not digits, as the other names do.
+                    Assert.Equal(new[] { false, true }, new[] { Rechazada(Control<TextBox>(filtros, "txtPuestoJefe"), 'J'), Rechazada(Control<TextBox>(filtros, "txtPuestoJefe"), '5') });
                     Pulsar(filtros, "TsbVerReporte");
                     Assert.True(dialogos.Paginas > 0);
                     string llena = ((RichTextBox)typeof(Filtros).GetField("m_rtbNuevo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(filtros)).Text;

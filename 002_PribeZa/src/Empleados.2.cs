@@ -873,9 +873,12 @@ namespace PribeZa
             TsbGuardar.Visible = !opcion;
             TsbCancelar.Visible = !opcion;
             tsbAltaRapida.Enabled = opcion;
-            // A new record resets the photo to the placeholder at the form's fixed size.
+            // A new record resets the photo to the placeholder at the form's fixed size, and has
+            // no current number or name for the duplicate check to pass over.
             if (RegistroNuevo == 1)
             {
+                NumeroActual = 0;
+                NombreActual = string.Empty;
                 Fotografia = Funcion.FixedSize(PribeZa.Properties.Resources.SinFoto, Ancho, Alto);
                 PbxFotografia.Height = Fotografia.Height;
                 PbxFotografia.Width = Fotografia.Width;

@@ -85,7 +85,7 @@ namespace PribeZa
                 TextBox Txt = (TextBox)sender;
                 // Only the named boxes are filtered. Name and position boxes accept letters, while
                 // the amount boxes accept numbers. Setting Handled rejects the key.
-                if (Txt.Name.Equals("TxtNombreJefe") || Txt.Name.Equals("TxtPuestoJefe") ||
+                if (Txt.Name.Equals("TxtNombreJefe") || Txt.Name.Equals("txtPuestoJefe") ||
                     Txt.Name.Equals("TxtNombreCoord") || Txt.Name.Equals("TxtPuestoCoord")) e.Handled = Funcion.ValidarCaracter(e.KeyChar, ValidacionTiposCronox.Letras, "");
                 if (Txt.Name.Equals("txtAguinaldo") || Txt.Name.Equals("txtVacacionesProporcionales") ||
                     Txt.Name.Equals("txtPrimaVacacional") || Txt.Name.Equals("txtImss") || Txt.Name.Equals("txtIspt")) e.Handled = Funcion.ValidarCaracter(e.KeyChar, ValidacionTiposCronox.Numeros, "");

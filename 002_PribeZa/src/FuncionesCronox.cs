@@ -35,7 +35,7 @@ namespace PribeZa
             switch (Tipo)
             {
                 case ValidacionTiposCronox.Numeros:
-                    Validacion = @"\0-9";
+                    Validacion = @"0-9" + "\x16" + "\x03" + "\x18";
                     break;
                 case ValidacionTiposCronox.Letras:
                     Validacion = @"a-zA-Z" + @"\.\,ÁÉÍÓÚáéíóúÜüÑñÇç" + "\x16" + "\x03" + "\x18" + @"\ ";
