@@ -282,13 +282,13 @@ namespace PribeZa.Tests
         /// <summary>
         /// A punctuality bonus of 100 with 10 minutes' grace and an attendance bonus of 200, on a
         /// Monday-to-Friday schedule: Wednesday's start inside the grace keeps both, one past it
-        /// loses punctuality, and an absence on Monday loses both.
+        /// loses punctuality, and an absence on Wednesday loses attendance.
         /// </summary>
         [Theory]
         [InlineData(5, false, "$100.00", "$200.00")]
         [InlineData(15, false, null, "$200.00")]
         [InlineData(0, true, null, null)]
-        public void Nominas_LosBonosSeConservanOSePierden(int minutos, bool lunesAusente, string puntualidad, string asistencia)
+        public void Nominas_LosBonosSeConservanOSePierden(int minutos, bool ausente, string puntualidad, string asistencia)
         {
             EmpleadoInfo empleado = SemanaTrabajada(2420, "Dora Bono", horario: d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Descanso = d < 5 ? 0 : 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 });
             empleado.MontoBonoTemprano = 100;
@@ -297,10 +297,10 @@ namespace PribeZa.Tests
             empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
             new EmpleadoControl().Guardar(empleado);
             RegistroControl registros = new RegistroControl();
-            foreach (RegistroInfo checada in registros.Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado }))
-                if (checada.Fecha.Day == 2 && lunesAusente)
+            foreach (RegistroInfo checada in registros.Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Where(c => c.Fecha.Day == 4))
+                if (ausente)
                     registros.Borrar(checada);
-                else if (checada.Fecha.Day == 4 && checada.TipoEvento == 0)
+                else if (checada.TipoEvento == 0)
                 {
                     checada.Fecha = checada.Fecha.AddMinutes(minutos);
                     registros.Guardar(checada);

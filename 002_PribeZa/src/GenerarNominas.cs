@@ -212,7 +212,7 @@ namespace PribeZa
                         {
                             Retardo = true;
                         }
-                        if (Revision.Falta)
+                        if (Revision.Falta || Revision.EsFalta)
                         {
                             Faltap = true;
                         }

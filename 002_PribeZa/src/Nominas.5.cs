@@ -224,7 +224,8 @@ namespace PribeZa
                             bonificacionTiempo = true;
                         }
 
-                        if (asis.Falta) {
+                        // The day's absence rows (ListaFaltasNuevo) carry it as EsFalta.
+                        if (asis.Falta || asis.EsFalta) {
                             bonificacionActividad = true;
                         }
 
