@@ -282,7 +282,7 @@ namespace PribeZa.Tests
         /// <summary>
         /// A punctuality bonus of 100 with 10 minutes' grace and an attendance bonus of 200, on a
         /// Monday-to-Friday schedule: Wednesday's start inside the grace keeps both, one past it
-        /// loses punctuality, and an absence on Wednesday loses attendance.
+        /// loses punctuality, and an absence on Wednesday loses both.
         /// </summary>
         [Theory]
         [InlineData(5, false, "$100.00", "$200.00")]
