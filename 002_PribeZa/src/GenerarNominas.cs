@@ -532,8 +532,10 @@ namespace PribeZa
 
                     bool PuntualidadGravada = false;
                     bool AsistenciaGravada = false;
-                    // The bonuses keep the conditions a change of employee applies above.
-                    if (BonTemp && !Retardo && (!TieneFalta(EsFalta2, Empleado2, ClaveHorario) || !Configuracion.PuntualDependeAsistencia))
+                    // The bonuses keep the conditions a change of employee applies above; the
+                    // absences are counted once, for both.
+                    bool FaltaBonos = (BonTemp || BonAsis) && TieneFalta(EsFalta2, Empleado2, ClaveHorario);
+                    if (BonTemp && !Retardo && (!FaltaBonos || !Configuracion.PuntualDependeAsistencia))
                     {
                         Puntualidad = MontoEarly;
                         // A bonus whose type contains "Monetario" is flagged as taxable. Other
@@ -543,7 +545,7 @@ namespace PribeZa
                             PuntualidadGravada = true;
                         }
                     }
-                    if (BonAsis == true && !Faltap && !TieneFalta(EsFalta2, Empleado2, ClaveHorario))
+                    if (BonAsis == true && !Faltap && !FaltaBonos)
                     {
                         Asistencia = MontoBonAsis;
                         if (TipoBonoAsisEmpl.Contains("Monetario"))

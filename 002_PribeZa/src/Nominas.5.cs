@@ -491,15 +491,16 @@ namespace PribeZa
 
                     // The bonus amounts and types are taken from the last record processed, kept on
                     // the conditions the change of employee applies. A type containing "Monetario"
-                    // marks the bonus as taxable.
-                    if (BonificacionT && !bonificacionTiempo && !(TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario) && confGeneralInfo.PuntualDependeAsistencia)) {
+                    // marks the bonus as taxable. The absences are counted once, for both bonuses.
+                    bool FaltaBonos = (BonificacionT || BonificacionA) && TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario);
+                    if (BonificacionT && !bonificacionTiempo && !(FaltaBonos && confGeneralInfo.PuntualDependeAsistencia)) {
                         Puntualidad = dblBonificaciontemp;
                         if (strtipoTemp.Contains("Monetario")) {
                             PuntualidadGravada = true;
                         }
                     }
 
-                    if (BonificacionA && !bonificacionActividad && !TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario)) {
+                    if (BonificacionA && !bonificacionActividad && !FaltaBonos) {
                         Asistencia = dblBonificacionact;
                         if (strTipoAct.Contains("Monetario")) {
                             AsistenciaGravada = true;
