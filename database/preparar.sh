@@ -9,7 +9,7 @@ if ! mariadb -e 'SELECT 1' >/dev/null 2>&1; then
     service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe --bind-address=127.0.0.1 >/dev/null 2>&1 &))
     for i in $(seq 1 30); do mariadb -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 1; done
 fi
-# A server stopped uncleanly can leave the system tables' indexes behind their rows (mysql.proc then
+# Files from a server that was not shut down can leave the system tables' indexes behind their rows (mysql.proc then
 # gives each procedure twice, and the connector refuses to call it): they are checked and repaired.
 mariadb-check --auto-repair --silent mysql >/dev/null
 
