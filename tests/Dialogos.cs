@@ -10,8 +10,8 @@ namespace PribeZa.Tests
 {
     /// <summary>
     /// Answers the modal windows a job opens, the way a user would: the save dialog gets Ruta, the
-    /// search dialog chooses the first row that shows Buscar, the preview is counted, printed when
-    /// Imprimir asks it, and closed, a print dialog is accepted,
+    /// search dialog chooses the first row that shows Buscar, the preview's pages are counted and
+    /// kept, it is printed when Imprimir asks it, and closed, a print dialog is accepted,
     /// message windows are read and closed, and questions are answered yes; the time clock's
     /// questions get the buttons queued in Botones, in turn; any other window is handed to Otra.
     /// </summary>
@@ -20,6 +20,7 @@ namespace PribeZa.Tests
         public string Ruta;
         public string Buscar;
         public int Paginas = -1;
+        public List<Bitmap> Hojas = new List<Bitmap>();
         public bool Imprimir, Impreso;
         public List<string> Mensajes = new List<string>();
         public Queue<string> Botones = new Queue<string>();
@@ -53,7 +54,9 @@ namespace PribeZa.Tests
                     // The pages the preview itself shows (Mono keeps them in page_infos).
                     PrintPreviewControl vista = Todos(ventana).OfType<PrintPreviewControl>().First();
                     vista.Refresh();
-                    Paginas = ((PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista) ?? new PreviewPageInfo[0]).Length;
+                    PreviewPageInfo[] hojas = (PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vista) ?? new PreviewPageInfo[0];
+                    Paginas = hojas.Length;
+                    Hojas = hojas.Select(hoja => new Bitmap(hoja.Image)).ToList();
                     if (Imprimir)
                     {
                         // The bar's Imprimir after this tick, so that the next one answers its print dialog.

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +73,11 @@ namespace PribeZa.Tests
                 filtros.Show();
                 Pulsar(filtros, "TsbVerReporte");
                 Assert.Equal(1, dialogos.Paginas);
+                // The page as the print code draws it: the headings each in its own third of the
+                // width, and the users on lines of their own below them.
+                List<bool[]> renglones = Renglones(dialogos.Hojas[0]);
+                Assert.True(renglones.Count > 1);
+                Assert.Equal(new[] { true, true, true }, renglones[0]);
                 // A second preview shows its page, and its Imprimir prints on the printer.
                 dialogos.Paginas = -1;
                 dialogos.Imprimir = true;
@@ -91,25 +99,63 @@ namespace PribeZa.Tests
             Assert.True(respaldos);
         }
 
+        /// <summary>For each band of inked pixel rows in a page's top quarter, which thirds of the width have ink.</summary>
+        static List<bool[]> Renglones(Bitmap hoja)
+        {
+            List<bool[]> renglones = new List<bool[]>();
+            bool tinta = false;
+            for (int y = 0; y < hoja.Height / 4; y++)
+            {
+                bool[] tercios = new bool[3];
+                for (int x = 0; x < hoja.Width; x++)
+                {
+                    Color punto = hoja.GetPixel(x, y);
+                    tercios[x * 3 / hoja.Width] |= punto.A > 128 && punto.GetBrightness() < 0.5f;
+                }
+                if (tercios.Any(t => t) && !tinta)
+                    renglones.Add(new bool[3]);
+                tinta = tercios.Any(t => t);
+                for (int i = 0; i < 3 && tinta; i++)
+                    renglones[renglones.Count - 1][i] |= tercios[i];
+            }
+            return renglones;
+        }
+
         [Fact]
         public void ReporteDeGrupos_ElegidosConLaBusqueda()
         {
+            // A second group with the same modules, so the two chosen ones take more than a page.
+            GrupoInfo turno = new GrupoInfo { Nombre = "Administradores de turno", NombreUsuarioCreo = "Administrador" };
+            foreach (PrivilegiosInfo privilegio in new GrupoControl().Cargar(new GrupoInfo { Nombre = "Administradores", ConsultaNormal = 1, CargarPrivilegios = 1 }).Single().Privilegios)
+                turno.Privilegios.Add(new PrivilegiosInfo { Modulo = privilegio.Modulo, Visualizar = 1 });
+            new GrupoControl().Guardar(turno);
+            turno = new GrupoControl().Cargar(new GrupoInfo { Nombre = turno.Nombre, ConsultaNormal = 1 }).Single();
             string ruta = Path.Combine(Path.GetTempPath(), "grupos_" + Guid.NewGuid().ToString("N") + ".csv");
-            using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Administradores" })
-            using (Filtros filtros = new Filtros("Grupos", true))
+            try
             {
-                filtros.Show();
-                Control<Button>(filtros, "BtnCargarGenerico").PerformClick();
-                DataGridView elegidos = Control<DataGridView>(filtros, "DgvGenerico");
-                Assert.Equal("Administradores", elegidos.Rows[0].Cells[1].Value);
+                using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Administradores" })
+                using (Filtros filtros = new Filtros("Grupos", true))
+                {
+                    filtros.Show();
+                    Control<Button>(filtros, "BtnCargarGenerico").PerformClick();
+                    DataGridView elegidos = Control<DataGridView>(filtros, "DgvGenerico");
+                    Assert.Equal(new[] { "Administradores", "Administradores de turno" }, elegidos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(n => n));
 
-                Pulsar(filtros, "TsbVerReporte");
-                Assert.Equal(1, dialogos.Paginas);
+                    // Every row printed, on as many pages as the footer's "Página n de m" counts.
+                    Pulsar(filtros, "TsbVerReporte");
+                    Assert.True(dialogos.Paginas > 1);
+                    Assert.Equal(dialogos.Paginas, typeof(Filtros).GetField("TotalPaginas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(filtros));
 
-                Pulsar(filtros, "TsbExportarExcel");
-                string texto = File.ReadAllText(ruta);
-                Assert.Contains("\"Nombre del grupo:\",\"Administradores\",", texto);
-                Assert.Contains("\"Configuración General\",\"Si\"", texto);
+                    Pulsar(filtros, "TsbExportarExcel");
+                    string texto = File.ReadAllText(ruta);
+                    Assert.Contains("\"Nombre del grupo:\",\"Administradores\",", texto);
+                    Assert.Contains("\"Nombre del grupo:\",\"Administradores de turno\",", texto);
+                    Assert.Contains("\"Configuración General\",\"Si\"", texto);
+                }
+            }
+            finally
+            {
+                new GrupoControl().Borrar(new GrupoInfo { ClaveGrupo = turno.ClaveGrupo });
             }
         }
     }

@@ -49,6 +49,11 @@ namespace PribeZa
                     px_lineas = PtdDocumento.DefaultPageSettings.PaperSize.Height - PtdDocumento.DefaultPageSettings.Margins.Bottom - PtdDocumento.DefaultPageSettings.Margins.Top - 65;
                 }
 
+                // PrintPage puts rows from 25 below the top margin down to its limit (arriba, the
+                // margin height less 60), so that is the room a page has for them.
+                px_lineas -= PtdDocumento.DefaultPageSettings.Margins.Top + 20;
+                PageSettings pagina = PtdDocumento.DefaultPageSettings;
+                Medir(Filas, (pagina.Landscape ? pagina.PaperSize.Height : pagina.PaperSize.Width) - pagina.Margins.Left - pagina.Margins.Right);
                 float posiciony = PtdDocumento.DefaultPageSettings.Margins.Top;
                 NumeroPaginas = 1;
                 int paginas = 1;
@@ -146,7 +151,6 @@ namespace PribeZa
                     }
                     foreach (Fila fila in filas_repetir)
                     {
-                        superior += fila.Alto;
                         x = izquierda + fila.InicioX;
                         fuente = Fuentes(fila.Tipo);
                         if (fila.Tipo == Formato.LineaNegra)
@@ -161,6 +165,7 @@ namespace PribeZa
                                 x += columna.Ancho;
                             }
                         }
+                        superior += fila.Alto;
                     }//for filas_repetir
                 }//primera página
 
@@ -243,9 +248,8 @@ namespace PribeZa
                                         alineacion = Funcion.AlineacionTexto(columna.Valor, fuente, (int)columna.Ancho, e.Graphics, true);
                                     else if (columna.Alineacion == 2)
                                         alineacion = Funcion.AlineacionTexto(columna.Valor, fuente, (int)columna.Ancho, e.Graphics, false);
-                                    // Text columns in the main loop do not advance x here, so each
-                                    // one is placed only by its alignment offset and its own Alto.
                                     e.Graphics.DrawString(columna.Valor, fuente, new SolidBrush(columna.ColorLetra), x + alineacion, superior + columna.Alto);
+                                    x += columna.Ancho;
                                 }// cada columna de la fila
                             }
                             superior += Filas[NumeroFila].Alto; NumeroFila++;
@@ -322,9 +326,8 @@ namespace PribeZa
                 /* Si es el acta, revisa las paginas pendientes, como los documentos son gigantes se realizó el cambio */
                 if (!Modulo.Equals("Actas"))
                 {
-                    // More pages are requested while at least two rows are unprinted. The
-                    // comparison is against Count - 1.
-                    if (NumeroFila < Filas.Count - 1)
+                    // More pages are requested while any row is unprinted.
+                    if (NumeroFila < Filas.Count)
                     {
                         NumeroPaginas++; 
                         NumeroPagina++;
@@ -362,6 +365,36 @@ namespace PribeZa
             finally
             {
                 Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Supplies what the report builders leave empty, before the pages are counted: a cell
+        /// without a width gets an equal share of what the cells with one leave of the row's width
+        /// (from where the row, or its nested rows, start to the right margin), and a text row is
+        /// at least one line of its font high, a mixed one of its cells' largest (the setter adds
+        /// its 5 of spacing).
+        /// </summary>
+        private void Medir(List<Fila> filas, float ancho)
+        {
+            foreach (Fila fila in filas)
+            {
+                float libre = ancho - fila.InicioX, x = 0;
+                fila.Columnas.ForEach(columna => libre -= columna.Ancho);
+                int sinAncho = fila.Columnas.FindAll(columna => columna.Ancho == 0).Count;
+                float alto = fila.Tipo == Formato.Mixta ? 0 : Fuentes(fila.Tipo).GetHeight(100);
+                foreach (Columna columna in fila.Columnas)
+                {
+                    if (fila.Tipo == Formato.Mixta)
+                        alto = Math.Max(alto, Fuentes(columna.Tipo).GetHeight(100));
+                    if (columna.Ancho == 0)
+                        columna.Ancho = libre / sinAncho;
+                    if (columna.Tipo == Formato.TieneFilas)
+                        Medir(columna.Filas, ancho - fila.InicioX - x);
+                    x += columna.Ancho;
+                }
+                if (fila.Tipo != Formato.LineaNegra && fila.Alto < alto)
+                    fila.Alto = alto;
             }
         }
 
