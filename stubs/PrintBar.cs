@@ -43,7 +43,7 @@ namespace PrintBar
         public ucPrintBar()
         {
             tscmbZoom.DropDownStyle = ComboBoxStyle.DropDownList;
-            tscmbZoom.TextChanged += (s, e) => Zoom = ValorZoom(tscmbZoom.Text);
+            tscmbZoom.SelectedIndexChanged += (s, e) => Zoom = ValorZoom(tscmbZoom.Text);
             tsbImprimir.Click += (s, e) => Imprimir();
             tsbPagina.Click += (s, e) => ConfigurarPagina();
             Items.AddRange(new ToolStripItem[] { tsbImprimir, tsbPagina, tscmbZoom });

@@ -99,6 +99,20 @@ namespace PribeZa.Tests
             Assert.True(respaldos);
         }
 
+        [Fact]
+        public void VistaPrevia_LaPaginaBajoLaBarraYSuZoom()
+        {
+            using (VistaPrevia ventana = new VistaPrevia(new System.Drawing.Printing.PrintDocument(), null))
+            {
+                ventana.Show();
+                PrintPreviewControl pagina = Dialogos.Todos(ventana).OfType<PrintPreviewControl>().Single();
+                PrintBar.ucPrintBar barra = Dialogos.Todos(ventana).OfType<PrintBar.ucPrintBar>().Single();
+                Assert.True(pagina.Top >= barra.Bottom);
+                barra.tscmbZoom.SelectedItem = "100%";
+                Assert.Equal(1, pagina.Zoom);
+            }
+        }
+
         /// <summary>For each band of inked pixel rows in a page's top quarter, which thirds of the width have ink.</summary>
         static List<bool[]> Renglones(Bitmap hoja)
         {

@@ -33,6 +33,8 @@ namespace PribeZa
             this.Preview.Name = "Vista Previa";
             this.PrbVistaPrevia.PreviewControl = Preview;
             this.Controls.Add(Preview);
+            // In front, the preview is docked after the bar and fills what it leaves, below it.
+            Preview.BringToFront();
 
             this.PrbVistaPrevia.Document = this.Documento;
             this.PrbVistaPrevia.loadDefaults();
