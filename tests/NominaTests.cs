@@ -78,6 +78,18 @@ namespace PribeZa.Tests
             return empleado;
         }
 
+        /// <summary>The Generar Nómina window with the template's receipts computed for the week of 2 March 2026.</summary>
+        static GenerarNomina CalcularPlantilla(string plantilla)
+        {
+            GenerarNomina generar = new GenerarNomina();
+            generar.Show();
+            Control<ComboBox>(generar, "cmbPlantilla").SelectedItem = plantilla;
+            Control<DateTimePicker>(generar, "dtpInicio").Value = new DateTime(2026, 3, 2);
+            Control<DateTimePicker>(generar, "dtpFin").Value = new DateTime(2026, 3, 8);
+            Control<Button>(generar, "btnCalcular").PerformClick();
+            return generar;
+        }
+
         /// <summary>The next receipt's folio, as Control del Sistema stores it.</summary>
         static void Folio(string siguiente)
         {
@@ -215,13 +227,8 @@ namespace PribeZa.Tests
             try
             {
                 using (Dialogos dialogos = new Dialogos())
-                using (GenerarNomina generar = new GenerarNomina())
+                using (GenerarNomina generar = CalcularPlantilla("Semanal"))
                 {
-                    generar.Show();
-                    Control<ComboBox>(generar, "cmbPlantilla").SelectedItem = "Semanal";
-                    Control<DateTimePicker>(generar, "dtpInicio").Value = new DateTime(2026, 3, 2);
-                    Control<DateTimePicker>(generar, "dtpFin").Value = new DateTime(2026, 3, 8);
-                    Control<Button>(generar, "btnCalcular").PerformClick();
                     Assert.Equal(2, Control<DataGridView>(generar, "dgvEmpleados").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                     // The concepts show their names.
                     Clic(Control<DataGridView>(generar, "dgvEmpleados"), "NombreEmpleado", 0);
@@ -281,14 +288,18 @@ namespace PribeZa.Tests
 
         /// <summary>
         /// A punctuality bonus of 100 with 10 minutes' grace and an attendance bonus of 200, on a
-        /// Monday-to-Friday schedule: Wednesday's start inside the grace keeps both, one past it
-        /// loses punctuality, and an absence on Wednesday loses both.
+        /// Monday-to-Friday schedule, in Nómina and in Generar Nómina (a template of the employee):
+        /// Wednesday's start inside the grace keeps both, one past it loses punctuality, an absence
+        /// on Wednesday loses attendance, and punctuality too when Control del Sistema makes it
+        /// depend on attendance; a holiday on Friday keeps both.
         /// </summary>
         [Theory]
-        [InlineData(5, false, "$100.00", "$200.00")]
-        [InlineData(15, false, null, "$200.00")]
-        [InlineData(0, true, null, null)]
-        public void Nominas_LosBonosSeConservanOSePierden(int minutos, bool ausente, string puntualidad, string asistencia)
+        [InlineData(5, false, false, false, "$100.00", "$200.00")]
+        [InlineData(15, false, false, false, null, "$200.00")]
+        [InlineData(0, true, false, false, "$100.00", null)]
+        [InlineData(0, true, false, true, null, null)]
+        [InlineData(0, false, true, false, "$100.00", "$200.00")]
+        public void Nominas_LosBonosSeConservanOSePierden(int minutos, bool ausente, bool feriado, bool dependeAsistencia, string puntualidad, string asistencia)
         {
             EmpleadoInfo empleado = SemanaTrabajada(2420, "Dora Bono", horario: d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = d < 5 ? 1 : 0, Descanso = d < 5 ? 0 : 1, Entrada = new DateTime(1900, 1, 1, 9, 0, 0), Salida = 540, InicioDia = new DateTime(1900, 1, 1, 5, 0, 0), FinDia = 1200 });
             empleado.MontoBonoTemprano = 100;
@@ -297,19 +308,46 @@ namespace PribeZa.Tests
             empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
             new EmpleadoControl().Guardar(empleado);
             RegistroControl registros = new RegistroControl();
-            foreach (RegistroInfo checada in registros.Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Where(c => c.Fecha.Day == 4))
-                if (ausente)
+            foreach (RegistroInfo checada in registros.Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Where(c => c.Fecha.Day == (feriado ? 6 : 4)))
+                if (ausente || feriado)
                     registros.Borrar(checada);
                 else if (checada.TipoEvento == 0)
                 {
                     checada.Fecha = checada.Fecha.AddMinutes(minutos);
                     registros.Guardar(checada);
                 }
-            Calcular(empleado, nominas =>
+            if (feriado)
+                new DiasFeriadosControl().Guardar(new DiasFeriadosInfo { Fecha = new DateTime(2026, 3, 6), Comentario = "Feriado", Estado = "Activo" });
+            ConfiguracionGeneralInfo configuracion = new ConfiguracionGeneralControl().Cargar();
+            configuracion.PuntualDependeAsistencia = dependeAsistencia;
+            new ConfiguracionGeneralControl().Guardar(configuracion);
+            PlantillaInfo plantilla = new PlantillaInfo { Nombre = "Bonos", FechaPago = new DateTime(2026, 3, 9) };
+            plantilla.EmpleadosPlantillas.Add(new EmpleadosPlantillaInfo { ClaveEmpleado = empleado.ClaveEmpleado });
+            new PlantillaControl().Guardar(plantilla);
+            try
             {
-                Func<string, object> bono = clave => Control<DataGridView>(nominas, "dgvPercepciones").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => (string)r.Cells["ClaveInternaP"].Value == clave)?.Cells["ExentoP"].Value;
-                Assert.Equal(new object[] { puntualidad, asistencia }, new[] { bono("010"), bono("016") });
-            });
+                using (new Dialogos())
+                using (GenerarNomina generar = CalcularPlantilla("Bonos"))
+                {
+                    Clic(Control<DataGridView>(generar, "dgvEmpleados"), "NombreEmpleado", 0);
+                    Func<string, object> bono = concepto => Control<DataGridView>(generar, "dgvPercepciones").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => (string)r.Cells["ClaveP"].FormattedValue == concepto)?.Cells["ExentoP"].FormattedValue;
+                    Assert.Equal(new object[] { puntualidad, asistencia }, new[] { bono("Premios por puntualidad"), bono("Otros") });
+                }
+                Calcular(empleado, nominas =>
+                {
+                    Func<string, object> bono = clave => Control<DataGridView>(nominas, "dgvPercepciones").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => (string)r.Cells["ClaveInternaP"].Value == clave)?.Cells["ExentoP"].Value;
+                    Assert.Equal(new object[] { puntualidad, asistencia }, new[] { bono("010"), bono("016") });
+                });
+            }
+            finally
+            {
+                new PlantillaControl().Borrar(new PlantillaControl().Cargar(new PlantillaInfo()).Single(p => p.Nombre == "Bonos"));
+                foreach (DiasFeriadosInfo dia in new DiasFeriadosControl().Cargar(new DiasFeriadosInfo()))
+                    new DiasFeriadosControl().Borrar(dia);
+                configuracion.PuntualDependeAsistencia = false;
+                new ConfiguracionGeneralControl().Guardar(configuracion);
+                Borrar(empleado);
+            }
         }
 
         [Fact]

@@ -374,6 +374,14 @@ namespace PribeZa
                         faltaInfoExtra.TipoBonificacion = empleadoActual.TipoBonificacion;
                         faltaInfoExtra.PorcentajeBonificacion = empleadoActual.PorcentajePagarBono;
                         faltaInfoExtra.MinutosBonificacion = empleadoActual.MinutosHolguraBonificacion;
+                        // The bonuses the payroll reads from a period's last row, as the attendance
+                        // rows carry them.
+                        faltaInfoExtra.RecibeBonoTemprano = empleadoActual.RecibeBonoTemprano;
+                        faltaInfoExtra.RecibeBonoAsistencia = empleadoActual.RecibeBonoAsistencia;
+                        faltaInfoExtra.MontoBonoTemprano = empleadoActual.MontoBonoTemprano;
+                        faltaInfoExtra.MontoBonoAsistencia = empleadoActual.MontoBonoAsistencia;
+                        faltaInfoExtra.TipoBonoTemprano = empleadoActual.TipoBonoTemprano;
+                        faltaInfoExtra.TipoBonoAsistencia = empleadoActual.TipoBonoAsistencia;
                         // fechaInicio is the current loop day here, or the start picker's value on
                         // the first pass. The merge step relies on the date part of
                         // InicioActividades.
@@ -387,11 +395,12 @@ namespace PribeZa
 
                         if (tiempo != null)
                         {
-                            faltaInfoExtra.HoraInicio = tiempo.Entrada;
+                            // The schedule's start on the row's day, as the attendance rows carry it.
+                            faltaInfoExtra.HoraInicio = Convert.ToDateTime(fechaInicio.ToShortDateString() + " " + tiempo.Entrada.ToString("H:mm:ss"));
                             // Salida holds minutes from entry and RegresoComer the meal minutes.
                             // Example: Entrada 08:00, Salida 540 and RegresoComer 60 give HoraFin
                             // 17:00 and 480 working minutes.
-                            faltaInfoExtra.HoraFin = tiempo.Entrada.AddMinutes(tiempo.Salida);
+                            faltaInfoExtra.HoraFin = faltaInfoExtra.HoraInicio.AddMinutes(tiempo.Salida);
                             // Durations are stored as time after 1900-01-01 00:00, so 480 minutes
                             // reads as 08:00.
                             DateTime tiemposLaborales = new DateTime(1900, 1, 1, 0, 0, 0);

@@ -533,9 +533,10 @@ namespace PribeZa
                     bool PuntualidadGravada = false;
                     bool AsistenciaGravada = false;
                     // The bonuses keep the conditions a change of employee applies above; the
-                    // absences are counted once, for both.
+                    // absences are counted once, for both, and an absence row of the period
+                    // (Faltap) is one too.
                     bool FaltaBonos = (BonTemp || BonAsis) && TieneFalta(EsFalta2, Empleado2, ClaveHorario);
-                    if (BonTemp && !Retardo && (!FaltaBonos || !Configuracion.PuntualDependeAsistencia))
+                    if (BonTemp && !Retardo && (!(FaltaBonos || Faltap) || !Configuracion.PuntualDependeAsistencia))
                     {
                         Puntualidad = MontoEarly;
                         // A bonus whose type contains "Monetario" is flagged as taxable. Other

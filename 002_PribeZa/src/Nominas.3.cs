@@ -320,6 +320,14 @@ namespace PribeZa
                         falta.TipoBonificacion = EmpleadoActual.TipoBonificacion;
                         falta.PorcentajeBonificacion = EmpleadoActual.PorcentajePagarBono;
                         falta.MinutosBonificacion = EmpleadoActual.MinutosHolguraBonificacion;
+                        // The bonuses the payroll reads from a period's last row, as the attendance
+                        // rows carry them.
+                        falta.RecibeBonoTemprano = EmpleadoActual.RecibeBonoTemprano;
+                        falta.RecibeBonoAsistencia = EmpleadoActual.RecibeBonoAsistencia;
+                        falta.MontoBonoTemprano = EmpleadoActual.MontoBonoTemprano;
+                        falta.MontoBonoAsistencia = EmpleadoActual.MontoBonoAsistencia;
+                        falta.TipoBonoTemprano = EmpleadoActual.TipoBonoTemprano;
+                        falta.TipoBonoAsistencia = EmpleadoActual.TipoBonoAsistencia;
                         // InicioActividades carries the evaluated day at midnight, and the merge
                         // below orders rows by it. FechaInicio holds the current day because the
                         // lines at the end of the loop advance it.
@@ -333,10 +341,11 @@ namespace PribeZa
                         if (HorarioActual != null)
                         {
                             
-                            falta.HoraInicio = HorarioActual.Entrada;
+                            // The schedule's start on the row's day, as the attendance rows carry it.
+                            falta.HoraInicio = Convert.ToDateTime(FechaInicio.ToShortDateString() + " " + HorarioActual.Entrada.ToString("H:mm:ss"));
                             // Salida is a minute offset from Entrada. For example, 09:00 plus 540
                             // gives 18:00.
-                            falta.HoraFin = HorarioActual.Entrada.AddMinutes(HorarioActual.Salida);
+                            falta.HoraFin = falta.HoraInicio.AddMinutes(HorarioActual.Salida);
                             DateTime horaLaboral = new DateTime(1900, 01, 01, 00, 00, 00);
                             // Payable minutes are Salida minus RegresoComer, stored as a time on
                             // 1900-01-01. For example, 540 − 60 = 480 gives 08:00.

@@ -491,9 +491,10 @@ namespace PribeZa
 
                     // The bonus amounts and types are taken from the last record processed, kept on
                     // the conditions the change of employee applies. A type containing "Monetario"
-                    // marks the bonus as taxable. The absences are counted once, for both bonuses.
+                    // marks the bonus as taxable. The absences are counted once, for both bonuses;
+                    // an absence row of the period (bonificacionActividad) is one too.
                     bool FaltaBonos = (BonificacionT || BonificacionA) && TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario);
-                    if (BonificacionT && !bonificacionTiempo && !(FaltaBonos && confGeneralInfo.PuntualDependeAsistencia)) {
+                    if (BonificacionT && !bonificacionTiempo && !((FaltaBonos || bonificacionActividad) && confGeneralInfo.PuntualDependeAsistencia)) {
                         Puntualidad = dblBonificaciontemp;
                         if (strtipoTemp.Contains("Monetario")) {
                             PuntualidadGravada = true;
