@@ -532,11 +532,11 @@ namespace PribeZa
 
                     bool PuntualidadGravada = false;
                     bool AsistenciaGravada = false;
-                    // The bonuses keep the conditions a change of employee applies above; the
-                    // absences are counted once, for both, and an absence row of the period
-                    // (Faltap) is one too.
-                    bool FaltaBonos = (BonTemp || BonAsis) && TieneFalta(EsFalta2, Empleado2, ClaveHorario);
-                    if (BonTemp && !Retardo && (!(FaltaBonos || Faltap) || !Configuracion.PuntualDependeAsistencia))
+                    // The bonuses keep the conditions a change of employee applies above. The
+                    // period has an absence when one of its rows is one (Faltap), or else when
+                    // TieneFalta counts one; once, for both.
+                    bool FaltaBonos = Faltap || ((BonTemp || BonAsis) && TieneFalta(EsFalta2, Empleado2, ClaveHorario));
+                    if (BonTemp && !Retardo && (!FaltaBonos || !Configuracion.PuntualDependeAsistencia))
                     {
                         Puntualidad = MontoEarly;
                         // A bonus whose type contains "Monetario" is flagged as taxable. Other
@@ -546,7 +546,7 @@ namespace PribeZa
                             PuntualidadGravada = true;
                         }
                     }
-                    if (BonAsis == true && !Faltap && !FaltaBonos)
+                    if (BonAsis == true && !FaltaBonos)
                     {
                         Asistencia = MontoBonAsis;
                         if (TipoBonoAsisEmpl.Contains("Monetario"))

@@ -491,17 +491,17 @@ namespace PribeZa
 
                     // The bonus amounts and types are taken from the last record processed, kept on
                     // the conditions the change of employee applies. A type containing "Monetario"
-                    // marks the bonus as taxable. The absences are counted once, for both bonuses;
-                    // an absence row of the period (bonificacionActividad) is one too.
-                    bool FaltaBonos = (BonificacionT || BonificacionA) && TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario);
-                    if (BonificacionT && !bonificacionTiempo && !((FaltaBonos || bonificacionActividad) && confGeneralInfo.PuntualDependeAsistencia)) {
+                    // marks the bonus as taxable. The period has an absence when one of its rows is
+                    // one (bonificacionActividad), or else when TieneFalta counts one; once, for both.
+                    bool FaltaBonos = bonificacionActividad || ((BonificacionT || BonificacionA) && TieneFalta(intTotalDiasAsistencia, intClaveEmpleadoAnt, claveHorario));
+                    if (BonificacionT && !bonificacionTiempo && !(FaltaBonos && confGeneralInfo.PuntualDependeAsistencia)) {
                         Puntualidad = dblBonificaciontemp;
                         if (strtipoTemp.Contains("Monetario")) {
                             PuntualidadGravada = true;
                         }
                     }
 
-                    if (BonificacionA && !bonificacionActividad && !FaltaBonos) {
+                    if (BonificacionA && !FaltaBonos) {
                         Asistencia = dblBonificacionact;
                         if (strTipoAct.Contains("Monetario")) {
                             AsistenciaGravada = true;
