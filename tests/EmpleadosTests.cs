@@ -196,6 +196,11 @@ namespace PribeZa.Tests
                 Assert.Equal(1, dialogos.Paginas);
                 Pulsar(filtros, "TsbExportarExcel");
                 Assert.Contains("Irma Reporte", System.IO.File.ReadAllText(ruta));
+                // The card: each of its rows within the column beside the photo.
+                Control<RadioButton>(filtros, "RbtFicha").Checked = true;
+                Pulsar(filtros, "TsbVerReporte");
+                Columna ficha = Filas(filtros)[0].Columnas[1];
+                Assert.All(ficha.Filas, fila => Assert.True(fila.Columnas.Sum(c => c.Ancho) <= ficha.Ancho));
             }
             ruta = ruta.Replace(".csv", "_horarios.csv");
             using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Reporte" })
@@ -205,6 +210,9 @@ namespace PribeZa.Tests
                 Control<Button>(filtros, "BtnCargarGenerico").PerformClick();
                 Pulsar(filtros, "TsbVerReporte");
                 Assert.Equal(1, dialogos.Paginas);
+                // On the page, Tuesday (no lunch) has its entry under the heading's "Entrada".
+                Func<string, float> entrada = dia => Filas(filtros).First(f => f.Columnas.Count > 3 && f.Columnas[0].Valor == dia).Columnas.Take(3).Sum(c => c.Ancho);
+                Assert.Equal(entrada("Día"), entrada("Martes"));
                 Pulsar(filtros, "TsbExportarExcel");
                 // Its working days with their times, and the hours of those days alone.
                 string texto = System.IO.File.ReadAllText(ruta);
@@ -215,6 +223,8 @@ namespace PribeZa.Tests
             empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 971, ConsultaNormal = 1 }).Single());
             new HorarioControl().Borrar(horario);
         }
+
+        static List<Fila> Filas(Filtros filtros) => (List<Fila>)typeof(Filtros).GetField("Filas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(filtros);
 
         [Fact]
         public void ConteoDePersonas_CuentaLasChecadasDeCadaDiaEnElLibro()

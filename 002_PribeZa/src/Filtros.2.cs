@@ -371,15 +371,15 @@ namespace PribeZa
         /// <summary>
         /// Supplies what the report builders leave empty, before the pages are counted: a cell
         /// without a width gets an equal share of what the cells with one leave of the row's width
-        /// (from where the row, or its nested rows, start to the right margin), and a text row is
-        /// at least one line of its font high, a mixed one of its cells' largest (the setter adds
-        /// its 5 of spacing).
+        /// (from where the row starts to the right margin; a nested column's rows share that
+        /// column's own width), and a text row is at least one line of its font high, a mixed one
+        /// of its cells' largest (the setter adds its 5 of spacing).
         /// </summary>
         private void Medir(List<Fila> filas, float ancho)
         {
             foreach (Fila fila in filas)
             {
-                float libre = ancho - fila.InicioX, x = 0;
+                float libre = ancho - fila.InicioX;
                 fila.Columnas.ForEach(columna => libre -= columna.Ancho);
                 int sinAncho = fila.Columnas.FindAll(columna => columna.Ancho == 0).Count;
                 float alto = fila.Tipo == Formato.Mixta ? 0 : Fuentes(fila.Tipo).GetHeight(100);
@@ -390,8 +390,7 @@ namespace PribeZa
                     if (columna.Ancho == 0)
                         columna.Ancho = libre / sinAncho;
                     if (columna.Tipo == Formato.TieneFilas)
-                        Medir(columna.Filas, ancho - fila.InicioX - x);
-                    x += columna.Ancho;
+                        Medir(columna.Filas, columna.Ancho);
                 }
                 if (fila.Tipo != Formato.LineaNegra && fila.Alto < alto)
                     fila.Alto = alto;

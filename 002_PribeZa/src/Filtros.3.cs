@@ -444,6 +444,12 @@ namespace PribeZa
                                                     _Fila.Columnas.Add(_Fila.CrearColumna(Dias[Semana]
                                                                             + " " + Fecha.ToShortTimeString(), 0, Formato.Arial24Negrita));
                                                 }
+                                                else
+                                                {
+                                                    // A day without lunch keeps its place under the heading's lunch columns.
+                                                    _Fila.Columnas.Add(_Fila.CrearColumna("", 0, Formato.Arial24Negrita));
+                                                    _Fila.Columnas.Add(_Fila.CrearColumna("", 0, Formato.Arial24Negrita));
+                                                }
                                             }
                                             else
                                             {
