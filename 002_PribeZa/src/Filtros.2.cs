@@ -51,8 +51,8 @@ namespace PribeZa
 
                 // PrintPage puts rows from 25 below the top margin down to its limit (arriba, the
                 // margin height less 60), so that is the room a page has for them.
-                px_lineas -= PtdDocumento.DefaultPageSettings.Margins.Top + 20;
                 PageSettings pagina = PtdDocumento.DefaultPageSettings;
+                px_lineas -= pagina.Margins.Top + 20;
                 Medir(Filas, (pagina.Landscape ? pagina.PaperSize.Height : pagina.PaperSize.Width) - pagina.Margins.Left - pagina.Margins.Right);
                 float posiciony = PtdDocumento.DefaultPageSettings.Margins.Top;
                 NumeroPaginas = 1;

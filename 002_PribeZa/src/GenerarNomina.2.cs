@@ -396,7 +396,7 @@ namespace PribeZa
                         if (tiempo != null)
                         {
                             // The schedule's start on the row's day, as the attendance rows carry it.
-                            faltaInfoExtra.HoraInicio = Convert.ToDateTime(fechaInicio.ToShortDateString() + " " + tiempo.Entrada.ToString("H:mm:ss"));
+                            faltaInfoExtra.HoraInicio = fechaInicio.Date.Add(tiempo.Entrada.TimeOfDay);
                             // Salida holds minutes from entry and RegresoComer the meal minutes.
                             // Example: Entrada 08:00, Salida 540 and RegresoComer 60 give HoraFin
                             // 17:00 and 480 working minutes.

@@ -342,7 +342,7 @@ namespace PribeZa
                         {
                             
                             // The schedule's start on the row's day, as the attendance rows carry it.
-                            falta.HoraInicio = Convert.ToDateTime(FechaInicio.ToShortDateString() + " " + HorarioActual.Entrada.ToString("H:mm:ss"));
+                            falta.HoraInicio = FechaInicio.Date.Add(HorarioActual.Entrada.TimeOfDay);
                             // Salida is a minute offset from Entrada. For example, 09:00 plus 540
                             // gives 18:00.
                             falta.HoraFin = falta.HoraInicio.AddMinutes(HorarioActual.Salida);
