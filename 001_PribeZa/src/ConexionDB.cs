@@ -328,9 +328,9 @@ namespace PribeZa
                 Acceso.GuardarConexion("server=" + TxtNombreServidor.Text + "; user id=" + TxtNombreUsuario.Text + "; password=" + TxtContrasenia.Text + "; database=" + TxtNombreBaseDatos.Text + ";", 0);
                 this.Close();
             }else if(Funcion.Mensaje("Deseas configurarlo manualmente.", MensajeTipo.Pregunta)== DialogResult.Yes){
-                NuevaVentana.Tag = true;
                 AccesoBaseDatosControl Acceso = new AccesoBaseDatosControl();
                 Acceso.GuardarConexion("server=" + TxtNombreServidor.Text + "; user id=" + TxtNombreUsuario.Text + "; password=" + TxtContrasenia.Text + "; database=" + TxtNombreBaseDatos.Text + ";", 0);
+                NuevaVentana.Tag = true;
                 this.Close();
             }
             }catch(SystemException ex){

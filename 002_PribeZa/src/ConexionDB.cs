@@ -301,9 +301,9 @@ namespace PribeZa
 
 
         /// <summary>
-        /// A successful save sets Tag to true and closes the dialog. If the save fails, the user is
-        /// asked whether to keep the values anyway. Answering yes also sets Tag and closes;
-        /// answering no leaves the dialog open and Tag unchanged.
+        /// A successful save sets Tag to true and closes the dialog. If the test fails, the user is
+        /// asked whether to keep the values anyway. Answering yes saves them, then sets Tag and
+        /// closes; answering no, or a save that fails, leaves the dialog open and Tag unchanged.
         /// </summary>
         private void BtnAceptar_Click ( object sender , EventArgs e )
         {
@@ -324,13 +324,13 @@ namespace PribeZa
                 {
                     if ( Funcion . MensajeCronox ( "Deseas configurarlo manualmente." , MensajeTipoCronox . Pregunta ) == DialogResult . Yes )
                     {
-                        NuevaVentana . Tag = true;
                         AccesoBaseDatosControl Evolucion = new AccesoBaseDatosControl ( );
                         string Conexion = "server=" + TxtNombreServidor . Text +
                             "; user id=" + TxtNombreUsuario . Text +
                             "; password=" + TxtContrasenia . Text + "; database=" + 
                             TxtNombreBaseDatos . Text + ";";
                         Evolucion . GuardarConexion ( Conexion , 0 );
+                        NuevaVentana . Tag = true;
                         Close ( );
                     }
                 }
