@@ -1496,7 +1496,7 @@ namespace PribeZa
                 TipoMensaje = -5;
                 if (IsHandleCreated)
                 {
-                    BeginInvoke(ActualizarGUI);
+                    Invoke(ActualizarGUI);
                 }
                 if (Properties.Settings.Default.ComoRegistrarEventos == 1 && !NumeroValido)
                 {
@@ -2395,7 +2395,7 @@ namespace PribeZa
                                     Horas = MinutosIntermedios;
                                     FechaInicio = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + SI.HoraInicio.AddMinutes(Horas).ToShortTimeString());
                                     FechaFin = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + SI.HoraInicio.AddMinutes(SI.Duracion).ToShortTimeString());
-                                    if (DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaInicio) < 0 && DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaFin) > 0)
+                                    if (DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaInicio) < 0 || DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaFin) > 0)
                                     {
                                         SI.Dispose();
                                         continue;
@@ -2504,7 +2504,7 @@ namespace PribeZa
                                 Horas = MinutosIntermedios;
                                 FechaInicio = System.Convert.ToDateTime(PI.FechaInicio.ToShortDateString() + " " + PI.HoraInicio.AddMinutes(-(Horas)).ToShortTimeString());
                                 FechaFin = System.Convert.ToDateTime(PI.FechaFin.ToShortDateString() + " " + PI.HoraInicio.AddMinutes(PI.Duracion).ToShortTimeString());
-                                if (DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaInicio) < 0 && DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaFin) > 0)
+                                if (DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaInicio) < 0 || DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaFin) > 0)
                                 {
                                     PI.Dispose();
                                     continue;
@@ -2527,7 +2527,7 @@ namespace PribeZa
                                 Horas = MinutosIntermedios;
                                 FechaInicio = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + SI.HoraInicio.AddMinutes(-(Horas)).ToShortTimeString());
                                 FechaFin = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + SI.HoraInicio.AddMinutes(SI.Duracion).ToShortTimeString());
-                                if (DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaInicio) < 0 && DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaFin) > 0)
+                                if (DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaInicio) < 0 || DateTime.Compare(System.DateTime.Now.AddDays(-indice), FechaFin) > 0)
                                 {
                                     SI.Dispose();
                                     continue;
@@ -3411,7 +3411,7 @@ namespace PribeZa
                                     {
                                         FechaInicio = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + SI.HoraInicio.ToShortTimeString());
                                         FechaFin = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + SI.HoraInicio.AddMinutes(SI.Duracion).ToShortTimeString());
-                                        if (DateTime.Compare(System.DateTime.Now, FechaInicio) >= 0 || DateTime.Compare(System.DateTime.Now, FechaFin) <= 0)
+                                        if (DateTime.Compare(System.DateTime.Now, FechaInicio) >= 0 && DateTime.Compare(System.DateTime.Now, FechaFin) <= 0)
                                         {
                                             EstaEnLimite = true;
                                             SI.Dispose();
@@ -3426,7 +3426,7 @@ namespace PribeZa
                                     // Duracion minutes.
                                     FechaInicio = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + Fin.ToShortTimeString());
                                     FechaFin = System.Convert.ToDateTime(SI.Fecha.ToShortDateString() + " " + FechaInicio.AddMinutes(SI.Duracion).ToShortTimeString());
-                                    if (DateTime.Compare(System.DateTime.Now, FechaInicio) >= 0 || DateTime.Compare(System.DateTime.Now, FechaFin) <= 0)
+                                    if (DateTime.Compare(System.DateTime.Now, FechaInicio) >= 0 && DateTime.Compare(System.DateTime.Now, FechaFin) <= 0)
                                     {
                                         EstaEnLimite = true;
                                         SI.Dispose();
@@ -3878,6 +3878,8 @@ namespace PribeZa
             // Called first for its side effects: it sets TipoHorario, MinutosRetardo and
             // MinutosFalta used below. Limites[0] is also the schedule number saved on rotating
             // schedules.
+            PorPermiso = false;
+            PorSancion = false;
             ArrayList Limites = CalcularLimites();
             Ocupado = true;
             if (!BuscarPermisoSancion())
