@@ -452,9 +452,10 @@ namespace PribeZa
                         detalleitem[x] = itemdetalle.ToString();
                         x++;
                     }
-                    // The discount is added once per line and is not multiplied by Cantidad. With
-                    // the example below, descuentos grows by 10 while the line subtotal is 180.
-                    descuentos += Math.Round(Double.Parse(detalleitem[(int)DetalleFactura.Descuento].ToString()), 2);
+                    // The per-unit discount is multiplied by Cantidad. With the example below,
+                    // descuentos grows by 20 while the line subtotal is 180.
+                    descuentos += Math.Round(Double.Parse(detalleitem[(int)DetalleFactura.Cantidad].ToString()) *
+                        Math.Round(Double.Parse(detalleitem[(int)DetalleFactura.Descuento].ToString()), 2), 2);
                     // Line subtotal rounded to cents, with the discount taken off each unit.
                     // Example: Cantidad 2, PrecioUnitario 100, Descuento 10 gives 2 × (100 − 10) =
                     // 180.00.
@@ -522,7 +523,7 @@ namespace PribeZa
                 if (datos[(int)FacturaEnum.CondicionesPago].ToString() != string.Empty)
                     comprobante.condicionesDePago = datos[(int)FacturaEnum.CondicionesPago].ToString();
                 // The subtotal sent out adds the discounts back, so it is the pre-discount amount.
-                // Example: 180 + 10 = 190.00.
+                // Example: 180 + 20 = 200.00.
                 comprobante.subTotal = decimal.Parse((subtotal + descuentos).ToString("F2"));
                 if (descuentos > 0)
                 {
