@@ -27,5 +27,13 @@ namespace PresentationControls
                 return Casillas;
             }
         }
+
+        /// <summary>Choosing an entry in the list ticks or clears its check box, as a click on it does.</summary>
+        protected override void OnSelectionChangeCommitted(System.EventArgs e)
+        {
+            if (SelectedIndex >= 0)
+                CheckBoxItems[SelectedIndex].Checked = !CheckBoxItems[SelectedIndex].Checked;
+            base.OnSelectionChangeCommitted(e);
+        }
     }
 }

@@ -286,10 +286,9 @@ namespace PribeZa
                 if ((TxtSueldo.Tag.ToString() ==  "0") && (double.Parse(TxtSueldo.Text, System.Globalization.NumberStyles.Currency) > 0))
                 {
                     double salario = 0;
-                    // The Text was parsed with the Currency style just above, but is parsed again
-                    // here without it. A value with a currency sign fails this parse and leaves
-                    // salario at 0.
-                    double.TryParse(TxtSueldo.Text, out salario);
+                    // The Text is parsed again with the same Currency style used just above, so a
+                    // value with a currency sign is read correctly.
+                    double.TryParse(TxtSueldo.Text, System.Globalization.NumberStyles.Currency, System.Globalization.CultureInfo.CurrentCulture, out salario);
                     TxtSueldo.Text = salario.ToString();
                     TxtSueldo.Tag = salario;
                     // Each period divides by 8 hours and then by its days: daily /8, weekly /8/7,
@@ -390,9 +389,7 @@ namespace PribeZa
                 empleado.RecibeBonoTemprano = CbxBonoTemprano.Checked;
                 if (CbxBonoTemprano.Checked)
                 {
-                    // Only the first checkbox item's text is taken as the bonus type, whatever
-                    // else is checked. The list must have at least one item or this throws.
-                    empleado.TipoBonoTemprano = ((List<CheckBoxComboBoxItem>)DdlBonificacionTemprano.CheckBoxItems)[0].ComboBoxItem.ToString();
+                    empleado.TipoBonoTemprano = BonoMarcado(DdlBonificacionTemprano);
                     empleado.MinutosHolguraBonificacion = DtpMinutosBono.Value;
                     if (TxtMontoTemprano.Text != string.Empty)
                     {
@@ -402,7 +399,7 @@ namespace PribeZa
                 empleado.RecibeBonoAsistencia = CbxBonoAsistencia.Checked;
                 if (CbxBonoAsistencia.Checked)
                 {
-                    empleado.TipoBonoAsistencia = ((List<CheckBoxComboBoxItem>)DdlBonificacionAsistencia.CheckBoxItems)[0].ComboBoxItem.ToString();
+                    empleado.TipoBonoAsistencia = BonoMarcado(DdlBonificacionAsistencia);
                     if (TxtMontoAsistencia.Text != string.Empty)
                     {
                         empleado.MontoBonoAsistencia = double.Parse(TxtMontoAsistencia.Text);

@@ -197,6 +197,16 @@ namespace PribeZa
         }
 
         /// <summary>
+        /// The text of the list's first checked bonus; with none checked, its first item's. The
+        /// list must have at least one item or this throws.
+        /// </summary>
+        private string BonoMarcado(CheckBoxComboBox lista)
+        {
+            List<CheckBoxComboBoxItem> Casillas = (List<CheckBoxComboBoxItem>)lista.CheckBoxItems;
+            return (Casillas.Find(Casilla => Casilla.Checked) ?? Casillas[0]).ComboBoxItem.ToString();
+        }
+
+        /// <summary>
         /// The employees of the comma-separated keys get the supervisor; the others leave its team.
         /// </summary>
         private void ActualizarColaboradores(string claves, int claveSupervisor)
