@@ -40,8 +40,8 @@ namespace PribeZa
                     for (int i = 0; i < Dias; i++)
                     {
                         RegistroInfo Registro = new RegistroInfo();
-                        Registro.JustificacionI.FechaHoraReal = Convert.ToDateTime(DtpFechaInicioAsistencia.Value.AddDays(i).ToString("dd/MM/yyyy 00:00:00"));
-                        Registro.JustificacionI.FechaActualizacion = Convert.ToDateTime(DtpFechaInicioAsistencia.Value.AddDays(i).ToString("dd/MM/yyyy 23:59:59"));
+                        Registro.JustificacionI.FechaHoraReal = DtpFechaInicioAsistencia.Value.AddDays(i).Date;
+                        Registro.JustificacionI.FechaActualizacion = DtpFechaInicioAsistencia.Value.AddDays(i).Date.Add(new TimeSpan(23, 59, 59));
                         List<RegistroInfo> Lista = new RegistroControl().Cargar(Registro, false);
 
                         Hoja.Cells[Fila, 1].Value = DtpFechaInicioAsistencia.Value.AddDays(i).ToString("dddd, dd \'de\' MMMM \'de\' yyyy");
