@@ -206,7 +206,7 @@ namespace PribeZa
                                 // anchor week, wrapping to 1 after NumeroHorarios. For example,
                                 // with 3 shifts, anchor shift 3 and 15 days, Semanas = 2 and the
                                 // shift goes 3 → 1 → 2.
-                                Semanas = (DiasIntermedios / 7);
+                                Semanas = ((DiasIntermedios - 1) / 7);
                                 if (Semanas == 0)
                                     Semanas = 1;
                                 NumeroHorarioActual = registroAnterior.NumeroHorarioActual;
@@ -712,7 +712,7 @@ namespace PribeZa
                 }
                 FechaInicio = FechaTemporal;
                 FechaTemporal = FechaTemporal.AddDays(1);
-                if (DateTime.Compare(FechaFin, FechaTemporal) <= 0)
+                if (DateTime.Compare(FechaFin, FechaTemporal) < 0)
                     break;
             }
             // True only when the missed days strictly exceed totalDias. Equal counts return false.
