@@ -29,13 +29,14 @@ namespace PribeZa
         //CREA ARCHIVO DE NOMIPAQ:
         private void ArchivoNomipaq(string rutaArchivo)
         {
+            StreamWriter FD = null;
             try
             {
                 Cursor = Cursors.WaitCursor;
                 string cArchivo = rutaArchivo;
                 // Opened in append mode with code page 1252. Running the export again to the same
                 // path adds to the existing records.
-                StreamWriter FD = new StreamWriter(cArchivo, true, Encoding.GetEncoding(1252));
+                FD = new StreamWriter(cArchivo, true, Encoding.GetEncoding(1252));
                 int iPeriodo = 0;
                 ArrayList alDescansos = new ArrayList();
                 ArrayList alDiasFeriados = new ArrayList();
@@ -263,7 +264,7 @@ namespace PribeZa
                                                 FD.WriteLine("D " + RellenarEspacios(item.TipoPeriodoNomipaq, true, 22) + RellenarEspacios("", true, 1) + RellenarEspacios(iPeriodo.ToString(), false, 3) + RellenarEspacios("", true, 1) + "2" + RellenarEspacios("", true, 19) + RellenarEspacios(configuracion.HorasExtras3, true, 33) + RellenarEspacios("", true, 1) + RellenarEspacios(double.Parse(datosE3[3].ToString()).ToString("F2"), false, 15) + RellenarEspacios("", true, 1) + RellenarEspacios(Convert.ToDateTime(alDias[day]).ToShortDateString(), true, 15) + RellenarEspacios("", true, 1) + RellenarEspacios(Convert.ToDateTime(alDias[day]).Year.ToString(), true, 4) + RellenarEspacios("", true, 28));
 
                                                 //horas extras triples de dias festivos
-                                                if (bEsAsis)
+                                                if (!(Double.Parse(datosE3[1]) > 0))
                                                 {
                                                     iContExtra++;
                                                     iContAsis++;
@@ -347,6 +348,10 @@ namespace PribeZa
                                         iContDescan++;
                                     }
                                 }
+                            }
+                            else if (Convert.ToDateTime(alDias[day]).Date == alAsistencias[iContAsis].InicioActividades.Date)
+                            {
+                                iContAsis++;
                             }
                         }
 
@@ -561,6 +566,7 @@ namespace PribeZa
             {
                 // The cursor is restored on every path, including after an error.
                 Cursor = Cursors.Default;
+                if (FD != null) FD.Close();
             }
         }
     }
