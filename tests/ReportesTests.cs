@@ -205,7 +205,7 @@ namespace PribeZa.Tests
                 OfficeOpenXml.ExcelWorksheet hoja = paquete.Workbook.Worksheets[1];
                 string[] renglon = Enumerable.Range(1, 30).Select(c => Convert.ToString(hoja.Cells[16, c].Value)).Where(v => v != "").ToArray();
                 // Attended, late, unjustified absence, permit, holiday; then the overtime past the schedule.
-                Assert.Equal(new[] { "2001", "Nora Semana", "Semana", "A", "R", "FI", "P", "D" }, renglon.Take(8));
+                Assert.Equal(new[] { "2001", "Nora Semana", "Semana", "A", "R", "FI", "P", "FE" }, renglon.Take(8));
                 Assert.Equal(2.0833, double.Parse(renglon[8], System.Globalization.CultureInfo.InvariantCulture), 4);
             }
         }

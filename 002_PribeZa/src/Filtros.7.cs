@@ -692,7 +692,7 @@ namespace PribeZa
                         FechaInicio = FechaTemporal;
                         FechaFin = Convert.ToDateTime(FechaInicio.ToShortDateString() + " 23:59:00");
 
-                    } while (DateTime.Compare(this.DtpFechaFinAsistencia.Value, FechaTemporal) > 0);
+                    } while (DateTime.Compare(this.DtpFechaFinAsistencia.Value.Date, FechaTemporal.Date) >= 0);
                 }
             }
             #endregion

@@ -57,8 +57,7 @@ namespace PribeZa
                 int FaltasAcomulalodasRetardo = 0;
                 int FaltasTotales = 0;
                 // The first day is always processed, even when the end picker is not after the
-                // start. The loop stops once FechaTemporal reaches dtpFin.Value, time of day
-                // included.
+                // start. The loop stops once FechaTemporal passes dtpFin's day.
                 do
                 {
                     bool esFalta = false;
@@ -429,7 +428,7 @@ namespace PribeZa
                     FechaTemporal = FechaTemporal.AddDays(1);
                     fechaInicio = FechaTemporal;
                     fechaFin = Convert.ToDateTime(fechaInicio.ToShortDateString() + " 23:59:00");
-                } while (DateTime.Compare(dtpFin.Value, FechaTemporal) > 0);
+                } while (DateTime.Compare(dtpFin.Value.Date, FechaTemporal.Date) >= 0);
             }
 
             // Merge step. It assumes asistencias is grouped by employee and in date order. Before

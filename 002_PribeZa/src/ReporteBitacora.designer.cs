@@ -1571,7 +1571,7 @@ namespace PribeZa {
                     FechaTemporal = FechaTemporal.AddDays(1);
                     FechaInicioBusqueda = FechaTemporal;
                     FechaFinBusqueda = Convert.ToDateTime(FechaInicioBusqueda.ToShortDateString() + " 23:59:00");
-                } while (DateTime.Compare(DtpFechaFinAsistencia.Value, FechaTemporal) > 0);
+                } while (DateTime.Compare(DtpFechaFinAsistencia.Value.Date, FechaTemporal.Date) >= 0);
 
             }
             List<AsistenciaInfo> asistenciasResultantes = new List<AsistenciaInfo>();

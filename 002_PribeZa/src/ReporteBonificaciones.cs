@@ -2276,7 +2276,7 @@ namespace PribeZa
                     FechaInicio = FechaTemporal;
                     FechaFin = Convert.ToDateTime(FechaInicio.ToShortDateString() + " 23:59:00");
                     esPermisoGoce = false;
-                } while (DateTime.Compare(DtpFechaFinAsistencia.Value, FechaTemporal) > 0);
+                } while (DateTime.Compare(DtpFechaFinAsistencia.Value.Date, FechaTemporal.Date) >= 0);
             }
 
             //Quitar las faltas que sobrepasan y meterlas al final de cada empleado
