@@ -120,7 +120,7 @@ namespace PribeZa
 									// late.
 									if (DateTime.Compare(dateTime3, dateTime4) <= 0)
 									{
-										if (registroInfo.Retardo && !flag3)
+										if ((registroInfo.Retardo || registroInfo.Falta) && !flag3)
 										{
 											if (registroInfo.Falta && !registroInfo.Retardo)
 											{
@@ -387,13 +387,13 @@ namespace PribeZa
 						}
 						else
 						{
-							// When the schedule has no times for a weekday, FechaTemporal jumps to
-							// the end value and the loop ends, so the rest of the range is skipped
+							// When the schedule has no times for a weekday, FechaTemporal jumps
+							// past the end date and the loop ends, so the rest of the range is skipped
 							// for this employee.
-							FechaTemporal = this.DtpFechaFinAsistencia.Value;
+							FechaTemporal = this.DtpFechaFinAsistencia.Value.Date.AddDays(1.0);
 						}
 					}
-					while (DateTime.Compare(this.DtpFechaFinAsistencia.Value, FechaTemporal) > 0);
+					while (DateTime.Compare(this.DtpFechaFinAsistencia.Value.Date, FechaTemporal.Date) >= 0);
 				}
 			}
 			List<AsistenciaNuevoInfo> list7 = new List<AsistenciaNuevoInfo>();
