@@ -136,7 +136,7 @@ namespace PribeZa
                             // exactly on it counts.
                             if (DateTime.Compare(FechaHoraTolerancia, FechaHoraEntrada) <= 0)
                             {
-                                if (registroBuscado.Retardo && !TienePermiso)//la comparación de permiso es para los casos que esta parametro no este habilitado
+                                if ((registroBuscado.Retardo || registroBuscado.Falta) && !TienePermiso)//la comparación de permiso es para los casos que esta parametro no este habilitado
                                 {
                                     if (registroBuscado.Falta && !registroBuscado.Retardo)
                                     {
@@ -599,7 +599,7 @@ namespace PribeZa
                         }
                         else
                         {
-                            DiferenciaSemanas = DiasIntermedios / 7;
+                            DiferenciaSemanas = (DiasIntermedios - 1) / 7;
                             if (DiferenciaSemanas == 0) DiferenciaSemanas = 1;
                             HorarioEmpleado = registroAnterior.NumeroHorarioActual;
                             for (int j = 0; j < DiferenciaSemanas; j++)
