@@ -193,21 +193,23 @@ namespace PribeZa
     }
 
     /// <summary>
-    /// Each selected search row is written into the grid's current row. When that row is the last
-    /// one, a fresh row is appended first so a trailing row is always left.
+    /// The first selected search row is written into the grid's current row and each further one
+    /// into the trailing row. When the target row is the last one, a fresh row is appended first so
+    /// a trailing row is always left.
     /// </summary>
     private void CargarBusqueda(DataGridViewSelectedRowCollection Coleccion)
     {
+      // The index is captured before Rows.Add, so the employee lands in the target row and not
+      // in the appended one.
+      int index1 = this.dgvEmpleados.CurrentRow.Index;
       for (int index = 0; index < Coleccion.Count; ++index)
       {
-        // The index is captured before Rows.Add, so the employee lands in the current row and not
-        // in the appended one.
-        int index1 = this.dgvEmpleados.CurrentRow.Index;
-        if (this.dgvEmpleados.CurrentRow.Index == this.dgvEmpleados.Rows.Count - 1)
+        if (index1 == this.dgvEmpleados.Rows.Count - 1)
           this.dgvEmpleados.Rows.Add();
         int claveEmpleado = int.Parse(Coleccion[index].Cells["Clave"].Value.ToString());
         int Renglon = index1;
-        this.CargarEmpleadoGrid(claveEmpleado, Renglon);
+        if (this.CargarEmpleadoGrid(claveEmpleado, Renglon))
+          index1 = this.dgvEmpleados.Rows.Count - 1;
       }
     }
 
@@ -271,9 +273,10 @@ namespace PribeZa
             return true;
           }
           this.Funcion.MensajeCronox("El empleado que intenta ingresar ya existe. Por favor, verifique.", MensajeTipoCronox.Información);
-          // On a duplicate, the row just before the trailing row is removed, which is the row
-          // prepared for this insert.
-          this.dgvEmpleados.Rows.RemoveAt(this.dgvEmpleados.Rows.Count - 2);
+          // On a duplicate, the row just before the trailing row is removed only when it is the
+          // empty row prepared for this insert.
+          if (Renglon == this.dgvEmpleados.Rows.Count - 2 && this.dgvEmpleados.Rows[Renglon].Cells["EmpleadoID"].Value == null)
+            this.dgvEmpleados.Rows.RemoveAt(this.dgvEmpleados.Rows.Count - 2);
           return false;
         }
         this.Funcion.MensajeCronox("No existe el servicio.", MensajeTipoCronox.Información);
@@ -341,7 +344,7 @@ namespace PribeZa
               result = 0.0;
               // The TryParse gate with currency style and the current culture keeps text that
               // isn't a number in the cell as it is.
-              if (double.TryParse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
+              if (double.TryParse(Convert.ToString(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
                 this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency);
             }
             else if (str == "ExentoP")
@@ -349,7 +352,7 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
+              if (double.TryParse(Convert.ToString(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
                 this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency);
             }
           }
@@ -383,10 +386,10 @@ namespace PribeZa
           if (str == "GravadoP")
           {
             if (this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
-              this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString()).ToString("C2");
+              this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
           }
           else if (str == "ExentoP" && this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
-            this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString()).ToString("C2");
+            this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
         }
       }
       catch (Exception ex)
@@ -432,14 +435,14 @@ namespace PribeZa
           }
         }
       }
-      else if (e.FormattedValue.ToString() == "" && this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
+      else if (e.FormattedValue.ToString() == "" && this.dgvPercepciones.Columns[e.ColumnIndex].Name == "GravadoP" && this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
       {
         this.TsbGuardar.Enabled = false;
         this.TsbCancelar.Enabled = false;
         e.Cancel = true;
         this.Funcion.MensajeCronox("Por favor, ingrese el importe.", MensajeTipoCronox.Alerta);
       }
-      else if (e.FormattedValue.ToString() == "" && this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
+      else if (e.FormattedValue.ToString() == "" && this.dgvPercepciones.Columns[e.ColumnIndex].Name == "ExentoP" && this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
       {
         this.TsbGuardar.Enabled = false;
         this.TsbCancelar.Enabled = false;
@@ -468,7 +471,7 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
+              if (double.TryParse(Convert.ToString(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
                 this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency);
             }
             else if (str == "ExentoD")
@@ -476,7 +479,7 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
+              if (double.TryParse(Convert.ToString(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
                 this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency);
             }
           }
@@ -553,14 +556,14 @@ namespace PribeZa
           }
         }
       }
-      else if (e.FormattedValue.ToString() == "" && this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
+      else if (e.FormattedValue.ToString() == "" && this.dgvDeducciones.Columns[e.ColumnIndex].Name == "GravadoD" && this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
       {
         this.TsbGuardar.Enabled = false;
         this.TsbCancelar.Enabled = false;
         e.Cancel = true;
         this.Funcion.MensajeCronox("Por favor, ingrese el importe.", MensajeTipoCronox.Alerta);
       }
-      else if (e.FormattedValue.ToString() == "" && this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
+      else if (e.FormattedValue.ToString() == "" && this.dgvDeducciones.Columns[e.ColumnIndex].Name == "ExentoD" && this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
       {
         this.TsbGuardar.Enabled = false;
         this.TsbCancelar.Enabled = false;
@@ -647,7 +650,7 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
+              if (double.TryParse(Convert.ToString(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
                 this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency);
             }
             else if (str == "ExentoH")
@@ -655,7 +658,7 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
+              if (double.TryParse(Convert.ToString(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
                 this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency);
             }
           }
