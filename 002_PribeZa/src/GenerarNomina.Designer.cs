@@ -52,7 +52,7 @@ namespace PribeZa
             }
             else
             {
-                if (e.FormattedValue.ToString() == "")
+                if (e.FormattedValue.ToString() == "" && !dgvHorasExtra.Rows[e.RowIndex].IsNewRow)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;
@@ -113,7 +113,7 @@ namespace PribeZa
                             TsbGuardar.Enabled = false;
                             TsbCancelar.Enabled = false;
                             cantidad = 0;
-                            if ((double.TryParse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out cantidad)) || (cantidad < 0))
+                            if (dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value != null && ((double.TryParse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out cantidad)) || (cantidad < 0)))
                             {
                                 dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo);
                             }
@@ -122,7 +122,7 @@ namespace PribeZa
                             TsbGuardar.Enabled = false;
                             TsbCancelar.Enabled = false;
                             cantidad = 0;
-                            if ((double.TryParse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out cantidad)) || (cantidad < 0))
+                            if (dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value != null && ((double.TryParse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out cantidad)) || (cantidad < 0)))
                             {
                                 dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo);
                             }
@@ -154,13 +154,13 @@ namespace PribeZa
                     case "GravadoI":
                         if (dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value != null)
                         {
-                            dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString()).ToString("C2");
+                            dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo).ToString("C2");
                         }
                         break;
                     case "ExentoI":
                         if (dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value != null)
                         {
-                            dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString()).ToString("C2");
+                            dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo).ToString("C2");
                         }
                         break;
                 }
@@ -225,7 +225,7 @@ namespace PribeZa
             }
             else
             {
-                if (e.FormattedValue.ToString() == "")
+                if (e.FormattedValue.ToString() == "" && !dgvIncapacidades.Rows[e.RowIndex].IsNewRow)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;
