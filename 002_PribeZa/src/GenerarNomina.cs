@@ -392,10 +392,10 @@ namespace PribeZa
                                                         Default.UltimaRuta = Dialogo.SelectedPath.ToString();
                                                         Default.RutaXMl = Dialogo.SelectedPath.ToString();
                                                         Default.Save();
-                                                        // The path is rebuilt from the newly chosen root.
-                                                        // Note that the year and month subfolders are not
-                                                        // created here.
+                                                        // The path is rebuilt from the newly chosen root,
+                                                        // and the year and month subfolders are created there.
                                                         rrutaCFD = Default.RutaXMl + "\\" + NominaEInfo.FechaPago.ToString("yyyy") + "\\" + NominaEInfo.FechaPago.ToString("MMMM").ToUpper() + "\\" + Default.RFC + "_" + NominaEInfo.Serie + NominaEInfo.Folio + "_" + NominaEInfo.RFC + ".xml";
+                                                        Directory.CreateDirectory(Default.RutaXMl + "\\" + NominaEInfo.FechaPago.ToString("yyyy") + "\\" + NominaEInfo.FechaPago.ToString("MMMM").ToUpper());
                                                     }
                                                     else
                                                     {
