@@ -731,7 +731,7 @@ namespace PribeZa
                                     }
                                     else
                                     {
-                                        if (InicioIncapacidad.AddDays(3).Date < dtpFin.Value.Date)
+                                        if (InicioIncapacidad.Date >= dtpInicio.Value.Date && InicioIncapacidad.AddDays(3).Date < dtpFin.Value.Date)
                                         {
                                             DiasIncapacidadPatron = 3;
                                             MontoIncapacidadPatron = SueldoDia * 3 * 0.6;
@@ -740,17 +740,16 @@ namespace PribeZa
                                         }
                                         else if (InicioIncapacidad.Date < dtpInicio.Value.Date)
                                         {
-                                            // The comparisons here use the full value including
-                                            // time of day, unlike the .Date checks above. This
-                                            // branch only matches when the times line up exactly.
-                                            if (InicioIncapacidad.AddDays(1) == dtpInicio.Value)
+                                            // The leave began one or two days before the period,
+                                            // so only the rest of its three employer days fall here.
+                                            if (InicioIncapacidad.Date.AddDays(1) == dtpInicio.Value.Date)
                                             {
                                                 DiasIncapacidadPatron = 2;
                                                 MontoIncapacidadPatron = SueldoDia * 2 * 0.6;
                                                 DiasIncapacidadIMMS = Incapacidad - DiasIncapacidadPatron;
                                                 MontoIncapacidadIMSS = SueldoDia * DiasIncapacidadIMMS * 0.6;
                                             }
-                                            else if (InicioIncapacidad.AddDays(2) == dtpInicio.Value)
+                                            else if (InicioIncapacidad.Date.AddDays(2) == dtpInicio.Value.Date)
                                             {
                                                 DiasIncapacidadPatron = 1;
                                                 MontoIncapacidadPatron = SueldoDia * 0.6;
