@@ -426,6 +426,7 @@ namespace PribeZa
                                                     // it, the file read after generation would point at
                                                     // the old root.
                                                     ArchivoOculto = Default.RutaXMl + "\\" + NominaInfo.FechaPago.ToString("yyyy") + "\\" + NominaInfo.FechaPago.ToString("MMMM").ToUpper() + "\\" + Default.RFC + "_" + NominaInfo.Serie + NominaInfo.Folio + "_" + NominaInfo.RFC + ".xml";
+                                                    Directory.CreateDirectory(Default.RutaXMl + "\\" + NominaInfo.FechaPago.ToString("yyyy") + "\\" + NominaInfo.FechaPago.ToString("MMMM").ToUpper());
                                                 }
                                             }
                                             Cursor.Current = Cursors.WaitCursor;
