@@ -110,7 +110,7 @@ namespace PribeZa
                             // worked.
                             if (DateTime.Compare(HoraInicio, FechaR) <= 0)
                             {
-                                if (RegistroBuscado.Retardo && !PermisoRetardo) //NO TIENE UN PERMISO PARA TRABAJAR DESPUÉS DE SU HORA DE ENTRADA 
+                                if ((RegistroBuscado.Retardo || RegistroBuscado.Falta) && !PermisoRetardo) //NO TIENE UN PERMISO PARA TRABAJAR DESPUÉS DE SU HORA DE ENTRADA 
                                 {
                                     if (RegistroBuscado.Falta && !RegistroBuscado.Retardo) //SE TRATA DE UN INICIO DE ACTIVIDADES FUERA DE TIEMPO
                                     {
@@ -376,7 +376,7 @@ namespace PribeZa
                     FechaInicio = FechaTemporal;
                     FechaFin = Convert.ToDateTime(FechaInicio.ToShortDateString() + " 23:59:00");
                 }
-                while (DateTime.Compare(dtpFin.Value, FechaTemporal) > 0);
+                while (DateTime.Compare(dtpFin.Value.Date, FechaTemporal.Date) >= 0);
             }
             // Merge phase. It assumes asistencias is grouped by employee and sorted by date within
             // each employee. Each generated row is placed before the first attendance of its
@@ -522,7 +522,7 @@ namespace PribeZa
                         }
                         else
                         {
-                            AgregarNumeroHorario = DiasIntermedios / 7;
+                            AgregarNumeroHorario = (DiasIntermedios - 1) / 7;
                             if (AgregarNumeroHorario == 0) { AgregarNumeroHorario = 1; }
                             NumeroHorario = RegistroBuscado.NumeroHorarioActual;
                             for (int i = 0; i < AgregarNumeroHorario; i++)
