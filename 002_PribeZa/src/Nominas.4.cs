@@ -120,8 +120,8 @@ namespace PribeZa
 
                 // From the second day on, each window starts at the previous day's 23:59 rather
                 // than midnight, so the windows join without gaps.
-                FechaInicio = FechaTemporal;
-            } while (DateTime.Compare(FechaFin, FechaTemporal) > 0);
+                FechaInicio = FechaTemporal.AddDays(-1);
+            } while (DateTime.Compare(FechaFin, FechaTemporal) >= 0);
 
             // True only when absences exceed the allowed count; equal is not a fault.
             if (totalDias < diasFalta)
