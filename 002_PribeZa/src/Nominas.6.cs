@@ -540,19 +540,19 @@ namespace PribeZa
                 txtDias.Text = "15";
                 var hoy = DateTime.Now;
                 // In the first four days of a month the period is taken to be the second half of
-                // the previous month. For example, on 3 March it runs from 15 February to 28
+                // the previous month. For example, on 3 March it runs from 16 February to 28
                 // February (or the 29th), because the last day is the first of that month plus one
                 // month minus one day.
                 if (hoy.Day <= 4)
                 {
                     var primerDiaDelMes = new DateTime(hoy.AddMonths(-1).Year, hoy.AddMonths(-1).Month, 1);
-                    dtpInicio.Value = new DateTime(hoy.AddMonths(-1).Year, hoy.AddMonths(-1).Month, 15);
+                    dtpInicio.Value = new DateTime(hoy.AddMonths(-1).Year, hoy.AddMonths(-1).Month, 16);
                     dtpFin.Value = primerDiaDelMes.AddMonths(1).AddDays(-1);
                 }
                 else if (hoy.Day >= 28)
                 {
                     var primerDiaDelMes = new DateTime(hoy.Year, hoy.Month, 1);
-                    dtpInicio.Value = new DateTime(hoy.Year, hoy.Month, 15);
+                    dtpInicio.Value = new DateTime(hoy.Year, hoy.Month, 16);
                     dtpFin.Value = primerDiaDelMes.AddMonths(1).AddDays(-1);
                 }
                 else
