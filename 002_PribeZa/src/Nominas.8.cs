@@ -70,9 +70,9 @@ namespace PribeZa
                                 // When the stored text parses as a currency amount in the current
                                 // culture, it is replaced by the plain number. The editor then
                                 // shows, for example, 1234.5 instead of the formatted currency
-                                // text. A null cell value makes ToString throw; the catch below
-                                // reports it, and the finally block restores the cursor.
-                                if (double.TryParse(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                // text. A null cell value is read as empty text and left as it
+                                // is, and the finally block restores the cursor.
+                                if (double.TryParse(Convert.ToString(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -82,7 +82,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                if (double.TryParse(Convert.ToString(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -192,11 +192,10 @@ namespace PribeZa
             }
             else
             {
-                // A blank cell is refused when GravadoP in the row already has a value, or failing
-                // that when ExentoP does. A new row whose two amount cells are both still null can
-                // be left blank. The check looks at both amount columns no matter which column is
-                // being validated.
-                if (e.FormattedValue.ToString() == "" && dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
+                // A blank GravadoP or ExentoP cell is refused when that cell already has a value.
+                // A new row whose amount cells are still null can be left blank, and so can the
+                // other columns.
+                if (e.FormattedValue.ToString() == "" && dgvPercepciones.Columns[e.ColumnIndex].Name == "GravadoP" && dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
                 {
                     // Save and Cancel are turned off again because the cancelled edit keeps the
                     // editor open and CellEndEdit will not run until a valid value is entered.
@@ -205,7 +204,7 @@ namespace PribeZa
                     e.Cancel = true;
                     Funcion.MensajeCronox("Por favor, ingrese el importe.", MensajeTipoCronox.Alerta);
                 }
-                else if (e.FormattedValue.ToString() == "" && dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
+                else if (e.FormattedValue.ToString() == "" && dgvPercepciones.Columns[e.ColumnIndex].Name == "ExentoP" && dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;
@@ -218,7 +217,7 @@ namespace PribeZa
         /// <summary>
         /// Same rule as for the earnings grid: Save and Cancel are off while a deduction amount is
         /// being edited, and the stored currency text is turned back into a plain number for the
-        /// editor. A null cell value throws and is reported by the catch.
+        /// editor. A null cell value is read as empty text and left as it is.
         /// </summary>
         private void dgvDeducciones_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
@@ -238,7 +237,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                if (double.TryParse(Convert.ToString(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -248,7 +247,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual) 
+                                if (double.TryParse(Convert.ToString(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual) 
                                     || NumeroActual < 0)
                                 { dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -349,14 +348,14 @@ namespace PribeZa
             {
                 // The two amount columns are checked in a fixed order; either one holding a value
                 // is enough to refuse the blank entry, whichever column is being edited.
-                if (e.FormattedValue.ToString() == "" && dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
+                if (e.FormattedValue.ToString() == "" && dgvDeducciones.Columns[e.ColumnIndex].Name == "GravadoD" && dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;
                     e.Cancel = true;
                     Funcion.MensajeCronox("Por favor, ingrese el importe.", MensajeTipoCronox.Alerta);
                 }
-                else if (e.FormattedValue.ToString() == "" && dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
+                else if (e.FormattedValue.ToString() == "" && dgvDeducciones.Columns[e.ColumnIndex].Name == "ExentoD" && dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;
@@ -444,7 +443,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                if (double.TryParse(Convert.ToString(dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = double.Parse(dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -454,7 +453,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                if (double.TryParse(Convert.ToString(dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = double.Parse(dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -575,7 +574,7 @@ namespace PribeZa
                         break;
                 }
             }
-            else if (e.FormattedValue.ToString() == "")
+            else if (e.FormattedValue.ToString() == "" && dgvHorasExtra.IsCurrentCellInEditMode)
             {
                 TsbGuardar.Enabled = false;
                 TsbCancelar.Enabled = false;
@@ -634,7 +633,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                if (double.TryParse(Convert.ToString(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -644,7 +643,7 @@ namespace PribeZa
                                 TsbCancelar.Enabled = false;
 
                                 NumeroActual = 0.00;
-                                if (double.TryParse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
+                                if (double.TryParse(Convert.ToString(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out NumeroActual)
                                     || NumeroActual < 0)
                                 { dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo); }
                             } break;
@@ -762,7 +761,7 @@ namespace PribeZa
                         break;
                 }
             }
-            else if (e.FormattedValue.ToString() == "")
+            else if (e.FormattedValue.ToString() == "" && dgvIncapacidades.IsCurrentCellInEditMode)
             {
                 TsbGuardar.Enabled = false;
                 TsbCancelar.Enabled = false;
