@@ -190,13 +190,13 @@ namespace PribeZa
                     Empleado.Percepciones.ForEach(P => Recibo.Percepciones.Add(new NominaPercepcionInfo { ClavePercepcion = P.ClavePercepcion, ClaveInterna = P.ClaveInterna, Concepto = P.Concepto, Gravado = P.Gravado, Exento = P.Exento }));
                     Empleado.Deducciones.ForEach(D => Recibo.Deducciones.Add(new NominaDeduccionInfo { ClaveDeduccion = D.ClaveDeduccion, ClaveInterna = D.ClaveInterna, Concepto = D.Concepto, Gravado = D.Gravado, Exento = D.Exento }));
                     Empleado.HorasExtra.ForEach(H => Recibo.HorasExtra.Add(new NominaHorasInfo { Dias = H.Dias, Tipo = H.Tipo, Horas = H.Horas, Gravado = H.Gravado, Exento = H.Exento }));
-                    // The overtime joins the earnings as their "019" line (added to one the receipt has), as Nominas' Guardar y Timbrar does.
+                    // The overtime joins the earnings as their "019" line (added to one the receipt has).
                     NominaPercepcionInfo HorasExtra = Recibo.Percepciones.Find(P => P.ClaveInterna == "019");
                     if (Recibo.HorasExtra.Count > 0 && HorasExtra == null)
                         Recibo.Percepciones.Add(HorasExtra = new NominaPercepcionInfo { ClavePercepcion = CatalogoPercepciones.Find(P => P.ClaveInterna == "019").ClavePercepcion, ClaveInterna = "019", Concepto = "Horas Extra" });
                     Recibo.HorasExtra.ForEach(H => { HorasExtra.Gravado += H.Gravado; HorasExtra.Exento += H.Exento; });
                     Empleado.Incapacidades.ForEach(I => Recibo.Incapacidades.Add(new NominaIncapacidadInfo { Dias = I.Dias, Tipo = I.Tipo, Gravado = I.Gravado, Exento = I.Exento }));
-                    // The sick leaves join the deductions as their "006" line (added to one the receipt has), as Nominas does.
+                    // The sick leaves join the deductions as their "006" line (added to one the receipt has).
                     NominaDeduccionInfo Incapacidad = Recibo.Deducciones.Find(D => D.ClaveInterna == "006");
                     if (Recibo.Incapacidades.Count > 0 && Incapacidad == null)
                         Recibo.Deducciones.Add(Incapacidad = new NominaDeduccionInfo { ClaveDeduccion = CatalogoDeducciones.Find(D => D.ClaveInterna == "006").ClaveDeduccion, ClaveInterna = "006", Concepto = "Descuento por Incapacidad" });

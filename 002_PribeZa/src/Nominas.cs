@@ -24,8 +24,6 @@ namespace PribeZa
                 double Gravado = 0;
                 double Exento = 0;
                 int index = 0;
-                double TotalGravado = 0;
-                double TotalExento = 0;
 
                 for (int i = 0; i < dgvHorasExtra.RowCount; i++)
                 {
@@ -37,15 +35,13 @@ namespace PribeZa
 
                 for (int i = 0; i < dgvPercepciones.RowCount; i++)
                 {
-                    // Only the first "019" row is updated. The overtime totals are added to
-                    // whatever amount it already holds, so running this twice on the same grid
-                    // adds the overtime a second time.
+                    // Only the first "019" row is updated. Its amounts are replaced with the
+                    // overtime totals, so running this twice on the same grid gives the same
+                    // result.
                     if (dgvPercepciones.Rows[i].Cells["ClaveInternaP"].Value.ToString() == "019")
                     {
-                        TotalGravado = (double.Parse(dgvPercepciones.Rows[i].Cells["GravadoP"].Value.ToString(), System.Globalization.NumberStyles.Currency)) + Gravado;
-                        TotalExento = (double.Parse(dgvPercepciones.Rows[i].Cells["ExentoP"].Value.ToString(), System.Globalization.NumberStyles.Currency)) + Exento;
-                        dgvPercepciones.Rows[i].Cells["GravadoP"].Value = TotalGravado.ToString("C2");
-                        dgvPercepciones.Rows[i].Cells["ExentoP"].Value = TotalExento.ToString("C2");
+                        dgvPercepciones.Rows[i].Cells["GravadoP"].Value = Gravado.ToString("C2");
+                        dgvPercepciones.Rows[i].Cells["ExentoP"].Value = Exento.ToString("C2");
                         // A flag marks that an existing "019" row absorbed the totals; with no
                         // such row a new one is appended below.
                         index = 1;
@@ -79,8 +75,6 @@ namespace PribeZa
                 double Gravado = 0;
                 double Exento = 0;
                 int index = 0;
-                double TotalGravado = 0;
-                double TotalExento = 0;
 
                 for (int i = 0; i < dgvIncapacidades.RowCount; i++)
                 {
@@ -90,15 +84,13 @@ namespace PribeZa
 
                 for (int i = 0; i < dgvDeducciones.RowCount; i++)
                 {
-                    // Only the first "006" row is updated, and its current amounts are added to
-                    // the disability totals. Example: an existing row with 100.00 taxed plus
-                    // 250.00 from disabilities becomes 350.00.
+                    // Only the first "006" row is updated, and its amounts are replaced with
+                    // the disability totals. Example: an existing row with 100.00 taxed and
+                    // 250.00 from disabilities becomes 250.00.
                     if (dgvDeducciones.Rows[i].Cells["ClaveInternaD"].Value.ToString() == "006")
                     {
-                        TotalGravado = (double.Parse(dgvDeducciones.Rows[i].Cells["GravadoD"].Value.ToString(), System.Globalization.NumberStyles.Currency)) + Gravado;
-                        TotalExento = (double.Parse(dgvDeducciones.Rows[i].Cells["ExentoD"].Value.ToString(), System.Globalization.NumberStyles.Currency)) + Exento;
-                        dgvDeducciones.Rows[i].Cells["GravadoD"].Value = TotalGravado.ToString("C2");
-                        dgvDeducciones.Rows[i].Cells["ExentoD"].Value = TotalExento.ToString("C2");
+                        dgvDeducciones.Rows[i].Cells["GravadoD"].Value = Gravado.ToString("C2");
+                        dgvDeducciones.Rows[i].Cells["ExentoD"].Value = Exento.ToString("C2");
                         index = 1;
                         break;
                     }
