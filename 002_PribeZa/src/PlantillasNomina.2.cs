@@ -229,11 +229,11 @@ namespace PribeZa
                 }
             }
             else
-                if (e.FormattedValue.ToString() == "") // Si el valor es vacio 
+                if (e.FormattedValue.ToString() == "" && !dgvHorasExtra.Rows[e.RowIndex].IsNewRow && new[] { "GravadoH", "ExentoH", "DiasH", "HorasH" }.Contains(dgvHorasExtra.Columns[e.ColumnIndex].Name)) // Si el valor es vacio 
                 {
                     this.TsbGuardar.Enabled = false;
                     this.TsbCancelar.Enabled = false;
-                    // An empty value cannot be committed. Cancelling keeps focus in the cell, and
+                    // An empty value cannot be committed in a validated column of an existing row. Cancelling keeps focus in the cell, and
                     // Save and Cancel stay disabled until a value is entered.
                     e.Cancel = true;
                     Funcion.MensajeCronox("Por favor, ingrese un valor.", MensajeTipoCronox.Alerta);
@@ -441,11 +441,11 @@ namespace PribeZa
                 }
             }
             else
-                if (e.FormattedValue.ToString() == "") // Si el valor es vacio 
+                if (e.FormattedValue.ToString() == "" && !dgvIncapacidades.Rows[e.RowIndex].IsNewRow && new[] { "GravadoI", "ExentoI", "DiasI" }.Contains(dgvIncapacidades.Columns[e.ColumnIndex].Name)) // Si el valor es vacio 
                 {
                     this.TsbGuardar.Enabled = false;
                     this.TsbCancelar.Enabled = false;
-                    // An empty value keeps the user in the cell, with Save and Cancel disabled.
+                    // An empty value in a validated column of an existing row keeps the user in the cell, with Save and Cancel disabled.
                     e.Cancel = true;
                     Funcion.MensajeCronox("Por favor, ingrese un valor.", MensajeTipoCronox.Alerta);
                 }
