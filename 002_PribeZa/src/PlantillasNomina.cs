@@ -413,11 +413,11 @@ namespace PribeZa
         {
             for (int i = 0; i < Coleccion.Count; i++)
             {
-                // Each selected employee is loaded into the current row. A new row is added only
-                // when the current row is the grid's last row, so that a trailing row stays
-                // available.
-                int renglon = dgvEmpleados.CurrentRow.Index;
-                if (dgvEmpleados.CurrentRow.Index == dgvEmpleados.Rows.Count - 1)
+                // The first selected employee is loaded into the current row and each further one
+                // into the grid's last row. A new row is added only when the target row is the
+                // grid's last row, so that a trailing row stays available.
+                int renglon = i == 0 ? dgvEmpleados.CurrentRow.Index : dgvEmpleados.Rows.Count - 1;
+                if (renglon == dgvEmpleados.Rows.Count - 1)
                 {
                     dgvEmpleados.Rows.Add();
                 }
@@ -505,9 +505,10 @@ namespace PribeZa
                     else
                     {
                         Funcion.MensajeCronox("El empleado que intenta ingresar ya existe. Por favor, verifique.", MensajeTipoCronox.Información);
-                        // On a duplicate, the second-to-last row is removed, which is the row
-                        // CargarBusqueda appended for this employee.
-                        dgvEmpleados.Rows.RemoveAt(dgvEmpleados.Rows.Count - 2);
+                        // On a duplicate, the second-to-last row is removed only when it is the
+                        // empty target row that CargarBusqueda appended for this employee.
+                        if (Renglon == dgvEmpleados.Rows.Count - 2 && dgvEmpleados.Rows[Renglon].Cells["EmpleadoID"].Value == null)
+                            dgvEmpleados.Rows.RemoveAt(dgvEmpleados.Rows.Count - 2);
                         return false;
                     }
                 }
@@ -625,7 +626,7 @@ namespace PribeZa
                             TsbCancelar.Enabled = false;
 
                             Precio = 0;
-                            if (double.TryParse(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
+                            if (double.TryParse(Convert.ToString(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value).Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
                             {
                                 // The cell becomes a plain double during editing, so the user
                                 // edits a number without the currency sign.
@@ -639,7 +640,7 @@ namespace PribeZa
                             TsbCancelar.Enabled = false;
 
                             Precio = 0;
-                            if (double.TryParse(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
+                            if (double.TryParse(Convert.ToString(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value).Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
                             {
                                 dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo);
                             }
@@ -740,7 +741,7 @@ namespace PribeZa
             {
                 // An empty amount is rejected once the row already has a value, and saving stays
                 // off until the value is corrected.
-                if (e.FormattedValue.ToString() == "" && dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
+                if (e.FormattedValue.ToString() == "" && dgvPercepciones.Columns[e.ColumnIndex].Name == "GravadoP" && dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
                 {
 
                     this.TsbGuardar.Enabled = false;
@@ -751,7 +752,7 @@ namespace PribeZa
                 }
                 else
                 {
-                    if (e.FormattedValue.ToString() == "" && dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
+                    if (e.FormattedValue.ToString() == "" && dgvPercepciones.Columns[e.ColumnIndex].Name == "ExentoP" && dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
                     {
 
                         this.TsbGuardar.Enabled = false;
@@ -783,7 +784,7 @@ namespace PribeZa
                             Precio = 0;
                             // This works the same as for earnings. The deduction cell is turned
                             // into a plain number for editing.
-                            if (double.TryParse(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
+                            if (double.TryParse(Convert.ToString(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value).Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
                             {
                                 dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo);
                             }
@@ -795,7 +796,7 @@ namespace PribeZa
                             TsbCancelar.Enabled = false;
 
                             Precio = 0;
-                            if (double.TryParse(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
+                            if (double.TryParse(Convert.ToString(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value).Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo, out Precio) || Precio < 0)
                             {
                                 dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.NumberFormatInfo.CurrentInfo);
                             }
@@ -889,7 +890,7 @@ namespace PribeZa
             {
                 // An empty deduction amount is refused for a row that already has a value, and
                 // Save and Cancel stay off.
-                if (e.FormattedValue.ToString() == "" && dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
+                if (e.FormattedValue.ToString() == "" && dgvDeducciones.Columns[e.ColumnIndex].Name == "GravadoD" && dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
                 {
 
                     this.TsbGuardar.Enabled = false;
@@ -900,7 +901,7 @@ namespace PribeZa
                 }
                 else
                 {
-                    if (e.FormattedValue.ToString() == "" && dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
+                    if (e.FormattedValue.ToString() == "" && dgvDeducciones.Columns[e.ColumnIndex].Name == "ExentoD" && dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
                     {
 
                         this.TsbGuardar.Enabled = false;
