@@ -13,9 +13,14 @@ namespace PribeZa
     public partial class Filtros : Form
     {
         /// <summary>
-        /// Any content click removes the current row, not necessarily the row of the clicked cell.
+        /// A click on the Eliminar button removes the current row, not necessarily the row of the
+        /// clicked cell.
         /// </summary>
-        private void DgvListaEmpleados_CellContentClick(object sender, DataGridViewCellEventArgs e) => DgvListaEmpleados.Rows.Remove(DgvListaEmpleados.CurrentRow);
+        private void DgvListaEmpleados_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == Eliminar.Index)
+                DgvListaEmpleados.Rows.Remove(DgvListaEmpleados.CurrentRow);
+        }
         private void CbxSemanal_CheckedChanged(object sender, EventArgs e)
         {
             // Only checking clears the other box, so both can end up unchecked, but never both

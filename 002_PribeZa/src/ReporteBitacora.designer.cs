@@ -145,7 +145,9 @@ namespace PribeZa {
         }
 
         private void DgvListaEmpleados_CellContentClick(object sender, DataGridViewCellEventArgs e) {
-            DgvListaEmpleados.Rows.Remove(DgvListaEmpleados.CurrentRow);
+            if (e.RowIndex >= 0 && e.ColumnIndex == Eliminar.Index) {
+                DgvListaEmpleados.Rows.Remove(DgvListaEmpleados.CurrentRow);
+            }
         }
 
         private void PicBarra_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e) {

@@ -150,9 +150,8 @@ namespace PribeZa
         //Eliminar la fila actual del DataGridView
         private void DgvListaEmpleados_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Removes the current row for a content click in any column, not only the Eliminar
-            // column.
-            DgvListaEmpleados.Rows.Remove(DgvListaEmpleados.CurrentRow);
+            if (e.RowIndex >= 0 && e.ColumnIndex == Eliminar.Index)
+                DgvListaEmpleados.Rows.Remove(DgvListaEmpleados.CurrentRow);
         }
 
         #region Impresion
