@@ -203,7 +203,6 @@ namespace PribeZa
                 // and bottom margins (both 0 from Load) leaves the usable height, whatever the
                 // variable's name. Units are hundredths of an inch.
                 AnchoPagina = PtdDocumento.DefaultPageSettings.PaperSize.Height - PtdDocumento.DefaultPageSettings.Margins.Bottom - PtdDocumento.DefaultPageSettings.Margins.Top;
-                float AlturaFila = PtdDocumento.DefaultPageSettings.Margins.Top;
                 NumeroPaginas = 1;
 
                 int TotalPaginasTemp = 1;
@@ -231,29 +230,22 @@ namespace PribeZa
 
                 // This simulates pagination: when the next row would overflow the current page, a
                 // new page starts that already holds the repeated header. Example: usable height
-                // 1000, repeated rows 60, rows of 100 each. The first page holds 10 rows and later
-                // pages hold 9.
+                // 1060 (1000 after the 60-unit footer reserve), repeated rows 60, rows of 100 each.
+                // The first page holds 10 rows and later pages hold 9.
                 foreach (Fila fila in Filas)
                 {
                     float alturaTemp = GrosorTemp + fila.Alto;
-                    if (alturaTemp > AnchoPagina)
+                    if (alturaTemp > AnchoPagina - 60)
                     {
                         GrosorTemp = 0;
                         TotalPaginasTemp += 1;
-                        AlturaFila += GrosorRepetidas;
                         GrosorTemp += GrosorRepetidas;
                     }
-                    AlturaFila += fila.Alto;
                     GrosorTemp += fila.Alto;
                 }
 
-                // NumeroPaginas is total height divided by usable height, rounded up. AlturaFila
-                // 2500 with usable 1000 gives 2 with remainder 500, so 3.
-                NumeroPaginas = (int)(AlturaFila / AnchoPagina);
-                if (AlturaFila % AnchoPagina > 0)
-                {
-                    NumeroPaginas += 1;
-                }
+                // NumeroPaginas takes the simulated page count, so it matches what PrintPage draws.
+                NumeroPaginas = TotalPaginasTemp;
                 TotalPaginas = TotalPaginasTemp;
             }
             catch (Exception ex)
@@ -887,13 +879,11 @@ namespace PribeZa
                                     TemporalFila.Dispose();
                                     string puntual = "No aplica.";
                                     string monto = "No aplica";
-                                    // & binds tighter than &&, so this reads BonoPuntualidad &&
-                                    // (!PuntualDependeAsistencia & BonoAisistencia). The
-                                    // punctuality bonus is shown only when every row kept it, the
-                                    // setting is false and the attendance bonus also survived.
-                                    // Otherwise its amount is zeroed before being added to the
-                                    // total.
-                                    if (BonoPuntualidad && !objConfiguracionInfo.PuntualDependeAsistencia & BonoAisistencia)
+                                    // The punctuality bonus is shown only when every row kept it
+                                    // and, when PuntualDependeAsistencia is set, the attendance
+                                    // bonus also survived. Otherwise its amount is zeroed before
+                                    // being added to the total.
+                                    if (BonoPuntualidad && (!objConfiguracionInfo.PuntualDependeAsistencia || BonoAisistencia))
                                     {
                                         puntual = TipoPuntualidad;
                                         monto = MontoPuntualidad.ToString("c2");
@@ -1219,7 +1209,7 @@ namespace PribeZa
 
                         string puntualTotal = "No aplica.";
                         string montoTotal = "No aplica";
-                        if (BonoPuntualidad && !objConfiguracionInfo.PuntualDependeAsistencia & BonoAisistencia)
+                        if (BonoPuntualidad && (!objConfiguracionInfo.PuntualDependeAsistencia || BonoAisistencia))
                         {
                             puntualTotal = TipoPuntualidad;
                             montoTotal = MontoPuntualidad.ToString("c2");
