@@ -709,7 +709,7 @@ namespace PribeZa
         private void TsbCancelar_Click(object sender, EventArgs e)
         {
             TipoOperacion = 0;
-            TipoOperacion = 0;
+            RegistroNuevo = 0;
             Habilitar_Deshabilitar(true);
             ToolTipSanciones.Active = false;
             RefrescarDatos();
@@ -777,12 +777,12 @@ namespace PribeZa
                     if (AsignarValores())
                     {
                         int indice = 0;
+                        // The row index is read before RefrescarDatos rebuilds the grid and is
+                        // reselected below.
+                        if (RegistroNuevo == 0) indice = DgvListaSanciones.SelectedRows[0].Index;
                         Funcion.MensajeCronox("Se ha guardado con éxito la sanción.", MensajeTipoCronox.Información);
                         ToolTipSanciones.Active = false;
                         RefrescarDatos();
-                        // RefrescarDatos rebuilt the grid, so the row index is read again and
-                        // reselected below.
-                        if (RegistroNuevo == 0) indice = DgvListaSanciones.SelectedRows[0].Index;
                         if (RegistroNuevo == 1)
                         {
                             TipoOperacion = 0;
@@ -1228,7 +1228,11 @@ namespace PribeZa
             SancionesT.Dispose();
             ControlS.Dispose();
 
-            if (Sanciones.Count >= 1)
+            if (Sanciones.Exists(
+                delegate(SancionInfo sancionS)
+                {
+                    return sancionS.ClaveSancion != ClaveSancion;
+                }))
                 return true;
 
             return false;
