@@ -567,8 +567,8 @@ namespace PribeZa
             {
                 conexion.NombreSucursal = "actual";
                 conexiones = conexionControl.Cargar(conexion);
-                String Cadena = "server=" + conexiones[0].NombreServidor + "; user id=" + conexiones[0].NombreUsuario + "; password=" + this.Funcion.Desencriptar(conexiones[0].Contrasenia, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256) + "; database=" + conexiones[0].NombreBaseDatos + ";";
-                if (acceso.ProbarConexion(Cadena, 0))
+                String Cadena = conexiones.Count == 0 ? String.Empty : "server=" + conexiones[0].NombreServidor + "; user id=" + conexiones[0].NombreUsuario + "; password=" + this.Funcion.Desencriptar(conexiones[0].Contrasenia, "PASSPHRASE_PLACEHOLDER", "SALT_PLACEHOLDER", "sha1", 2, "IV_PLACEHOLDER16", 256) + "; database=" + conexiones[0].NombreBaseDatos + ";";
+                if (conexiones.Count > 0 && DdlSucursales.Items.Count > 0 && acceso.ProbarConexion(Cadena, 0))
                 {
                     DdlSucursales.SelectedIndex = 0;
                 }
