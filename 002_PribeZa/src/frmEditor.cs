@@ -100,12 +100,12 @@ namespace PribeZa
         /// </summary>
         private void tsbFuente_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Boldness is taken from the control's base Font, not from the selected text.
-            if (this.rtbTexto.Font.Bold)
+            // The style is taken from the selected text when it has a single font.
+            if (this.rtbTexto.SelectionFont != null && !this.tsbTamaño.Text.Equals(""))
             {
                 this.rtbTexto.SelectionFont = new Font(this.tsbFuente.Text, 
                                     float.Parse(this.tsbTamaño.Text),
-                                    System.Drawing.FontStyle.Bold);
+                                    this.rtbTexto.SelectionFont.Style);
 
             }
             else if (!this.tsbTamaño.Text.Equals(""))
@@ -123,11 +123,11 @@ namespace PribeZa
         private void tsbTamaño_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This throws if the size text cannot be parsed in the current culture.
-            if (this.rtbTexto.Font.Bold)
+            if (this.rtbTexto.SelectionFont != null)
             {
                 this.rtbTexto.SelectionFont = new Font(this.tsbFuente.Text, 
                                     float.Parse(this.tsbTamaño.Text), 
-                                    System.Drawing.FontStyle.Bold);
+                                    this.rtbTexto.SelectionFont.Style);
             }
             else
             {
@@ -144,7 +144,7 @@ namespace PribeZa
         {
             // Styles are changed only when there is a selection. Pressing the button with a bare
             // caret does nothing and does not toggle it.
-            if (this.rtbTexto.SelectedText != String.Empty)
+            if (this.rtbTexto.SelectedText != String.Empty && this.rtbTexto.SelectionFont != null)
             {
                 ToolStripButton tppnNegrita = (ToolStripButton)sender;
                 tppnNegrita.Checked = !tppnNegrita.Checked;
@@ -181,7 +181,7 @@ namespace PribeZa
         /// </summary>
         private void tsbCursiva_Click(object sender, EventArgs e)
         {
-            if (this.rtbTexto.SelectedText != string.Empty)
+            if (this.rtbTexto.SelectedText != string.Empty && this.rtbTexto.SelectionFont != null)
             {
                 ToolStripButton tppnCursiva = (ToolStripButton)sender;
                 tppnCursiva.Checked = !tppnCursiva.Checked;
@@ -218,7 +218,7 @@ namespace PribeZa
         /// </summary>
         private void tsbSubrayado_Click(object sender, EventArgs e)
         {
-            if (this.rtbTexto.SelectedText != string.Empty)
+            if (this.rtbTexto.SelectedText != string.Empty && this.rtbTexto.SelectionFont != null)
             {
                 ToolStripButton tppnSubrayado = (ToolStripButton)sender;
                 tppnSubrayado.Checked = !tppnSubrayado.Checked;
@@ -373,7 +373,7 @@ namespace PribeZa
                 // previous file name without the "*".
                 this.tslbArvchivo.Text = this.m_strArchivo;
             }
-            catch (System.ArgumentException)
+            catch (System.Exception ex) when (ex is System.ArgumentException || ex is System.IO.IOException || ex is System.UnauthorizedAccessException)
             {
                 m_objFunciones.MensajeCronox("No fue posible abrir el archivo" + 
                                              odbCargar.FileName + ".", 
@@ -493,6 +493,7 @@ namespace PribeZa
                 // handlers above drive the output.
                 if (this.ptdbImprimir.ShowDialog() == DialogResult.OK)
                 {
+                    this.CrearDocumento();
                     this.pntdDocumento.Print();
                 }
             }
@@ -509,10 +510,11 @@ namespace PribeZa
         private void tscCampos_SelectedIndexChanged(object sender, EventArgs e)
         {
             StringBuilder sbCodigo = new StringBuilder();
+            Font fntCampo = this.rtbTexto.SelectionFont ?? this.rtbTexto.Font;
             sbCodigo.Append("{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang2058\\deflangfe2058" +
                                 "{" +
                                 "\\fonttbl" +
-                                "{\\f0\\froman\\fprq2\\fcharset0 " + this.rtbTexto.SelectionFont.Name + ";}" +
+                                "{\\f0\\froman\\fprq2\\fcharset0 " + fntCampo.Name + ";}" +
                                 "}\n");
             // Colour components are written as decimal bytes from 0 to 255. For example, pure red
             // gives \red255\green0\blue0.
@@ -520,7 +522,8 @@ namespace PribeZa
             sbCodigo.Append("\\green" + this.rtbTexto.SelectionColor.G.ToString());
             sbCodigo.Append("\\blue" + this.rtbTexto.SelectionColor.B.ToString() + ";}\n");
             sbCodigo.Append("{\\*\\generator Msftedit 5.41.15.1507;}" +
-                                "\\viewkind4\\uc1\\pard\\nowidctlpar\\f0\\fs24 " +
+                                "\\viewkind4\\uc1\\pard\\nowidctlpar\\cf1\\f0\\fs" +
+                                ((int)Math.Round(fntCampo.Size * 2)).ToString() + " " +
                                 "<\\'a1" + string.Concat(Array.ConvertAll(this.tscCampos.Text.ToCharArray(), c => c > 127 ? "\\'" + ((int)c).ToString("x2") : c.ToString())) + "!> }");
             // SelectedRtf replaces the current selection, or inserts at the caret, with this
             // fragment. The field name appears between the markers "<¡" and "!>" (the "¡" and every
