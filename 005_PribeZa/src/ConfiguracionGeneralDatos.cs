@@ -313,7 +313,7 @@ public class ConfiguracionGeneralDatos:IDisposable
 						valor.NoCertificado=Convert.ToString(dr["NoCertificado"]);
 						valor.FolioProximaNomina=Convert.ToString(dr["FolioProximaNomina"]);
 						valor.FechaVigenciaInicio=Convert.ToDateTime(dr["FechaVigenciaInicio"]);
-						valor.FechaVigenciaFin=Convert.ToDateTime(dr["FechaVigenciaInicio"]);
+						valor.FechaVigenciaFin=Convert.ToDateTime(dr["FechaVigenciaFin"]);
 						
 						valor.Certificado=Convert.ToString(dr["Certificado"]);
 
