@@ -376,14 +376,17 @@ namespace PribeZa
 
                     // The cut-off event is found by exact match on nDateTime, stored as seconds
                     // since 1970-01-01. If no row has exactly that second, ExecuteScalar returns
-                    // null and the ToString call throws before anything is deleted; if several
-                    // rows match, only the first row's id is used.
+                    // null and nothing is deleted; if several rows match, only the first row's id
+                    // is used.
                     string consultaNoReg = "SELECT nEventLogIdn AS ClaveRegistro FROM tb_event_log WHERE nDateTime = DATEDIFF(SECOND, '1970-01-01 00:00:00', @Fecha);";
                     connection.Open();
 
                     SqlCommand resultado = new SqlCommand(consultaNoReg, connection);
                     resultado.Parameters.AddWithValue("@Fecha", fecha);
-                    fechaInt = int.Parse(resultado.ExecuteScalar().ToString());
+                    object claveCorte = resultado.ExecuteScalar();
+                    if (claveCorte == null)
+                        return;
+                    fechaInt = int.Parse(claveCorte.ToString());
 
                     //Borrar en la base de datos
                     string cmdText = "DELETE FROM TB_EVENT_LOG WHERE nEventLogIdn <= " + fechaInt;
@@ -470,7 +473,10 @@ namespace PribeZa
 
                     MySqlCommand resultado = new MySqlCommand(consultaNoReg, connection);
                     resultado.Parameters.AddWithValue("@Fecha", fecha);
-                    fechaInt = int.Parse(resultado.ExecuteScalar().ToString());
+                    object claveCorte = resultado.ExecuteScalar();
+                    if (claveCorte == null)
+                        return;
+                    fechaInt = int.Parse(claveCorte.ToString());
 
                     //Borrar en la base de datos
                     string cmdText = "DELETE FROM TB_EVENT_LOG WHERE nEventLogIdn <= " + fechaInt;
@@ -570,9 +576,8 @@ namespace PribeZa
                 while (_Lector.Read())
                 {
                     // If several rows come back, the last one wins; with no rows the result stays
-                    // 0. short.Parse throws for positions above 32767, though the value is stored
-                    // as int.
-                    posicion = short.Parse(_Lector["Posicion"].ToString());
+                    // 0.
+                    posicion = int.Parse(_Lector["Posicion"].ToString());
                 }
 
                 return posicion;
