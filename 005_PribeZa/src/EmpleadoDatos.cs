@@ -753,7 +753,7 @@ namespace PribeZa
                         // The password is stored and handled as a number, matching the Int32
                         // parameter of ActuializarPassword.
                         itemValor.Password = Convert.ToInt32(dbdatareader["Password"]);
-                        itemValor.TamanioFotografia = Convert.ToInt16(dbdatareader["TamanioFotografia"]);
+                        itemValor.TamanioFotografia = Convert.ToInt32(dbdatareader["TamanioFotografia"]);
 
                         try
                         {
@@ -981,7 +981,7 @@ namespace PribeZa
                         itemValor.SeguroSocial = Convert.ToString(dbdatareader["SeguroSocial"]);
                         itemValor.CorreoElectronico = Convert.ToString(dbdatareader["CorreoElectronico"]);
                         itemValor.Password = Convert.ToInt32(dbdatareader["Password"]);
-                        itemValor.TamanioFotografia = Convert.ToInt16(dbdatareader["TamanioFotografia"]);
+                        itemValor.TamanioFotografia = Convert.ToInt32(dbdatareader["TamanioFotografia"]);
 
                         try
                         {
