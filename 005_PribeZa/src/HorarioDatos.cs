@@ -342,10 +342,9 @@ namespace PribeZa
                             TiemposInfo.Comida = Convert.ToBoolean(sqlRead["Comida"]);
                             TiemposInfo.SalidaComer = (int)Convert.ToInt16(sqlRead["SalidaComer"]);
                             TiemposInfo.RegresoComer = (int)Convert.ToInt16(sqlRead["RegresoComer"]);
-                            // TotalHoras is read as a whole number through Int16 before being
-                            // widened to double, so any fraction in the column does not carry into
-                            // the total.
-                            TiemposInfo.TotalHoras = (double)Convert.ToInt16(sqlRead["TotalHoras"]);
+                            // TotalHoras is read as a double, so any fraction in the column
+                            // carries into the total.
+                            TiemposInfo.TotalHoras = Convert.ToDouble(sqlRead["TotalHoras"]);
                             TiemposInfo.Descanso = (int)Convert.ToInt16(sqlRead["Descanso"]);
                             // TiempoComida is parsed from the column text, so a null or
                             // non-numeric value throws FormatException.
@@ -377,7 +376,7 @@ namespace PribeZa
                             nuevohorario.Comida = Convert.ToBoolean(sqlRead["Comida"]);
                             nuevohorario.SalidaComer = (int)Convert.ToInt16(sqlRead["SalidaComer"]);
                             nuevohorario.RegresoComer = (int)Convert.ToInt16(sqlRead["RegresoComer"]);
-                            nuevohorario.TotalHoras = (double)Convert.ToInt16(sqlRead["TotalHoras"]);
+                            nuevohorario.TotalHoras = Convert.ToDouble(sqlRead["TotalHoras"]);
                             nuevohorario.Descanso = (int)Convert.ToInt16(sqlRead["Descanso"]);
                             nuevohorario.TiempoComida = int.Parse(sqlRead["TiempoComida"].ToString());
 
@@ -505,10 +504,10 @@ namespace PribeZa
                 //
                 List<TiemposHorarioInfo> Tiempos = new List<TiemposHorarioInfo>();
 
-                // The same HorarioInfo instance is added once per row. Every entry in the list
-                // refers to that one object, which holds the value of the last row read.
+                // A new HorarioInfo instance is added for each row, holding that row's value.
                 while (sqlRead.Read())
                 {
+                    info = new HorarioInfo();
                     info.NumeroHorarios = (int)Convert.ToInt16(sqlRead["NumeroHorario"]);
 
                     Lista.Add(info);
