@@ -510,9 +510,10 @@ namespace PribeZa
                     info.CadenaOriginal = dr["CadenaOriginal"].ToString();
                     info.SelloDigitalCFDi = dr["SelloDigitalCFDi"].ToString();
                     info.SelloDigitalSAT = dr["SelloDigitalSAT"].ToString();
-                    // FechaTimbrado goes through ToString before conversion. A DBNull becomes an
-                    // empty string here, and Convert.ToDateTime throws on that.
-                    info.FechaTimbrado = Convert.ToDateTime(dr["FechaTimbrado"].ToString());
+                    // FechaTimbrado goes through ToString before conversion. A DBNull is skipped
+                    // and leaves FechaTimbrado at its default value.
+                    if (dr["FechaTimbrado"] != DBNull.Value)
+                        info.FechaTimbrado = Convert.ToDateTime(dr["FechaTimbrado"].ToString());
                     info.CadenaOriginalTFD = dr["CadenaOriginalTFD"].ToString();
 
                     // NombreEmpleado is assigned a second time from the same column, which leaves
