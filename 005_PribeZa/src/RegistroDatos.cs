@@ -291,6 +291,9 @@ namespace PribeZa
 
                         cmd.Parameters.AddWithValue("@FinActividades", valor.FinActividades);
                         cmd.Parameters["@FinActividades"].Direction = ParameterDirection.Input;
+
+                        cmd.Parameters.AddWithValue("@Estatus", valor.Estatus);
+                        cmd.Parameters["@Estatus"].Direction = ParameterDirection.Input;
                         cmd.ExecuteNonQuery();
 
                         // The justification insert for an element runs right after that element's
