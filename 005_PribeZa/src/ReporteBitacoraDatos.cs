@@ -59,14 +59,17 @@ namespace PribeZa
                     datos.HoraInicio = Convert.ToDateTime(registro["HoraInicio"].ToString());
                     datos.HoraFin = Convert.ToDateTime(registro["HoraFin"].ToString());
                     // A null start leaves InicioActividades at its default. FinActividades just
-                    // below has no such check, so a null there throws InvalidCastException.
+                    // below is checked the same way, so a null end keeps its default too.
                     if (registro["InicioActividades"].ToString() != string.Empty)
                     {
                         datos.InicioActividades = (DateTime)registro["InicioActividades"];
                     }
                     datos.JustificacionInicio = Convert.ToBoolean(registro["JustificacionInicio"]);
                     datos.CodigoJustificacion = Convert.ToString(registro["CodigoJustificacion"]);
-                    datos.FinActividades = (DateTime)registro["FinActividades"];
+                    if (registro["FinActividades"].ToString() != string.Empty)
+                    {
+                        datos.FinActividades = (DateTime)registro["FinActividades"];
+                    }
                     datos.JustificacionFin = Convert.ToBoolean(registro["JustificacionFin"]);
                     datos.Retardo = Convert.ToBoolean(registro["Retardo"]);
                     datos.Falta = Convert.ToBoolean(registro["Falta"]);
