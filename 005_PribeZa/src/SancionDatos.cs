@@ -157,10 +157,9 @@ namespace PribeZa
                 {
                     SancionInfo sancion = new SancionInfo();
 
-                    // ToInt16 limits ClaveSancion and ClaveEmpleado to 32767. Larger keys throw
-                    // OverflowException.
-                    sancion.ClaveSancion = (int)Convert.ToInt16(reader["ClaveSancion"]);
-                    sancion.ClaveEmpleado = (int)Convert.ToInt16(reader["ClaveEmpleado"]);
+                    // ToInt32 reads ClaveSancion and ClaveEmpleado over the full int range.
+                    sancion.ClaveSancion = (int)Convert.ToInt32(reader["ClaveSancion"]);
+                    sancion.ClaveEmpleado = (int)Convert.ToInt32(reader["ClaveEmpleado"]);
                     sancion.Nombre = Convert.ToString(reader["Nombre"]);
                     sancion.Motivo = Convert.ToString(reader["Motivo"]);
                     sancion.Fecha = (DateTime)reader["Fecha"];
