@@ -195,9 +195,8 @@ namespace PribeZa
                     // row still loads.
                     try
                     {
-                        // Read through Int16, so a photo larger than 32767 bytes overflows and
-                        // drops into the empty catch.
-                        i.TamanioFotografia = (int)Convert.ToInt16(cursor["TamanioFotografia"]);
+                        // Read through Int32 so photos larger than 32767 bytes load as well.
+                        i.TamanioFotografia = Convert.ToInt32(cursor["TamanioFotografia"]);
                         byte[] fotografia = new byte[i.TamanioFotografia];
                         cursor.GetBytes(cursor.GetOrdinal("Fotografia"), 0, fotografia, 0, i.TamanioFotografia);
                         // Image.FromStream needs its stream to stay open for the life of the
