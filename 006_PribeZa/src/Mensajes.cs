@@ -303,7 +303,7 @@ namespace PribeZa
         {
             // Raises Configurar_Click to the subscriber first, then closes the same way as
             // Reintentar, so the caller always receives Retry after configuring.
-            Configurar_Click(sender, e);
+            if (Configurar_Click != null) Configurar_Click(sender, e);
             btnReintentar_Click(sender, e);
         }
 
