@@ -4,7 +4,7 @@
 // HH:mm:ss,stat" a line) and one huella-<person>-<finger>.dat file per fingerprint. Records and
 // templates are handed out in unmanaged memory at 32-bit addresses, as the library does in the
 // 32-bit program it was made for: in a 64-bit process here they are mapped below 2 GB (Linux mmap),
-// so the caller's int addresses and its kernel32 CopyMemory (which Mono provides) reach them.
+// so the caller's int addresses and its kernel32 RtlMoveMemory (Mono's copy routine, see App.config) reach them.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -15,16 +15,16 @@ namespace PribeZa
         int IDNumber;
 
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "RtlMoveMemory")]
         public static extern bool CopyMemory(ref TalraNex.TalraNex.CLOCKINGRECORD Destination, int Source, int Length);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "RtlMoveMemory")]
         public static extern bool CopyMemory(ref TalraNex.TalraNex.PERSONINFO Destination, int Source, int Length);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "RtlMoveMemory")]
         private static extern bool CopyMemory(ref byte Destination, int Source, int Length);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", EntryPoint = "RtlMoveMemory")]
         public static extern bool CopyMemory(ref TalraNex.TalraNex.PERSONINFO Destination, uint Source, int Length);
 
         public LeerInterfazTC()
