@@ -641,23 +641,22 @@ namespace PribeZa
                                         if (InicioIncapacidad.AddDays(3).Date < dtpInicio.Value.Date) {
                                             DiasIncapacidadesIMMS = IncapacidadesTotal;
                                             IncapacidadesIMSS = sueldoDia * IncapacidadesTotal * 0.6;
-                                        } else if (InicioIncapacidad.AddDays(3).Date < dtpFin.Value.Date) {
+                                        } else if (InicioIncapacidad.Date >= dtpInicio.Value.Date && InicioIncapacidad.AddDays(3).Date < dtpFin.Value.Date) {
                                             DiasInExtra = IncapacidadesTotal - 3;
                                             DiasInPatron = 3;
                                             IncapacidadesPatron = sueldoDia * 3 * 0.6;
                                             DiasIncapacidadesIMMS = DiasInExtra;
                                             IncapacidadesIMSS = sueldoDia * DiasInExtra * 0.6;
                                         } else if (InicioIncapacidad.Date < dtpInicio.Value.Date) {
-                                            // These comparisons use exact DateTime equality,
-                                            // including the time of day, unlike the .Date
-                                            // comparisons around them.
-                                            if (InicioIncapacidad.AddDays(1) == dtpInicio.Value) {
+                                            // The leave began one or two days before the period,
+                                            // so only the rest of its three employer days fall here.
+                                            if (InicioIncapacidad.Date.AddDays(1) == dtpInicio.Value.Date) {
                                                 DiasInExtra = IncapacidadesTotal - 2;
                                                 DiasInPatron = 2;
                                                 IncapacidadesPatron = sueldoDia * 2 * 0.6;
                                                 DiasIncapacidadesIMMS = DiasInExtra;
                                                 IncapacidadesIMSS = sueldoDia * DiasInExtra * 0.6;
-                                            } else if (InicioIncapacidad.AddDays(2) == dtpInicio.Value) {
+                                            } else if (InicioIncapacidad.Date.AddDays(2) == dtpInicio.Value.Date) {
                                                 DiasInExtra = IncapacidadesTotal - 1;
                                                 DiasInPatron = 1;
                                                 IncapacidadesPatron = sueldoDia * 1 * 0.6;
