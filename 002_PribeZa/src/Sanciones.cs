@@ -1593,13 +1593,13 @@ namespace PribeZa
                         int RegistroSeleccionado = 0;
                         Funcion.MensajeCronox("Se ha guardado con éxito la sanción.", MensajeTipoCronox.Información);
                         ToolTipSanciones.Active = false;
-                        RefrescarDatos();
-                        // The position is read after RefrescarDatos reloads the grid, and the row
+                        // The position is read before RefrescarDatos reloads the grid, and the row
                         // at that position is reselected.
                         if (RegistroNuevo == 0)
                         {
                             RegistroSeleccionado = this.DgvListaSanciones.SelectedRows[0].Index;
                         }
+                        RefrescarDatos();
                         if (RegistroNuevo == 1)
                         {
                             TipoOperacion = 0;
@@ -2041,7 +2041,8 @@ namespace PribeZa
             List<SancionInfo> ListaSanciones = ControlSancion.Cargar(Filtro);
             Filtro.Dispose();
             ControlSancion.Dispose();
-            if (ListaSanciones.Count >= 1)
+            // The sanction being edited does not count against itself.
+            if (ListaSanciones.Exists(delegate (SancionInfo sancion) { return sancion.ClaveSancion != ClaveSancion; }))
             {
                 return true;
             }
