@@ -63,7 +63,13 @@ namespace PribeZa.Tests
                 FechaIngreso = new DateTime(2024, 2, 1), Sueldo = 350.5, MinutosHolguraBonificacion = new DateTime(1900, 1, 1, 0, 10, 0),
                 FotografiaGuardar = foto, NombreUsuarioCreo = "Administrador"
             });
-            control.Guardar(new EmpleadoInfo { NumeroEmpleado = 702, Nombre = "Mario Tapia", EstadoEmpresa = "Inactivo", Area = "Almacén", FotografiaGuardar = new Bitmap(8, 8) });
+            // An ordinary photo, whose JPEG runs past 32767 bytes.
+            Bitmap retrato = new Bitmap(300, 300);
+            Random azar = new Random(1);
+            for (int x = 0; x < 300; x++)
+                for (int y = 0; y < 300; y++)
+                    retrato.SetPixel(x, y, Color.FromArgb(azar.Next(256), azar.Next(256), azar.Next(256)));
+            control.Guardar(new EmpleadoInfo { NumeroEmpleado = 702, Nombre = "Mario Tapia", EstadoEmpresa = "Inactivo", Area = "Almacén", FotografiaGuardar = retrato });
 
             EmpleadoInfo rosa = control.Cargar(new EmpleadoInfo { NumeroEmpleado = 701, ConsultaNormal = 1 }).Single();
             Assert.Equal("Rosa Elena Tapia", rosa.Nombre);
@@ -71,6 +77,7 @@ namespace PribeZa.Tests
             Assert.Equal(10, rosa.MinutosHolguraBonificacion.Minute);
             Assert.Equal(new Size(40, 50), rosa.Fotografia.Size);
             Assert.Equal(2, control.Cargar(new EmpleadoInfo { Nombre = "Tapia" }).Count);
+            Assert.True(control.Cargar(new EmpleadoInfo { NumeroEmpleado = 702, ConsultaNormal = 1 }).Single().TamanioFotografia > 32767);
             Assert.Equal("Rosa Elena Tapia", control.Cargar(new EmpleadoInfo { EstadoEmpresa = "Activo" }).Single().Nombre);
             Assert.Equal(new[] { "Almacén", "Producción" }, new CargarControlReporte().GetAreas().ToArray());
 
@@ -84,6 +91,7 @@ namespace PribeZa.Tests
             HorarioControl horarios = new HorarioControl();
             horarios.Guardar(new HorarioInfo { Nombre = "Oficina", TipoHorario = "Fijo", Tiempos = new List<TiemposHorarioInfo> { new TiemposHorarioInfo { Dia = 0, NumeroHorario = 1 } } });
             new BonificacionesControl().Guardar(new BonificacionesInfo { Nombre = "Puntual", Tipo = 0 });
+            new BonificacionesControl().Guardar(new BonificacionesInfo { Nombre = "Vales", Tipo = 0 });
             EmpleadoControl empleados = new EmpleadoControl();
             // As a device download stores an employee it doesn't know.
             empleados.Guardar(new EmpleadoInfo { NumeroEmpleado = 611, Nombre = "Pendiente De Capturar", Estado = "Pendiente", FotografiaGuardar = new Bitmap(8, 8) });
@@ -106,7 +114,7 @@ namespace PribeZa.Tests
                     Control<ComboBox>(ventana, "cmbRegimenFiscal").SelectedIndex = 0;
                     Control<TextBox>(ventana, "TxtRetardosFalta").Text = "3";
                     Control<ComboBox>(ventana, "DdlPeriodoSueldo").SelectedItem = "Semanal";
-                    Control<TextBox>(ventana, "TxtSueldo").Text = "1400";
+                    Control<TextBox>(ventana, "TxtSueldo").Text = "$1,400.00";
                     dialogos.Buscar = "Oficina";
                     raton("TxtHorario", "OnDoubleClick");
                 };
@@ -134,6 +142,9 @@ namespace PribeZa.Tests
                 Control<TextBox>(ventana, "TxtNumeroEmpleado").Text = "612";
                 raton("PbxFotografia", "OnClick");
                 Control<CheckBox>(ventana, "CbxBonoTemprano").Checked = true;
+                // The bonus ticked in the list is the one kept, not the list's first.
+                foreach (PresentationControls.CheckBoxComboBoxItem casilla in Control<PresentationControls.CheckBoxComboBox>(ventana, "DdlBonificacionTemprano").CheckBoxItems)
+                    casilla.Checked = casilla.Text == "Vales";
                 Control<CheckBox>(ventana, "CbxSupervisor").Checked = true;
                 dialogos.Buscar = "Pedro Equipo";
                 Control<TabControl>(ventana, "TabMetadatos").SelectedTab = Control<TabPage>(ventana, "TabColaboradores");
@@ -150,7 +161,7 @@ namespace PribeZa.Tests
                 Assert.Equal("Oficina", julia.NombreHorario);
                 Assert.Equal("Aguascalientes", julia.Estado);
                 Assert.Equal(25, julia.Sueldo, 6);
-                Assert.Equal("Puntual", julia.TipoBonoTemprano);
+                Assert.Equal("Vales", julia.TipoBonoTemprano);
                 Assert.True(((Bitmap)julia.Fotografia).GetPixel(60, 75).R > 200 && ((Bitmap)julia.Fotografia).GetPixel(60, 75).G < 60);
                 Assert.Equal(julia.ClaveEmpleado, empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 611, ConsultaNormal = 1 }).Single().ClaveSupervisor);
 
@@ -166,7 +177,8 @@ namespace PribeZa.Tests
             }
             empleados.Borrar(empleados.Cargar(new EmpleadoInfo { NumeroEmpleado = 611, ConsultaNormal = 1 }).Single());
             horarios.Borrar(horarios.Cargar(new HorarioInfo { Nombre = "Oficina", ConsultaNormal = 1 }).Single());
-            new BonificacionesControl().Borrar(new BonificacionesControl().Cargar(new BonificacionesInfo()).Single());
+            foreach (BonificacionesInfo bono in new BonificacionesControl().Cargar(new BonificacionesInfo()))
+                new BonificacionesControl().Borrar(bono);
         }
         [Fact]
         public void ReportesDeEmpleadosYHorarios_EnVistaPreviaYCsv()

@@ -156,8 +156,14 @@ namespace PribeZa.Tests
         [Theory]
         [InlineData(0, "$100.00", "$200.00")]
         [InlineData(4, "No aplica", "No aplica")]
-        public void ReporteBonificaciones_ElBonoSeConservaOSePierde(int dias, string puntualidad, string asistencia)
+        [InlineData(2, "No aplica", "No aplica")]
+        [InlineData(0, "$100.00", "$200.00", true)]
+        public void ReporteBonificaciones_ElBonoSeConservaOSePierde(int dias, string puntualidad, string asistencia, bool dependeAsistencia = false)
         {
+            // Control del Sistema can make punctuality depend on attendance.
+            ConfiguracionGeneralInfo configuracion = new ConfiguracionGeneralControl().Cargar();
+            configuracion.PuntualDependeAsistencia = dependeAsistencia;
+            new ConfiguracionGeneralControl().Guardar(configuracion);
             string ruta = Path.Combine(Path.GetTempPath(), "bonos" + Guid.NewGuid().ToString("N") + ".csv");
             using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Nora Semana" })
             using (ReporteBonificaciones reporte = new ReporteBonificaciones("Bonificaciones", false))
@@ -170,7 +176,10 @@ namespace PribeZa.Tests
                 Assert.Equal(1, dialogos.Paginas);
                 Pulsar(reporte, "TsbExportarExcel");
             }
-            // Monday alone keeps both bonuses; the week loses punctuality on Tuesday and attendance on Wednesday.
+            configuracion.PuntualDependeAsistencia = false;
+            new ConfiguracionGeneralControl().Guardar(configuracion);
+            // Monday alone keeps both bonuses, also when punctuality depends on attendance; the week, or Monday to
+            // Wednesday, loses punctuality on Tuesday and attendance on Wednesday.
             string texto = File.ReadAllText(ruta);
             Assert.Contains("\"Monto en Efectivo /Puntutalidad :\",\"" + puntualidad + "\"", texto);
             Assert.Contains("\"Monto en Efectivo /Asistencia :\",\"" + asistencia + "\"", texto);
