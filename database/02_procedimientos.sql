@@ -1,4 +1,4 @@
--- Procedimientos almacenados que llama la capa de datos (005).
+-- Procedimientos almacenados que llama la capa de datos (las clases *Datos).
 -- Los parámetros llevan los nombres que envían los métodos de *Datos (MySql.Data los liga por nombre).
 -- Dentro de cada procedimiento las columnas van con el alias de su tabla: un nombre sin alias es el parámetro.
 -- Una clave 0 en un *_Guardar agrega un registro; otra clave actualiza el suyo.
