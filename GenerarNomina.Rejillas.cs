@@ -512,10 +512,10 @@ namespace PribeZa
           if (str == "GravadoD")
           {
             if (this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
-              this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString()).ToString("C2");
+              this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
           }
           else if (str == "ExentoD" && this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
-            this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString()).ToString("C2");
+            this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
         }
       }
       catch (Exception ex)
@@ -691,10 +691,10 @@ namespace PribeZa
           if (str == "GravadoH")
           {
             if (this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value != null)
-              this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString()).ToString("C2");
+              this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
           }
           else if (str == "ExentoH" && this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value != null)
-            this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString()).ToString("C2");
+            this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
         }
       }
       catch (Exception ex)

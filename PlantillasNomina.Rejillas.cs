@@ -140,14 +140,14 @@ namespace PribeZa
                             // given the currency style. The text is stored back as "C2" in the
                             // current culture, so 1234.5 shows as "$1,234.50" where the culture
                             // uses "$". BeginEdit undoes this on the next edit.
-                            dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = double.Parse(dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString()).ToString("C2");
+                            dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = double.Parse(dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
                     case "ExentoH":
                         // Formatear la celda que cambio
                         if (dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value != null)
                         {
-                            dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = double.Parse(dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString()).ToString("C2");
+                            dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = double.Parse(dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
 
@@ -362,14 +362,14 @@ namespace PribeZa
                             // Value must be plain numeric text here, since Parse is not given the
                             // currency style. It is stored back as "C2" text in the current
                             // culture.
-                            dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString()).ToString("C2");
+                            dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["GravadoI"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
                     case "ExentoI":
                         // Formatear la celda que cambio
                         if (dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value != null)
                         {
-                            dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString()).ToString("C2");
+                            dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value = double.Parse(dgvIncapacidades.Rows[e.RowIndex].Cells["ExentoI"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
 

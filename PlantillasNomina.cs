@@ -675,15 +675,15 @@ namespace PribeZa
                         if (dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
                         {
                             // Once editing ends, the amount is shown with two decimals. For
-                            // example, 1500 becomes "$1,500.00". The parse uses no Currency style,
-                            // so it relies on the plain value set in CellBeginEdit.
-                            dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString()).ToString("C2");
+                            // example, 1500 becomes "$1,500.00". The parse takes the Currency style,
+                            // so an amount typed with its sign is read too.
+                            dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
                     case "ExentoP":
                         if (dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
                         {
-                            dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString()).ToString("C2");
+                            dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = double.Parse(dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
                 }
@@ -830,13 +830,13 @@ namespace PribeZa
                         {
                             // The deduction amount is shown with two decimals once editing ends.
                             // For example, 250 becomes "$250.00".
-                            dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString()).ToString("C2");
+                            dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
                     case "ExentoD":
                         if (dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
                         {
-                            dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString()).ToString("C2");
+                            dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = double.Parse(dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString(), System.Globalization.NumberStyles.Currency).ToString("C2");
                         }
                         break;
                 }
