@@ -256,15 +256,15 @@ namespace PribeZa
           }
           if (flag)
           {
-            this.dgvEmpleados.Rows[Renglon].Cells["EmpleadoID"].Value = (object) empleadoInfoList[index].ClaveEmpleado.ToString();
-            this.dgvEmpleados.Rows[Renglon].Cells["NoEmpleado"].Value = (object) empleadoInfoList[index].NumeroEmpleado.ToString();
-            this.dgvEmpleados.Rows[Renglon].Cells["AgregarEmpleado"].Value = (object) "";
-            this.dgvEmpleados.Rows[Renglon].Cells["NombreEmpleado"].Value = (object) empleadoInfoList[index].Nombre.ToString();
+            this.dgvEmpleados.Rows[Renglon].Cells["EmpleadoID"].Value = empleadoInfoList[index].ClaveEmpleado.ToString();
+            this.dgvEmpleados.Rows[Renglon].Cells["NoEmpleado"].Value = empleadoInfoList[index].NumeroEmpleado.ToString();
+            this.dgvEmpleados.Rows[Renglon].Cells["AgregarEmpleado"].Value = "";
+            this.dgvEmpleados.Rows[Renglon].Cells["NombreEmpleado"].Value = empleadoInfoList[index].Nombre.ToString();
             // New rows take their days from txtDias. The same text is parsed into the list entry,
             // so grid and list start with equal days.
-            this.dgvEmpleados.Rows[Renglon].Cells["Dias"].Value = (object) this.txtDias.Text;
+            this.dgvEmpleados.Rows[Renglon].Cells["Dias"].Value = this.txtDias.Text;
             // "X" is the visible label of the delete cell that the click handler watches.
-            this.dgvEmpleados.Rows[Renglon].Cells["BorrarEmpleado"].Value = (object) "X";
+            this.dgvEmpleados.Rows[Renglon].Cells["BorrarEmpleado"].Value = "X";
             this.ListaEmpleados.Add(new EmpleadosPlantillaInfo()
             {
               ClaveEmpleado = empleadoInfoList[index].ClaveEmpleado,
@@ -344,16 +344,16 @@ namespace PribeZa
               result = 0.0;
               // The TryParse gate with currency style and the current culture keeps text that
               // isn't a number in the cell as it is.
-              if (double.TryParse(Convert.ToString(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
-                this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency);
+              if (double.TryParse(Convert.ToString(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result))
+                this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency);
             }
             else if (str == "ExentoP")
             {
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(Convert.ToString(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
-                this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency);
+              if (double.TryParse(Convert.ToString(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result))
+                this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency);
             }
           }
         }
@@ -386,10 +386,10 @@ namespace PribeZa
           if (str == "GravadoP")
           {
             if (this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value != null)
-              this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
+              this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value = double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["GravadoP"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
           }
           else if (str == "ExentoP" && this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value != null)
-            this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = (object) double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
+            this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value = double.Parse(this.dgvPercepciones.Rows[e.RowIndex].Cells["ExentoP"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
         }
       }
       catch (Exception ex)
@@ -419,7 +419,7 @@ namespace PribeZa
         {
           // Currency style accepts the currency symbol, group separators and decimals, so both
           // "1,000.00" and "$1,000.00" pass.
-          if (!double.TryParse(e.FormattedValue.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result) || result < 0.0)
+          if (!double.TryParse(e.FormattedValue.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result) || result < 0.0)
           {
             e.Cancel = true;
             this.dgvPercepciones.Rows[e.RowIndex].ErrorText = "Por favor, ingrese un importe correcto";
@@ -471,16 +471,16 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(Convert.ToString(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
-                this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency);
+              if (double.TryParse(Convert.ToString(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result))
+                this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency);
             }
             else if (str == "ExentoD")
             {
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(Convert.ToString(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
-                this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency);
+              if (double.TryParse(Convert.ToString(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result))
+                this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency);
             }
           }
         }
@@ -512,10 +512,10 @@ namespace PribeZa
           if (str == "GravadoD")
           {
             if (this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value != null)
-              this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
+              this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value = double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["GravadoD"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
           }
           else if (str == "ExentoD" && this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value != null)
-            this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = (object) double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
+            this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value = double.Parse(this.dgvDeducciones.Rows[e.RowIndex].Cells["ExentoD"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
         }
       }
       catch (Exception ex)
@@ -542,7 +542,7 @@ namespace PribeZa
         string str;
         if ((str = this.dgvDeducciones.Columns[e.ColumnIndex].Name) != null && (str == "GravadoD" || str == "ExentoD"))
         {
-          if (!double.TryParse(e.FormattedValue.ToString().Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result) || result < 0.0)
+          if (!double.TryParse(e.FormattedValue.ToString().Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result) || result < 0.0)
           {
             e.Cancel = true;
             this.dgvDeducciones.Rows[e.RowIndex].ErrorText = "Por favor, ingrese un importe correcto";
@@ -650,16 +650,16 @@ namespace PribeZa
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(Convert.ToString(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
-                this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency);
+              if (double.TryParse(Convert.ToString(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result))
+                this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency);
             }
             else if (str == "ExentoH")
             {
               this.TsbGuardar.Enabled = false;
               this.TsbCancelar.Enabled = false;
               result = 0.0;
-              if (double.TryParse(Convert.ToString(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value).Trim(), NumberStyles.Currency, (IFormatProvider) NumberFormatInfo.CurrentInfo, out result))
-                this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency);
+              if (double.TryParse(Convert.ToString(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value).Trim(), NumberStyles.Currency, NumberFormatInfo.CurrentInfo, out result))
+                this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency);
             }
           }
         }
@@ -691,10 +691,10 @@ namespace PribeZa
           if (str == "GravadoH")
           {
             if (this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value != null)
-              this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
+              this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value = double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["GravadoH"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
           }
           else if (str == "ExentoH" && this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value != null)
-            this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = (object) double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
+            this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value = double.Parse(this.dgvHorasExtra.Rows[e.RowIndex].Cells["ExentoH"].Value.ToString().Trim(), NumberStyles.Currency).ToString("C2");
         }
       }
       catch (Exception ex)
