@@ -47,13 +47,13 @@ namespace PribeZa
             {
                 if ( ValidarCampos ( ) )
                 {
-                    AccesoBaseDatosControl Evolucion = new AccesoBaseDatosControl ( );
+                    AccesoBaseDatosControl Acceso = new AccesoBaseDatosControl ( );
                     string Conexion = "server=" + TxtNombreServidor . Text +
                         "; user id=" + TxtNombreUsuario . Text +
                         "; password=" + TxtContrasenia . Text + "; database=" + 
                         TxtNombreBaseDatos . Text + ";";
 
-                    if ( Evolucion . ProbarConexion ( Conexion , 0 ) )
+                    if ( Acceso . ProbarConexion ( Conexion , 0 ) )
                     {
                         Funcion . MensajeCronox ( "Se ha conectado." , MensajeTipoCronox . Información );
                         return true;
@@ -83,7 +83,7 @@ namespace PribeZa
         {
             try
             {
-                AccesoBaseDatosControl Evolucion = new AccesoBaseDatosControl ( );
+                AccesoBaseDatosControl Acceso = new AccesoBaseDatosControl ( );
                 string Conexion = "server=" + TxtNombreServidor . Text +
                     "; user id=" + TxtNombreUsuario . Text +
                     "; password=" + TxtContrasenia . Text + "; database=" + 
@@ -93,7 +93,7 @@ namespace PribeZa
                 Properties . Settings . Default . UsuarioDB = TxtNombreUsuario . Text;
                 Properties . Settings . Default . NombreDB = TxtNombreBaseDatos . Text;
                 
-                if ( Evolucion . GuardarConexion ( Conexion , 0 ) )
+                if ( Acceso . GuardarConexion ( Conexion , 0 ) )
                 {
                     Funcion . MensajeCronox ( "Se ha guardado la conexión." , MensajeTipoCronox . Información );
                     return true;
@@ -312,24 +312,24 @@ namespace PribeZa
                 if ( ActualizarConexion ( ) )
                 {
                     NuevaVentana . Tag = true;
-                    AccesoBaseDatosControl Evolucion = new AccesoBaseDatosControl ( );
+                    AccesoBaseDatosControl Acceso = new AccesoBaseDatosControl ( );
                     string Conexion = "server=" + TxtNombreServidor . Text +
                         "; user id=" + TxtNombreUsuario . Text +
                         "; password=" + TxtContrasenia . Text + "; database=" + 
                         TxtNombreBaseDatos . Text + ";";
-                    Evolucion . GuardarConexion ( Conexion , 0 );
+                    Acceso . GuardarConexion ( Conexion , 0 );
                     Close ( );
                 }
                 else
                 {
                     if ( Funcion . MensajeCronox ( "Deseas configurarlo manualmente." , MensajeTipoCronox . Pregunta ) == DialogResult . Yes )
                     {
-                        AccesoBaseDatosControl Evolucion = new AccesoBaseDatosControl ( );
+                        AccesoBaseDatosControl Acceso = new AccesoBaseDatosControl ( );
                         string Conexion = "server=" + TxtNombreServidor . Text +
                             "; user id=" + TxtNombreUsuario . Text +
                             "; password=" + TxtContrasenia . Text + "; database=" + 
                             TxtNombreBaseDatos . Text + ";";
-                        Evolucion . GuardarConexion ( Conexion , 0 );
+                        Acceso . GuardarConexion ( Conexion , 0 );
                         NuevaVentana . Tag = true;
                         Close ( );
                     }
