@@ -546,10 +546,9 @@ namespace PribeZa
         private void DiferenciaFechas(DateTime fechaInicio, DateTime fechaFin)
         {
             MinutosIntermedios = 0;
-            DateTime sender2 = fechaInicio;
             // Only the absolute values of the parts are used, so the order of the two arguments
             // does not matter.
-            TimeSpan duracion = sender2.Subtract(fechaFin);
+            TimeSpan duracion = fechaInicio.Subtract(fechaFin);
             int otrosDias = Math.Abs(duracion.Days);
             DiasIntermedios = otrosDias;
             int otrasHoras = Math.Abs(duracion.Hours);
