@@ -498,16 +498,10 @@ namespace PribeZa
                 /* ejecutar sentencias */
                 MySqlDataReader sqlRead = sqlCom.ExecuteReader(CommandBehavior.CloseConnection);
 
-                //
-                HorarioInfo info = new HorarioInfo();
-
-                //
-                List<TiemposHorarioInfo> Tiempos = new List<TiemposHorarioInfo>();
-
                 // A new HorarioInfo instance is added for each row, holding that row's value.
                 while (sqlRead.Read())
                 {
-                    info = new HorarioInfo();
+                    HorarioInfo info = new HorarioInfo();
                     info.NumeroHorarios = (int)Convert.ToInt16(sqlRead["NumeroHorario"]);
 
                     Lista.Add(info);
