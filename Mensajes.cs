@@ -303,7 +303,7 @@ namespace PribeZa
         {
             // Raises Configurar_Click to the subscriber first, then closes the same way as
             // Reintentar, so the caller always receives Retry after configuring.
-            if (Configurar_Click != null) Configurar_Click(sender, e);
+            Configurar_Click?.Invoke(sender, e);
             btnReintentar_Click(sender, e);
         }
 
