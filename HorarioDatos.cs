@@ -791,7 +791,7 @@ namespace PribeZa
                             TiemposInfo.Comida = Convert.ToBoolean(sqlRead["Comida"]);
                             TiemposInfo.SalidaComer = (int)Convert.ToInt16(sqlRead["SalidaComer"]);
                             TiemposInfo.RegresoComer = (int)Convert.ToInt16(sqlRead["RegresoComer"]);
-                            TiemposInfo.TotalHoras = (double)Convert.ToInt16(sqlRead["TotalHoras"]);
+                            TiemposInfo.TotalHoras = Convert.ToDouble(sqlRead["TotalHoras"]);
 
                             TotalHoras += TiemposInfo.TotalHoras;
 
@@ -816,7 +816,7 @@ namespace PribeZa
                             nuevohorario.Comida = Convert.ToBoolean(sqlRead["Comida"]);
                             nuevohorario.SalidaComer = (int)Convert.ToInt16(sqlRead["SalidaComer"]);
                             nuevohorario.RegresoComer = (int)Convert.ToInt16(sqlRead["RegresoComer"]);
-                            nuevohorario.TotalHoras = (double)Convert.ToInt16(sqlRead["TotalHoras"]);
+                            nuevohorario.TotalHoras = Convert.ToDouble(sqlRead["TotalHoras"]);
 
                             TotalHoras += nuevohorario.TotalHoras;
 

@@ -61,7 +61,7 @@ namespace PribeZa
                         row.Comida = Convert.ToBoolean(dr["Comida"]);
                         row.SalidaComer = Convert.ToInt16(dr["SalidaComer"]);
                         row.RegresoComer = Convert.ToInt16(dr["RegresoComer"]);
-                        row.TotalHoras = Convert.ToInt16(dr["TotalHoras"]);
+                        row.TotalHoras = Convert.ToDouble(dr["TotalHoras"]);
                         row.Descanso = Convert.ToInt16(dr["Descanso"]);
                         // Parsed from text, so a null TiempoComida throws FormatException instead
                         // of becoming zero.
