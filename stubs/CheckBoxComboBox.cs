@@ -32,7 +32,10 @@ namespace PresentationControls
         protected override void OnSelectionChangeCommitted(System.EventArgs e)
         {
             if (SelectedIndex >= 0)
-                CheckBoxItems[SelectedIndex].Checked = !CheckBoxItems[SelectedIndex].Checked;
+            {
+                CheckBoxComboBoxItem Casilla = CheckBoxItems[SelectedIndex];
+                Casilla.Checked = !Casilla.Checked;
+            }
             base.OnSelectionChangeCommitted(e);
         }
     }
