@@ -1415,7 +1415,7 @@ namespace PribeZa
                                         ActualizarRegistrosN();
                                         Ocupado = false;
                                     }
-                                    catch { }
+                                    catch { throw; }
                                     finally { _RegistroInfoInsertar.Dispose(); }
                                 }
                             }
@@ -1583,9 +1583,12 @@ namespace PribeZa
                                 if (TipoEvento != -1)
                                 {
                                     RegistroExistenteN(ref TipoEvento);
-                                    DatosValidos = true;
+                                    // A rejected punch is not stored; the flag is reset for the next one.
                                     if (!DatosValidos)
+                                    {
+                                        DatosValidos = true;
                                         Ocupado = false;
+                                    }
                                     else
                                     {
                                         RegistroInfo RegistroInfoInsertar = new RegistroInfo();
@@ -1914,7 +1917,7 @@ namespace PribeZa
                                             ActualizarRegistrosN();
                                             Ocupado = false;
                                         }
-                                        catch { }
+                                        catch { throw; }
                                         finally { RegistroInfoInsertar.Dispose(); }
                                     }
                                 }
@@ -3576,7 +3579,7 @@ namespace PribeZa
                             {
                                 foreach (PermisoInfo dtRowPermiso in ListaPermisos)
                                 {
-                                    if (dtRowPermiso.TipoPermiso == (int)EnumTipoPermiso.InhabilitaLectura || _PermisoInfo.TipoPermiso == (int)EnumTipoPermiso.PermisoPorIncapacidad)
+                                    if (dtRowPermiso.TipoPermiso == (int)EnumTipoPermiso.InhabilitaLectura || dtRowPermiso.TipoPermiso == (int)EnumTipoPermiso.PermisoPorIncapacidad)
                                     {
                                         int MinutosReales = 0;
                                         DateTime FechaInicio_2 = new DateTime(1900, 1, 1, 0, 0, 0);
@@ -3624,7 +3627,7 @@ namespace PribeZa
                                         FechaInicioPlataforma = Convert.ToDateTime(dtRowSancion.Fecha.ToShortDateString() + " " + dtRowSancion.HoraInicio.AddMinutes(MinutosReales).ToShortTimeString());
                                         FechaFinPlataforma = Convert.ToDateTime(dtRowSancion.Fecha.ToShortDateString() + " " + dtRowSancion.HoraInicio.AddMinutes(dtRowSancion.Duracion).ToShortTimeString());
                                         if (DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaInicioPlataforma) >= 0
-                                            || DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaFinPlataforma) <= 0)
+                                            && DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaFinPlataforma) <= 0)
                                         {
                                             Encontrado = true;
                                             if (dtRowSancion.TipoSancion == (int)EnumTipoSancion.Bloquear)
@@ -3726,7 +3729,7 @@ namespace PribeZa
                                 FechaInicioPlataforma = Convert.ToDateTime(dtRowPermiso.FechaInicio.ToShortDateString() + " " + dtRowPermiso.HoraInicio.AddMinutes(-MinutosReales).ToShortTimeString());
                                 FechaFinPlataforma = Convert.ToDateTime(dtRowPermiso.FechaFin.ToShortDateString() + " " + dtRowPermiso.HoraInicio.AddMinutes(dtRowPermiso.Duracion).ToShortTimeString());
                                 if (DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaInicioPlataforma) >= 0
-                                    || DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaFinPlataforma) <= 0)
+                                    && DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaFinPlataforma) <= 0)
                                 {
                                     FechaInicio = Convert.ToDateTime(Convert.ToDateTime(Fecha).AddDays(-indice).ToShortDateString() + " " + dtRowPermiso.HoraInicio.AddMinutes(-MinutosReales).ToShortTimeString());
                                     FechaFin = Convert.ToDateTime(Convert.ToDateTime(Fecha).AddDays(-indice).ToShortDateString() + " " + dtRowPermiso.HoraInicio.AddMinutes(dtRowPermiso.Duracion).ToShortTimeString());
@@ -3751,7 +3754,7 @@ namespace PribeZa
                                 FechaInicioPlataforma = Convert.ToDateTime(dtRowSancion.Fecha.ToShortDateString() + " " + dtRowSancion.HoraInicio.AddMinutes(-MinutosReales).ToShortTimeString());
                                 FechaFinPlataforma = Convert.ToDateTime(dtRowSancion.Fecha.ToShortDateString() + " " + dtRowSancion.HoraInicio.AddMinutes(dtRowSancion.Duracion).ToShortTimeString());
                                 if (DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaInicioPlataforma) >= 0
-                                    || DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaFinPlataforma) <= 0)
+                                    && DateTime.Compare(Convert.ToDateTime(Fecha).AddDays(-indice), FechaFinPlataforma) <= 0)
                                 {
                                     FechaInicio = Convert.ToDateTime(Convert.ToDateTime(Fecha).AddDays(-indice).ToShortDateString() + " " + dtRowSancion.HoraInicio.AddMinutes(-MinutosReales).ToShortTimeString());
                                     FechaFin = Convert.ToDateTime(Convert.ToDateTime(Fecha).AddDays(-indice).ToShortDateString() + " " + dtRowSancion.HoraInicio.AddMinutes(dtRowSancion.Duracion).ToShortTimeString());

@@ -310,9 +310,8 @@ namespace PribeZa
             string[] parametrosConexion = cadena.Split('|');
             // The connection argument is split on '|' in the order server, database, user,
             // password; fewer than four parts throws IndexOutOfRangeException before any
-            // connection is made. Integrated Security = True makes SQL Server use the Windows
-            // identity, so the user id and password parts are ignored.
-            string cadenaConexionBD = "Data Source=" + parametrosConexion[0] + "; user id=" + parametrosConexion[2] + "; password=" + parametrosConexion[3] + "; Initial Catalog=" + parametrosConexion[1] + "; Integrated Security = True;";
+            // connection is made. SQL Server signs in with that user id and password.
+            string cadenaConexionBD = "Data Source=" + parametrosConexion[0] + "; user id=" + parametrosConexion[2] + "; password=" + parametrosConexion[3] + "; Initial Catalog=" + parametrosConexion[1] + "; Integrated Security = False;";
             SqlConnection connection = new SqlConnection(cadenaConexionBD);
             
             try
@@ -365,7 +364,7 @@ namespace PribeZa
         {
             string cadena = cadenaConexion;
             string[] parametrosConexion = cadena.Split('|');
-            string cadenaConexionBD = "Data Source=" + parametrosConexion[0] + "; user id=" + parametrosConexion[2] + "; password=" + parametrosConexion[3] + "; Initial Catalog=" + parametrosConexion[1] + "; Integrated Security = True;";
+            string cadenaConexionBD = "Data Source=" + parametrosConexion[0] + "; user id=" + parametrosConexion[2] + "; password=" + parametrosConexion[3] + "; Initial Catalog=" + parametrosConexion[1] + "; Integrated Security = False;";
             SqlConnection connection = new SqlConnection(cadenaConexionBD);
             
             try

@@ -148,6 +148,63 @@ namespace PribeZa.Tests
         }
 
         [Fact]
+        public void DescargarRegistros_UnaChecadaQueNoSeGuardaSeQuedaEnLaBaseDeEventos()
+        {
+            EmpleadoInfo empleado = Empleado(2103, "Ivo Eventos");
+            string eventos = "server=127.0.0.1; user id=pribeza; password=pribeza; database=pribeza_eventos;";
+            using (MySqlConnection conexion = new MySqlConnection(eventos))
+            {
+                conexion.Open();
+                new MySqlCommand("INSERT INTO TB_EVENT_LOG (nDateTime, nUserID, nEventIdn) VALUES (TIMESTAMPDIFF(SECOND, '1970-01-01', '2026-03-03 08:50:00'), 2103, 55)", conexion).ExecuteNonQuery();
+            }
+            // The punch can't be saved: the procedure that saves it is gone for a while, as with a lost connection.
+            string guardar;
+            using (MySqlConnection conexion = new MySqlConnection(Properties.Settings.Default.CadenaConexion))
+            {
+                conexion.Open();
+                using (MySqlDataReader lector = new MySqlCommand("SHOW CREATE PROCEDURE stp_Registros_Guardar", conexion).ExecuteReader())
+                {
+                    lector.Read();
+                    guardar = System.Text.RegularExpressions.Regex.Replace(lector.GetString(2), "DEFINER=\\S+ ", string.Empty);
+                }
+                new MySqlCommand("DROP PROCEDURE stp_Registros_Guardar", conexion).ExecuteNonQuery();
+            }
+            try
+            {
+                using (Dialogos dialogos = new Dialogos())
+                using (Dispositivos dispositivos = new Dispositivos())
+                {
+                    dispositivos.Show();
+                    Pulsar(dispositivos, "TsbNuevo");
+                    Control<TextBox>(dispositivos, "TxtNombre").Text = "Acceso";
+                    Control<NumericUpDown>(dispositivos, "NudClave").Value = 8;
+                    Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
+                    Control<TextBox>(dispositivos, "TxtDatosConexion").Text = "127.0.0.1|pribeza_eventos|pribeza|pribeza";
+                    Control<ComboBox>(dispositivos, "DdlManejadorBD").SelectedItem = "MySQL";
+                    Pulsar(dispositivos, "TsbGuardar");
+                    Pulsar(dispositivos, "TsbDescargar");
+                }
+                using (MySqlConnection conexion = new MySqlConnection(eventos))
+                {
+                    conexion.Open();
+                    Assert.Equal(1L, new MySqlCommand("SELECT COUNT(*) FROM TB_EVENT_LOG", conexion).ExecuteScalar());
+                    new MySqlCommand("DELETE FROM TB_EVENT_LOG", conexion).ExecuteNonQuery();
+                }
+                Assert.Contains(new BitacoraControl().Cargar(new BitacoraInfo()), b => b.Evento == "Actualización de Dispositivo Falló");
+            }
+            finally
+            {
+                using (MySqlConnection conexion = new MySqlConnection(Properties.Settings.Default.CadenaConexion))
+                {
+                    conexion.Open();
+                    new MySqlCommand(guardar, conexion).ExecuteNonQuery();
+                }
+                new BitacoraControl().Borrar(new BitacoraInfo());
+                Limpiar(empleado);
+            }
+        }
+
+        [Fact]
         public void ExaminarArchivo_GuardaLasChecadasDelArchivoComoDelDispositivo()
         {
             EmpleadoInfo empleado = Empleado(2103, "Olga Archivo");
