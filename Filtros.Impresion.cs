@@ -49,10 +49,10 @@ namespace PribeZa
                     px_lineas = PtdDocumento.DefaultPageSettings.PaperSize.Height - PtdDocumento.DefaultPageSettings.Margins.Bottom - PtdDocumento.DefaultPageSettings.Margins.Top - 65;
                 }
 
-                // PrintPage puts rows from 25 below the top margin down to its limit (arriba, the
-                // margin height less 60), so that is the room a page has for them.
+                // PrintPage puts rows from 25 below the top margin down to its limit (arriba, 60
+                // above the bottom margin), so that is the room a page has for them.
                 PageSettings pagina = PtdDocumento.DefaultPageSettings;
-                px_lineas -= pagina.Margins.Top + 20;
+                px_lineas -= 20;
                 Medir(Filas, (pagina.Landscape ? pagina.PaperSize.Height : pagina.PaperSize.Width) - pagina.Margins.Left - pagina.Margins.Right);
                 float posiciony = PtdDocumento.DefaultPageSettings.Margins.Top;
                 NumeroPaginas = 1;
@@ -125,9 +125,8 @@ namespace PribeZa
                     titulo = "Reporte de " + Modulo;
                 float izquierda = e.MarginBounds.Left;
                 float derecha = e.MarginBounds.Right - e.MarginBounds.Left;
-                // The bottom limit for rows is the margin height minus 60. It is measured as a
-                // height, not as an absolute coordinate like superior.
-                float arriba = e.MarginBounds.Bottom - e.MarginBounds.Top - 60;
+                // The bottom limit for rows is 60 above the bottom margin, as superior is measured.
+                float arriba = e.MarginBounds.Bottom - 60;
                 float superior = e.MarginBounds.Top + 25;
                 Pen lapiz = new Pen(new SolidBrush(Color.Black));
                 float x = izquierda + 0;
@@ -280,8 +279,6 @@ namespace PribeZa
                     {
                         PtdDocumento.DocumentName = "Acta_Administrativa.rtf";
                     }
-                    m_intCaracter = 0;
-                    m_intCaracter = m_rtbNuevo.FormatRange(false, e, m_intCaracter, m_rtbNuevo.TextLength);
                 }// ACTAS ADMINISTRATIVAS
 
                 // The footer's starting height depends on the module. The detailed attendance
@@ -352,6 +349,7 @@ namespace PribeZa
                     else
                     {
                         e.HasMorePages = false;
+                        m_intCaracter = 0;
                     }
                 }
                 // This releases the resources that FormatRange uses for rendering, after each

@@ -550,10 +550,7 @@ namespace PribeZa
                                 EmpleadoI.Area = (String)DdlArea.SelectedItem;
                                 EmpleadoI.Departamento = (String)DdlDepartamento.SelectedItem;
                                 EmpleadoI.Puesto = (String)DdlPuesto.SelectedItem;
-                                // This branch sets PorFechaCreado from a different radio button
-                                // than the grid branch, so the two paths can filter on different
-                                // dates for the same choice.
-                                if (RbtActualizado.Checked)
+                                if (RbtCreado.Checked)
                                 {
                                     EmpleadoI.PorFechaCreado = 1;
                                 }
@@ -1594,7 +1591,7 @@ namespace PribeZa
                                             }
                                         }
                                         FechaTemporal = FechaTemporal.AddDays(1);
-                                    } while (DateTime.Compare(DtpFechaFinAsistencia.Value.AddDays(1), FechaTemporal) > 0);
+                                    } while (DateTime.Compare(DtpFechaFinAsistencia.Value.Date.AddDays(1), FechaTemporal) > 0);
                                 }
                                 _Fila = new Fila();
                                 _Fila.InicioX = 0;

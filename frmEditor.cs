@@ -563,6 +563,14 @@ namespace PribeZa
         /// </summary>
         private void tsbNuevo_Click(object sender, EventArgs e)
         {
+            if (!this.m_blnGuardado)
+            {
+                if (m_objFunciones.MensajeCronox("¿Desea guardar los cambios realizados?",
+                    MensajeTipoCronox.Pregunta) == DialogResult.Yes)
+                {
+                    this.tsbGuardar_Click(null, null);
+                }
+            }
             // Clear also raises TextChanged, so the saved flag and the Save button are reset only
             // after it runs.
             this.rtbTexto.Clear();

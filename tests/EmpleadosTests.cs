@@ -214,6 +214,22 @@ namespace PribeZa.Tests
                 Columna ficha = Filas(filtros)[0].Columnas[1];
                 Assert.All(ficha.Filas, fila => Assert.True(fila.Columnas.Sum(c => c.Ancho) <= ficha.Ancho));
             }
+            // With no employee listed, "created" filters on the date the employee was created, as with one listed.
+            using (MySql.Data.MySqlClient.MySqlConnection conexion = new MySql.Data.MySqlClient.MySqlConnection(Properties.Settings.Default.CadenaConexion))
+            {
+                conexion.Open();
+                new MySql.Data.MySqlClient.MySqlCommand("UPDATE Empleados SET FechaCreacion = '2020-01-06' WHERE NumeroEmpleado = 971", conexion).ExecuteNonQuery();
+            }
+            using (Dialogos dialogos = new Dialogos { Ruta = ruta.Replace(".csv", "_creados.csv") })
+            using (Filtros filtros = new Filtros("Empleados", false))
+            {
+                filtros.Show();
+                Control<RadioButton>(filtros, "RbtCreado").Checked = true;
+                Control<DateTimePicker>(filtros, "DtpFechaInicio").Value = new DateTime(2020, 1, 6);
+                Control<DateTimePicker>(filtros, "DtpFechaFin").Value = new DateTime(2020, 1, 6);
+                Pulsar(filtros, "TsbExportarExcel");
+                Assert.Contains("Irma Reporte", System.IO.File.ReadAllText(dialogos.Ruta));
+            }
             ruta = ruta.Replace(".csv", "_horarios.csv");
             using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Reporte" })
             using (Filtros filtros = new Filtros("Horarios", true))

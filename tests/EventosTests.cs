@@ -171,19 +171,28 @@ namespace PribeZa.Tests
             File.Delete(Path.Combine(formatos, "Prueba.rtf"));
             using (Dialogos dialogos = new Dialogos { Ruta = plantilla, Buscar = "Olga Acta" })
             {
-                // The editor: the shipped format opened, a field added at its end, saved among the formats, previewed.
+                // The editor: the shipped format opened, made longer than a page, a field added at its end, saved among the formats, previewed.
                 using (frmEditor editor = new frmEditor())
                 {
                     editor.Show();
                     Pulsar(editor, "tsbAbrir");
                     RichTextBox texto = Control<RichTextBox>(editor, "rtbTexto");
                     Assert.Contains("<¡Nombre Empleado!>", texto.Text);
+                    texto.Select(0, 0);
+                    texto.SelectedText = string.Concat(Enumerable.Range(1, 80).Select(n => "Renglón " + n + ".\n"));
                     texto.Select(texto.TextLength, 0);
                     ((ToolStripComboBox)Control<ToolStrip>(editor, "tlsBarra2").Items["tscCampos"]).SelectedItem = "Año";
                     dialogos.Ruta = Path.Combine(formatos, "Prueba.rtf");
                     Pulsar(editor, "tsbGuardarComo");
                     Pulsar(editor, "tsbVistaPrevia");
                     Assert.True(dialogos.Paginas > 0);
+                    // A new document first offers to save the changes.
+                    string guardada = File.ReadAllText(dialogos.Ruta);
+                    texto.AppendText(" ");
+                    Pulsar(editor, "tsbNuevo");
+                    Assert.Contains("¿Desea guardar los cambios realizados?", dialogos.Mensajes);
+                    Assert.NotEqual(guardada, File.ReadAllText(dialogos.Ruta));
+                    Assert.Equal(string.Empty, texto.Text);
                 }
                 // The Actas report: that format filled for the employee and the period's punches.
                 dialogos.Paginas = -1;
@@ -199,7 +208,7 @@ namespace PribeZa.Tests
                     // The boss's position takes letters, not digits, as the other names do.
                     Assert.Equal(new[] { false, true }, new[] { Rechazada(Control<TextBox>(filtros, "txtPuestoJefe"), 'J'), Rechazada(Control<TextBox>(filtros, "txtPuestoJefe"), '5') });
                     Pulsar(filtros, "TsbVerReporte");
-                    Assert.True(dialogos.Paginas > 0);
+                    Assert.Equal(2, dialogos.Paginas);
                     string llena = ((RichTextBox)typeof(Filtros).GetField("m_rtbNuevo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(filtros)).Text;
                     Assert.Contains("se levanta la presente acta a Olga Acta", llena);
                     Assert.Contains("retardos de los días 03/03/2026, las faltas", llena);

@@ -51,7 +51,7 @@ namespace PribeZa.Tests
         }
 
         /// <summary>The report of the week as its CSV export writes it.</summary>
-        string Exportar(string modulo)
+        string Exportar(string modulo, DateTime? fin = null)
         {
             string ruta = Path.Combine(Path.GetTempPath(), modulo.Replace(" ", "") + Guid.NewGuid().ToString("N") + ".csv");
             using (Dialogos dialogos = new Dialogos { Ruta = ruta, Buscar = "Nora Semana" })
@@ -60,7 +60,7 @@ namespace PribeZa.Tests
                 filtros.Show();
                 Control<Button>(filtros, "BtnCargar").PerformClick();
                 Control<DateTimePicker>(filtros, "DtpFechaInicioAsistencia").Value = Lunes;
-                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = Lunes.AddDays(4);
+                Control<DateTimePicker>(filtros, "DtpFechaFinAsistencia").Value = fin ?? Lunes.AddDays(4);
                 Pulsar(filtros, "TsbExportarExcel");
                 return File.Exists(ruta) ? File.ReadAllText(ruta) : "";
             }
@@ -74,6 +74,10 @@ namespace PribeZa.Tests
             Assert.DoesNotContain("jueves", reporte);
             Assert.DoesNotContain("viernes", reporte);
             Assert.Contains("\"Total de días no laborados :\",\"1\"", reporte);
+            // An end date with a time of day ends on that day: Tuesday at noon leaves Wednesday out.
+            reporte = Exportar("Inasistencia", Lunes.AddDays(1).AddHours(12));
+            Assert.DoesNotContain("miércoles", reporte);
+            Assert.Contains("\"Total de días no laborados :\",\"0\"", reporte);
         }
 
         [Fact]
