@@ -49,7 +49,7 @@ namespace PribeZa
                         ExpresionREGEX = @"a-zA-Z0-9\#\.\,\-\/\:\;\xC1\xC9\xCD\xD3\xDA\xE1\xE9\xED\xF3\xFA\xDC\xFC\xD1\xF1\xC7\xE7\x16\x03\x18\ ";
                         break;
                     case ValidacionTipos.EMail:
-                        ExpresionREGEX = @"\b[a-zA-Z0-9._%\-+']+@[a-zA-Z0-9.\-]+\.[a-zA-Z]{2,4}\b\x16\x03\x18";
+                        ExpresionREGEX = @"a-zA-Z0-9._%\-+'@\x16\x03\x18";
                         break;
                 }
                 ExpresionREGEX = "[" + ExpresionREGEX + Extras + "]";
@@ -380,6 +380,9 @@ namespace PribeZa
                                         j = texto.IndexOf(" ", j);
                                     else
                                         j = texto.IndexOf(" ", j + indiceAnterior) - indiceAnterior;
+                                    // With no space left, the line takes the rest of the text.
+                                    if (j < 0)
+                                        j = texto.Length - indiceAnterior;
                                     resultado[i] = texto.Substring(indiceAnterior, j);
                                     indiceAnterior = indiceAnterior + (j + 1);
                                     break;
@@ -390,9 +393,9 @@ namespace PribeZa
                     else
                     {
                         if (resultado[i - 1] == null)
-                            resultado[i - 1] = texto.Substring(indiceAnterior);
+                            resultado[i - 1] = texto.Substring(Math.Min(indiceAnterior, texto.Length));
                         else
-                            resultado[i] = texto.Substring(indiceAnterior);
+                            resultado[i] = texto.Substring(Math.Min(indiceAnterior, texto.Length));
                     }
                 }
                 else
@@ -433,7 +436,10 @@ namespace PribeZa
                 for (int i = 0; i < lineasAjustadas; ++i)
                 {
                     if (width <= amplitud)
+                    {
                         resultado[i] = dummy;
+                        dummy = string.Empty;
+                    }
                     else
                     {
                         do
@@ -451,8 +457,11 @@ namespace PribeZa
                             dummy = temp + "-";
                         } while (width > amplitud);
                         resultado[i] = dummy;
-                        lineOne = dummy2.Substring(temp.Length);
+                        // The next line is made of the words that remain.
+                        lineOne = string.Empty;
                         dummy = dummy2.Substring(temp.Length);
+                        words = dummy.Split(delim);
+                        a = 0;
                         dummy2 = dummy;
                         width = argumentos.MeasureString(dummy, fuente).Width;
                     }

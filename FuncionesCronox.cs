@@ -54,7 +54,7 @@ namespace PribeZa
                     Validacion = @"a-zA-Z0-9\#\.\,\-\/\:\;" + @"ÁÉÍÓÚáéíóúÜüÑñÇç" + "\x16" + "\x03" + "\x18 ";
                     break;
                 case ValidacionTiposCronox.EMail:
-                    Validacion = @"\b[a-zA-Z0-9._%\-+']+@[a-zA-Z0-9.\-]+\.[a-zA-Z]{2,4}\b" + "\x16" + "\x03" + "\x18";
+                    Validacion = @"a-zA-Z0-9._%\-+'@" + "\x16" + "\x03" + "\x18";
                     break;
             }
             //*************************************** Cadena de Comparación
@@ -125,7 +125,7 @@ namespace PribeZa
             string Decimal = string.Empty;
             uint Entero = 0;
             //*************************************** Control de Rango
-            if (Cantidad <= 4294967295 && Cantidad > 60)
+            if (Cantidad <= 4294967295 && Cantidad >= 0)
             {
                 //*********************************** Cantidad en letras
                 Moneda = " " + Moneda.ToUpper() + " ";
