@@ -52,7 +52,7 @@ namespace PribeZa
             }
             else
             {
-                if (e.FormattedValue.ToString() == "" && !dgvHorasExtra.Rows[e.RowIndex].IsNewRow)
+                if (e.FormattedValue.ToString() == "" && !dgvHorasExtra.Rows[e.RowIndex].IsNewRow && dgvHorasExtra.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;
@@ -225,7 +225,7 @@ namespace PribeZa
             }
             else
             {
-                if (e.FormattedValue.ToString() == "" && !dgvIncapacidades.Rows[e.RowIndex].IsNewRow)
+                if (e.FormattedValue.ToString() == "" && !dgvIncapacidades.Rows[e.RowIndex].IsNewRow && dgvIncapacidades.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {
                     TsbGuardar.Enabled = false;
                     TsbCancelar.Enabled = false;

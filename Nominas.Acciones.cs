@@ -173,10 +173,8 @@ namespace PribeZa
                                                 }
                                                 #endregion
                                                 break;
-                                            // This provider path builds no cancellation XML here.
-                                            // It passes the path of xml_cancelacion_firmado.xml as
-                                            // it stands, so the request relies on whatever file is
-                                            // already in the application folder.
+                                            // This provider's request is written and signed as the
+                                            // first provider's, into xml_cancelacion_firmado.xml.
                                             case 1:
                                                 #region
                                                 {
@@ -191,6 +189,8 @@ namespace PribeZa
                                                             {
                                                                 Cursor.Current = Cursors.WaitCursor;
 
+                                                                if (GenerarXMLCancelacionKonesh(Application.StartupPath, new cancelacioncfdi.Folios[] { new cancelacioncfdi.Folios { UUID = info.UUID } }))
+                                                                {
                                                                             // Mode 6 selects this provider's cancellation. The
                                                                             // path is built from Application.StartupPath
                                                                             // directly, which is the same folder that case 0
@@ -213,6 +213,9 @@ namespace PribeZa
                                                                                     Funcion.MensajeCronox("No se ha podido cancelar la nómina.", MensajeTipoCronox.Información);
                                                                                 }
                                                                             }
+                                                                }
+                                                                else
+                                                                    Funcion.MensajeCronox("No se ha sido posible generar el xml de cancelación. Por favor intente nuevamente.", MensajeTipoCronox.Información);
                                                             }
                                                             else
                                                             {

@@ -36,7 +36,11 @@ namespace PribeZa
 				xmlDocument.PreserveWhitespace = true;
 				xmlDocument.Load(RutaArchivo + "\\xml_cancelacion_firmado.xml");
 				System.Security.Cryptography.Xml.SignedXml signedXml = new System.Security.Cryptography.Xml.SignedXml(xmlDocument);
-				System.Security.Cryptography.RSA rSACryptoServiceProvider = new System.Security.Cryptography.RSACryptoServiceProvider();
+				// Signed with the certificate's private key: the stored .key, opened with its password.
+				System.Security.SecureString clave = new System.Security.SecureString();
+				foreach (char c in Default.Contrasena)
+					clave.AppendChar(c);
+				System.Security.Cryptography.RSA rSACryptoServiceProvider = Funcion.DecodeEncryptedPrivateKeyInfo(Default.CertificadoKey, clave);
 				signedXml.SigningKey = rSACryptoServiceProvider;
 				signedXml.KeyInfo = new System.Security.Cryptography.Xml.KeyInfo();
 				System.Security.Cryptography.X509Certificates.X509Certificate2 x509Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Default.CertificadoCer);

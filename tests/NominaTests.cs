@@ -149,15 +149,20 @@ namespace PribeZa.Tests
         [Fact]
         public void Nominas_GuardarYTimbrarLlevaElReciboAlCfdiYAlTimbre()
         {
-            EmpleadoInfo empleado = SemanaTrabajada(2404, "Eva Timbre");
-            empleado.SueldoDiario = 100;
-            // What the receipt's payroll complement takes from the employee.
-            empleado.RFC = "TIEE800101AB1";
-            empleado.CURP = "TIEE800101MDFMVV09";
-            empleado.Regimen = "2";
-            empleado.RiesgoPuesto = "1";
-            empleado.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
-            new EmpleadoControl().Guardar(empleado);
+            // One employee a provider of the cancellation (TipoPAC 0, 1 and 2).
+            EmpleadoInfo[] empleados = new[] { "Eva Timbre", "Eli Timbre", "Ema Timbre" }.Select((nombre, i) => SemanaTrabajada(2404 + i, nombre)).ToArray();
+            foreach (EmpleadoInfo uno in empleados)
+            {
+                uno.SueldoDiario = 100;
+                // What the receipt's payroll complement takes from the employee.
+                uno.RFC = "TIEE800101AB1";
+                uno.CURP = "TIEE800101MDFMVV09";
+                uno.Regimen = "2";
+                uno.RiesgoPuesto = "1";
+                uno.FotografiaGuardar = new System.Drawing.Bitmap(8, 8);
+                new EmpleadoControl().Guardar(uno);
+            }
+            EmpleadoInfo empleado = empleados[0];
             string carpeta = Path.GetDirectoryName(new Uri(typeof(NominaTests).Assembly.CodeBase).LocalPath);
             string xslt = Path.Combine(Application.StartupPath, "cadenaoriginal_3_2.xslt");
             File.Copy(Path.Combine(carpeta, "cadenaoriginal_3_2.xslt"), xslt, true);
@@ -200,6 +205,28 @@ namespace PribeZa.Tests
                     Pulsar(nominas, "TsbEliminar");
                     Assert.Equal(2, new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single().EstadoActual);
                 }
+                // The other providers send a request written for their own receipt, signed with the certificate's key.
+                for (int tipo = 0; tipo < 3; tipo++)
+                {
+                    if (tipo > 0)
+                        using (Dialogos dialogos = new Dialogos { Buscar = empleados[tipo].Nombre })
+                        using (Form principal = new Form { IsMdiContainer = true })
+                        using (Nominas nominas = AbrirSemana(principal))
+                        {
+                            ajustes.TipoPAC = 0;
+                            Pulsar(nominas, "TsbGuardarTimbrar");
+                            ajustes.TipoPAC = tipo;
+                            Control<DataGridView>(nominas, "DgvListaNominas").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NombreEmpleado"].Value == empleados[tipo].Nombre).Selected = true;
+                            dialogos.Botones.Enqueue("BtnCancelarPAC");
+                            Pulsar(nominas, "TsbEliminar");
+                            Assert.Equal(2, new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleados[tipo].ClaveEmpleado }).Single().EstadoActual);
+                        }
+                    System.Xml.XmlDocument solicitud = new System.Xml.XmlDocument { PreserveWhitespace = true };
+                    solicitud.Load(Path.Combine(Application.StartupPath, "xml_cancelacion_firmado.xml"));
+                    System.Security.Cryptography.Xml.SignedXml firma = new System.Security.Cryptography.Xml.SignedXml(solicitud);
+                    firma.LoadXml((System.Xml.XmlElement)solicitud.GetElementsByTagName("Signature", System.Security.Cryptography.Xml.SignedXml.XmlDsigNamespaceUrl)[0]);
+                    Assert.True(firma.CheckSignature(new System.Security.Cryptography.X509Certificates.X509Certificate2(ajustes.CertificadoCer), true));
+                }
                 NominaElectronicaInfo recibo = new NominaElectronicaControl().Cargar(new NominaElectronicaInfo { ClaveEmpleado = empleado.ClaveEmpleado }).Single();
                 Assert.StartsWith("||3.2|", recibo.CadenaOriginal);
                 Assert.Contains("<tfd:TimbreFiscalDigital", System.Text.Encoding.UTF8.GetString(recibo.Xml));
@@ -207,9 +234,11 @@ namespace PribeZa.Tests
             finally
             {
                 ajustes.intFacturaElectronica = 0;
+                ajustes.TipoPAC = 0;
                 File.Delete(xslt);
                 pac.Detener();
-                Borrar(empleado);
+                foreach (EmpleadoInfo uno in empleados)
+                    Borrar(uno);
             }
         }
 
@@ -234,6 +263,14 @@ namespace PribeZa.Tests
                     Clic(Control<DataGridView>(generar, "dgvEmpleados"), "NombreEmpleado", 0);
                     Assert.Equal("Sueldos, Salarios Rayas y Jornales", Control<DataGridView>(generar, "dgvPercepciones").Rows[0].Cells["ClaveP"].FormattedValue);
                     Assert.Equal("ISR", Control<DataGridView>(generar, "dgvDeducciones").Rows[0].Cells["ClaveD"].FormattedValue);
+                    // A sick-leave row with its days typed: leaving its type unchosen, never edited, goes on to the amount.
+                    DataGridView incapacidades = Control<DataGridView>(generar, "dgvIncapacidades");
+                    int renglon = incapacidades.Rows.Add("1");
+                    incapacidades.CurrentCell = incapacidades.Rows[renglon].Cells["TipoI"];
+                    incapacidades.BeginEdit(false);
+                    incapacidades.CurrentCell = incapacidades.Rows[renglon].Cells["GravadoI"];
+                    Assert.Equal("GravadoI", incapacidades.CurrentCell.OwningColumn.Name);
+                    incapacidades.Rows.RemoveAt(renglon);
                     Pulsar(generar, "TsbGuardar");
                     Assert.Contains("Se han guardado 2 recibos de nómina.", dialogos.Mensajes);
                 }
