@@ -84,12 +84,33 @@ namespace PribeZa.Tests
             }
         }
 
+        /// <summary>The outside event database that a "BioEntry Plus" device writes its punches into.</summary>
+        const string BaseDeEventos = "server=127.0.0.1; user id=pribeza; password=pribeza; database=pribeza_eventos;";
+
+        /// <summary>The event database's device added in Dispositivos, then every device downloaded.</summary>
+        static void DescargarConLaBaseDeEventos(bool generarEmpleado)
+        {
+            using (Dialogos dialogos = new Dialogos())
+            using (Dispositivos dispositivos = new Dispositivos())
+            {
+                dispositivos.Show();
+                Pulsar(dispositivos, "TsbNuevo");
+                Control<TextBox>(dispositivos, "TxtNombre").Text = "Acceso";
+                Control<NumericUpDown>(dispositivos, "NudClave").Value = 8;
+                Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
+                Control<TextBox>(dispositivos, "TxtDatosConexion").Text = "127.0.0.1|pribeza_eventos|pribeza|pribeza";
+                Control<ComboBox>(dispositivos, "DdlManejadorBD").SelectedItem = "MySQL";
+                Control<CheckBox>(dispositivos, "CbxGenerarEmpleado").Checked = generarEmpleado;
+                Pulsar(dispositivos, "TsbGuardar");
+                Pulsar(dispositivos, "TsbDescargar");
+            }
+        }
+
         [Fact]
         public void DescargarRegistros_DeLaBaseDeEventosExternaCreandoAlEmpleadoDesconocido()
         {
             EmpleadoInfo empleado = Empleado(2102, "Iker Eventos");
-            string eventos = "server=127.0.0.1; user id=pribeza; password=pribeza; database=pribeza_eventos;";
-            using (MySqlConnection conexion = new MySqlConnection(eventos))
+            using (MySqlConnection conexion = new MySqlConnection(BaseDeEventos))
             {
                 conexion.Open();
                 foreach (Tuple<int, string> checada in new[] { Tuple.Create(2102, "2026-03-03 08:50:00"), Tuple.Create(2199, "2026-03-03 08:57:00"), Tuple.Create(2102, "2026-03-03 18:10:00") })
@@ -112,20 +133,7 @@ namespace PribeZa.Tests
             new BitacoraControl().Borrar(new BitacoraInfo());
             try
             {
-                using (Dialogos dialogos = new Dialogos())
-                using (Dispositivos dispositivos = new Dispositivos())
-                {
-                    dispositivos.Show();
-                    Pulsar(dispositivos, "TsbNuevo");
-                    Control<TextBox>(dispositivos, "TxtNombre").Text = "Acceso";
-                    Control<NumericUpDown>(dispositivos, "NudClave").Value = 8;
-                    Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
-                    Control<TextBox>(dispositivos, "TxtDatosConexion").Text = "127.0.0.1|pribeza_eventos|pribeza|pribeza";
-                    Control<ComboBox>(dispositivos, "DdlManejadorBD").SelectedItem = "MySQL";
-                    Control<CheckBox>(dispositivos, "CbxGenerarEmpleado").Checked = true;
-                    Pulsar(dispositivos, "TsbGuardar");
-                    Pulsar(dispositivos, "TsbDescargar");
-                }
+                DescargarConLaBaseDeEventos(true);
                 Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida, (int)EnumTipoEvento.Entrada }, Eventos(empleado));
                 // The unknown badge becomes an employee to complete, with no schedule yet.
                 EmpleadoInfo nuevo = new EmpleadoControl().Cargar(new EmpleadoInfo { NumeroEmpleado = 2199, ConsultaNormal = 1 }).Single();
@@ -135,7 +143,7 @@ namespace PribeZa.Tests
                 Assert.False(File.Exists(historia) && File.ReadAllText(historia).Trim() != "");
                 Assert.Equal(new[] { new DispositivosControl().Cargar(new DispositivosInfo()).Single(d => d.Clave == 8).ClaveDispositivo.ToString() }, new BitacoraControl().Cargar(new BitacoraInfo()).Where(b => b.Evento == "Empleados Pendientes de Capturar").Select(b => b.Lector));
                 new EmpleadoControl().Borrar(nuevo);
-                using (MySqlConnection conexion = new MySqlConnection(eventos))
+                using (MySqlConnection conexion = new MySqlConnection(BaseDeEventos))
                 {
                     conexion.Open();
                     Assert.Equal(0L, new MySqlCommand("SELECT COUNT(*) FROM TB_EVENT_LOG", conexion).ExecuteScalar());
@@ -151,8 +159,7 @@ namespace PribeZa.Tests
         public void DescargarRegistros_UnaChecadaQueNoSeGuardaSeQuedaEnLaBaseDeEventos()
         {
             EmpleadoInfo empleado = Empleado(2103, "Ivo Eventos");
-            string eventos = "server=127.0.0.1; user id=pribeza; password=pribeza; database=pribeza_eventos;";
-            using (MySqlConnection conexion = new MySqlConnection(eventos))
+            using (MySqlConnection conexion = new MySqlConnection(BaseDeEventos))
             {
                 conexion.Open();
                 new MySqlCommand("INSERT INTO TB_EVENT_LOG (nDateTime, nUserID, nEventIdn) VALUES (TIMESTAMPDIFF(SECOND, '1970-01-01', '2026-03-03 08:50:00'), 2103, 55)", conexion).ExecuteNonQuery();
@@ -171,20 +178,8 @@ namespace PribeZa.Tests
             }
             try
             {
-                using (Dialogos dialogos = new Dialogos())
-                using (Dispositivos dispositivos = new Dispositivos())
-                {
-                    dispositivos.Show();
-                    Pulsar(dispositivos, "TsbNuevo");
-                    Control<TextBox>(dispositivos, "TxtNombre").Text = "Acceso";
-                    Control<NumericUpDown>(dispositivos, "NudClave").Value = 8;
-                    Control<ComboBox>(dispositivos, "DdlTipo").SelectedItem = "BioEntry Plus";
-                    Control<TextBox>(dispositivos, "TxtDatosConexion").Text = "127.0.0.1|pribeza_eventos|pribeza|pribeza";
-                    Control<ComboBox>(dispositivos, "DdlManejadorBD").SelectedItem = "MySQL";
-                    Pulsar(dispositivos, "TsbGuardar");
-                    Pulsar(dispositivos, "TsbDescargar");
-                }
-                using (MySqlConnection conexion = new MySqlConnection(eventos))
+                DescargarConLaBaseDeEventos(false);
+                using (MySqlConnection conexion = new MySqlConnection(BaseDeEventos))
                 {
                     conexion.Open();
                     Assert.Equal(1L, new MySqlCommand("SELECT COUNT(*) FROM TB_EVENT_LOG", conexion).ExecuteScalar());
