@@ -1415,7 +1415,6 @@ namespace PribeZa
                                         ActualizarRegistrosN();
                                         Ocupado = false;
                                     }
-                                    catch { throw; }
                                     finally { _RegistroInfoInsertar.Dispose(); }
                                 }
                             }
@@ -1917,7 +1916,6 @@ namespace PribeZa
                                             ActualizarRegistrosN();
                                             Ocupado = false;
                                         }
-                                        catch { throw; }
                                         finally { RegistroInfoInsertar.Dispose(); }
                                     }
                                 }
