@@ -36,11 +36,7 @@ namespace PribeZa
 				xmlDocument.PreserveWhitespace = true;
 				xmlDocument.Load(RutaArchivo + "\\xml_cancelacion_firmado.xml");
 				System.Security.Cryptography.Xml.SignedXml signedXml = new System.Security.Cryptography.Xml.SignedXml(xmlDocument);
-				// Signed with the certificate's private key: the stored .key, opened with its password.
-				System.Security.SecureString clave = new System.Security.SecureString();
-				foreach (char c in Default.Contrasena)
-					clave.AppendChar(c);
-				System.Security.Cryptography.RSA rSACryptoServiceProvider = Funcion.DecodeEncryptedPrivateKeyInfo(Default.CertificadoKey, clave);
+				System.Security.Cryptography.RSA rSACryptoServiceProvider = LlavePrivada();
 				signedXml.SigningKey = rSACryptoServiceProvider;
 				signedXml.KeyInfo = new System.Security.Cryptography.Xml.KeyInfo();
 				System.Security.Cryptography.X509Certificates.X509Certificate2 x509Certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(Default.CertificadoCer);
@@ -69,6 +65,17 @@ namespace PribeZa
 				Cursor.Current = Cursors.Default;
 			}
 			return result;
+		}
+		/// <summary>
+		/// The certificate's private key, which signs the cancellation requests: the stored .key,
+		/// opened with its stored password.
+		/// </summary>
+		private System.Security.Cryptography.RSACryptoServiceProvider LlavePrivada()
+		{
+			System.Security.SecureString clave = new System.Security.SecureString();
+			foreach (char c in Default.Contrasena)
+				clave.AppendChar(c);
+			return Funcion.DecodeEncryptedPrivateKeyInfo(Default.CertificadoKey, clave);
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -612,11 +612,7 @@ namespace PribeZa
                 doc.Load(RutaArchivo + @"\xml_cancelacion_firmado.xml");
 
                 SignedXml sx = new SignedXml(doc);
-                // Signed with the certificate's private key: the stored .key, opened with its password.
-                System.Security.SecureString clave = new System.Security.SecureString();
-                foreach (char c in Properties.Settings.Default.Contrasena)
-                    clave.AppendChar(c);
-                RSA rsa = Funcion.DecodeEncryptedPrivateKeyInfo(Properties.Settings.Default.CertificadoKey, clave);
+                RSA rsa = LlavePrivada();
 
                 sx.KeyInfo = new KeyInfo();
                 // The certificate comes from the CertificadoCer setting and is only used to
