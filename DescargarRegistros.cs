@@ -1064,7 +1064,7 @@ namespace PribeZa
                                         _RegistroInfoInsertar.FinActividades = _RegistroInfoInsertar.InicioActividades.AddMinutes(Lista2[0].Duracion);
                                         if (TipoEvento == (int)EnumTipoEvento.Entrada && !TipoHorario.Equals("Variable"))// Este bloque es un detalle pues solo se hace si en este tiempo de comida se trabaja
                                         {
-                                            DateTime Fecha3 = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + _RegistroInfoInsertar.HoraInicio.ToShortTimeString());
+                                            DateTime Fecha3 = Convert.ToDateTime(Fecha.Substring(0, 10) + " " + _RegistroInfoInsertar.HoraInicio.ToShortTimeString());
                                             DateTime RetardoPeriodo = Fecha3.AddMinutes(MinutosRetardo);
                                             DateTime FaltaPeriodo = Fecha3.AddMinutes(MinutosFalta);
                                             if (DateTime.Compare(RetardoPeriodo, Convert.ToDateTime(FechaEvento)) <= 0)
@@ -1300,6 +1300,9 @@ namespace PribeZa
                                             _TiemposHorariosControl.Dispose();
                                             _TiemposHorariosInfo.Dispose();
                                         }
+                                        // A punch outside every day window gets no schedule day, so no times are found for
+                                        // it: it is stored out of limits without them. Any other error ends the download.
+                                        catch (ArgumentOutOfRangeException) { }
                                         catch (SystemException ex)
                                         {
                                             throw ex;
@@ -1652,7 +1655,7 @@ namespace PribeZa
                                             RegistroInfoInsertar.FinActividades = RegistroInfoInsertar.InicioActividades.AddMinutes(Lista2[0].Duracion);
                                             if (TipoEvento == (int)EnumTipoEvento.Entrada && !TipoHorario.Equals("Variable"))
                                             {
-                                                DateTime Fecha3 = Convert.ToDateTime(DateTime.Today.ToShortDateString() + " " + RegistroInfoInsertar.HoraInicio.ToShortTimeString());
+                                                DateTime Fecha3 = Convert.ToDateTime(SN.Substring(0, 10) + " " + RegistroInfoInsertar.HoraInicio.ToShortTimeString());
                                                 DateTime RetardoPeriodo = Fecha3.AddMinutes(MinutosRetardo);
                                                 DateTime FaltaPeriodo = Fecha3.AddMinutes(MinutosFalta);
                                                 if (DateTime.Compare(RetardoPeriodo, Convert.ToDateTime(SN)) <= 0)
@@ -1812,7 +1815,8 @@ namespace PribeZa
                                                 _TiemposHorariosControl.Dispose();
                                                 _TiemposHorariosInfo.Dispose();
                                             }
-                                            catch { }
+                                            // As in AlmacenarRegistros: only a punch without a schedule day is stored without times.
+                                            catch (ArgumentOutOfRangeException) { }
 
 
                                         }
@@ -3927,7 +3931,7 @@ namespace PribeZa
             {
                 int NumeroDia = Funcion2.NumeroDiaSemana(DateTime.Today.DayOfWeek);
                 PeriodoInicio = Convert.ToDateTime(DateTime.Today.AddDays(-NumeroDia).ToShortDateString() + " 00:00:00");
-                PeriodoFinal = Convert.ToDateTime(DateTime.Today.AddDays(-NumeroDia).ToShortDateString() + " 23:59:59");
+                PeriodoFinal = Convert.ToDateTime(DateTime.Today.AddDays(6 - NumeroDia).ToShortDateString() + " 23:59:59");
             }
             else if (FormaPago == 1)
             {

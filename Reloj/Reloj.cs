@@ -4259,13 +4259,12 @@ namespace PribeZa
         {
             DateTime Inicio = new DateTime();
             DateTime Fin = new DateTime();
-            // FormaPago 0 counts one day only: today minus NumeroDiaSemana(today) days, from
-            // 00:00:00 to 23:59:59.
+            // FormaPago 0 counts the week, from Monday 00:00:00 to Sunday 23:59:59.
             if (FormaPago == 0)
             {
                 int DiaActual = Funcion.NumeroDiaSemana(System.DateTime.Today.DayOfWeek);
                 Inicio = System.Convert.ToDateTime(System.DateTime.Today.AddDays(-DiaActual).ToShortDateString() + " " + "00:00:00");
-                Fin = System.Convert.ToDateTime(System.DateTime.Today.AddDays(-DiaActual).ToShortDateString() + " " + "23:59:59");
+                Fin = System.Convert.ToDateTime(System.DateTime.Today.AddDays(6 - DiaActual).ToShortDateString() + " " + "23:59:59");
             }
             else if (FormaPago == 1)
             {

@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 
 namespace PribeZa.Tests
 {
@@ -158,6 +159,28 @@ namespace PribeZa.Tests
         {
             new EmpleadoControl().Borrar(empleado);
             new HorarioControl().Borrar(new HorarioInfo { ClaveHorario = empleado.ClaveHorario });
+        }
+
+        /// <summary>
+        /// The employee's schedule makes an arrival late from 10 minutes and an absence from 60, three late
+        /// arrivals make an absence, and two are stored this week, neither on its Monday nor today.
+        /// </summary>
+        public static void DosRetardosEnLaSemana(EmpleadoInfo empleado)
+        {
+            using (MySqlConnection conexion = new MySqlConnection(Properties.Settings.Default.CadenaConexion))
+            {
+                conexion.Open();
+                MySqlCommand cambio = new MySqlCommand("UPDATE Horarios SET MinutosRetardo = 10, MinutosFalta = 60 WHERE ClaveHorario = @Horario; UPDATE Empleados SET RetardosFalta = 3 WHERE ClaveEmpleado = @Empleado", conexion);
+                cambio.Parameters.AddWithValue("@Horario", empleado.ClaveHorario);
+                cambio.Parameters.AddWithValue("@Empleado", empleado.ClaveEmpleado);
+                cambio.ExecuteNonQuery();
+            }
+            int hoy = ((int)DateTime.Today.DayOfWeek + 6) % 7;
+            foreach (int dia in Enumerable.Range(1, 6).Where(d => d != hoy).Reverse().Take(2))
+            {
+                DateTime fecha = DateTime.Today.AddDays(dia - hoy).AddHours(9.5);
+                new RegistroControl().Guardar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = 0, Fecha = fecha, HoraReal = fecha, Retardo = true, Estado = "Activo" });
+            }
         }
 
         /// <summary>A key typed into a box, as its KeyPress handlers take it: true when they refuse it.</summary>

@@ -62,9 +62,12 @@ namespace PribeZa.Tests
         public void DescargarRegistros_DelRelojZKSinRepetirLaChecadaYVaciandoSuRegistro()
         {
             EmpleadoInfo empleado = Empleado(2101, "Zoe Reloj");
+            EmpleadoInfo semanal = Empleado(2105, "Luis Semanal");
+            DosRetardosEnLaSemana(semanal);
             string registro = Path.GetTempFileName();
-            // The second punch comes within the device's 60 seconds: it is the same one.
-            File.WriteAllLines(registro, new[] { "2101,2026-03-02 08:55:00,0", "2101,2026-03-02 08:55:40,0", "2101,2026-03-02 18:05:00,1" });
+            // The first punch, at 03:00, lies outside every day window. The third comes within the device's
+            // 60 seconds of the second: it is the same one.
+            File.WriteAllLines(registro, new[] { "2105,2026-03-01 03:00:00,0", "2101,2026-03-02 08:55:00,0", "2101,2026-03-02 08:55:40,0", "2101,2026-03-02 18:05:00,1", "2105,2026-03-04 09:20:00,0" });
             Environment.SetEnvironmentVariable("PRIBEZA_ZK", registro);
             new DispositivosControl().Guardar(new DispositivosInfo { Clave = 4370, Nombre = "Puerta", Tipo = "ZK X628", Ip = "127.0.0.1", Status = 1, SegundosRegistro = 60, EliminarRegistros = 1, FechaEliminar = DateTime.Today });
             try
@@ -77,9 +80,14 @@ namespace PribeZa.Tests
                 }
                 Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
                 Assert.Equal(string.Empty, File.ReadAllText(registro));
+                // The weekly-paid employee's third late arrival of the week is an absence.
+                RegistroInfo tarde = new RegistroControl().Cargar(new RegistroInfo { ClaveEmpleado = semanal.ClaveEmpleado, TipoEvento = -1 }).Single(r => r.Fecha == new DateTime(2026, 3, 4, 9, 20, 0));
+                Assert.True(tarde.Retardo && tarde.Falta);
+                Assert.Equal(new[] { (int)EnumTipoEvento.FueraLimites, (int)EnumTipoEvento.Entrada }, Eventos(semanal).Take(2));
             }
             finally
             {
+                Borrar(semanal);
                 Limpiar(empleado);
             }
         }
@@ -155,6 +163,30 @@ namespace PribeZa.Tests
             }
         }
 
+        /// <summary>A download run while one of the database's procedures is gone, as with a lost connection.</summary>
+        static void SinProcedimiento(string procedimiento, Action descarga)
+        {
+            using (MySqlConnection conexion = new MySqlConnection(Properties.Settings.Default.CadenaConexion))
+            {
+                conexion.Open();
+                string texto;
+                using (MySqlDataReader lector = new MySqlCommand("SHOW CREATE PROCEDURE " + procedimiento, conexion).ExecuteReader())
+                {
+                    lector.Read();
+                    texto = System.Text.RegularExpressions.Regex.Replace(lector.GetString(2), "DEFINER=\\S+ ", string.Empty);
+                }
+                new MySqlCommand("DROP PROCEDURE " + procedimiento, conexion).ExecuteNonQuery();
+                try
+                {
+                    descarga();
+                }
+                finally
+                {
+                    new MySqlCommand(texto, conexion).ExecuteNonQuery();
+                }
+            }
+        }
+
         [Fact]
         public void DescargarRegistros_UnaChecadaQueNoSeGuardaSeQuedaEnLaBaseDeEventos()
         {
@@ -164,21 +196,10 @@ namespace PribeZa.Tests
                 conexion.Open();
                 new MySqlCommand("INSERT INTO TB_EVENT_LOG (nDateTime, nUserID, nEventIdn) VALUES (TIMESTAMPDIFF(SECOND, '1970-01-01', '2026-03-03 08:50:00'), 2103, 55)", conexion).ExecuteNonQuery();
             }
-            // The punch can't be saved: the procedure that saves it is gone for a while, as with a lost connection.
-            string guardar;
-            using (MySqlConnection conexion = new MySqlConnection(Properties.Settings.Default.CadenaConexion))
-            {
-                conexion.Open();
-                using (MySqlDataReader lector = new MySqlCommand("SHOW CREATE PROCEDURE stp_Registros_Guardar", conexion).ExecuteReader())
-                {
-                    lector.Read();
-                    guardar = System.Text.RegularExpressions.Regex.Replace(lector.GetString(2), "DEFINER=\\S+ ", string.Empty);
-                }
-                new MySqlCommand("DROP PROCEDURE stp_Registros_Guardar", conexion).ExecuteNonQuery();
-            }
             try
             {
-                DescargarConLaBaseDeEventos(false);
+                // The punch can't be saved.
+                SinProcedimiento("stp_Registros_Guardar", () => DescargarConLaBaseDeEventos(false));
                 using (MySqlConnection conexion = new MySqlConnection(BaseDeEventos))
                 {
                     conexion.Open();
@@ -189,11 +210,6 @@ namespace PribeZa.Tests
             }
             finally
             {
-                using (MySqlConnection conexion = new MySqlConnection(Properties.Settings.Default.CadenaConexion))
-                {
-                    conexion.Open();
-                    new MySqlCommand(guardar, conexion).ExecuteNonQuery();
-                }
                 new BitacoraControl().Borrar(new BitacoraInfo());
                 Limpiar(empleado);
             }
@@ -220,6 +236,10 @@ namespace PribeZa.Tests
                     File.WriteAllLines(archivo, new[] { "SN=0001", " 2103\t2026-03-05 08:57:00\t0", " 2103\t2026-03-05 18:03:00\t1" });
                     Control<ComboBox>(examinar, "DdlFormato").SelectedItem = "Otro (ancho fijo)";
                     Pulsar(examinar, "TsbDescargar");
+                    // Without the schedule's times the punch is not stored, and the download says so.
+                    File.WriteAllLines(archivo, new[] { "SN=0001", " 2103\t2026-03-06 08:56:00\t0" });
+                    SinProcedimiento("stp_TiemposHorario_Cargar", () => Pulsar(examinar, "TsbDescargar"));
+                    Assert.DoesNotContain("Se han almacenado", dialogos.Mensajes.Last());
                 }
                 Assert.Equal(new[] { (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida, (int)EnumTipoEvento.Entrada, (int)EnumTipoEvento.Salida }, Eventos(empleado));
             }

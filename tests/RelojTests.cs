@@ -21,10 +21,10 @@ namespace PribeZa.Tests
             IniciarSesion();
         }
 
-        /// <summary>A day that runs from midnight to 23:59, with its entry two minutes from now.</summary>
-        static Func<int, TiemposHorarioInfo> DiaCompleto(bool comida)
+        /// <summary>A day that runs from midnight to 23:59, with its entry two minutes from now unless minutos says when.</summary>
+        static Func<int, TiemposHorarioInfo> DiaCompleto(bool comida, int minutos = 2)
         {
-            DateTime entrada = new DateTime(1900, 1, 1).Add(DateTime.Now.AddMinutes(2).TimeOfDay);
+            DateTime entrada = new DateTime(1900, 1, 1).Add(DateTime.Now.AddMinutes(minutos).TimeOfDay);
             return d => new TiemposHorarioInfo { Dia = d, NumeroHorario = 1, DiaHabilitado = 1, Entrada = entrada, Salida = 60, InicioDia = new DateTime(1900, 1, 1), FinDia = 1439, Comida = comida, SalidaComer = 20, RegresoComer = 30 };
         }
 
@@ -78,6 +78,23 @@ namespace PribeZa.Tests
                 reloj.Close();
             }
             Assert.Equal(new[] { 0, 5 }, Eventos(empleado));
+            Borrar(empleado);
+        }
+
+        [Fact]
+        public void Reloj_ElTercerRetardoDeLaSemanaEsFalta()
+        {
+            // The entry was twenty minutes ago: a late arrival, weekly paid, with two more this week.
+            EmpleadoInfo empleado = Empleado(3103, "Tito Tarde", DiaCompleto(false, -20), soloClave: true);
+            DosRetardosEnLaSemana(empleado);
+            using (Dialogos dialogos = new Dialogos())
+            using (Reloj reloj = Abrir())
+            {
+                Checar(reloj, 3103);
+                reloj.Close();
+            }
+            RegistroInfo entrada = new RegistroControl().Cargar(new RegistroInfo { ClaveEmpleado = empleado.ClaveEmpleado, TipoEvento = -1 }).Single(r => r.Fecha.Date == DateTime.Today);
+            Assert.True(entrada.Retardo && entrada.Falta);
             Borrar(empleado);
         }
 
