@@ -175,7 +175,7 @@ namespace PribeZa.Tests
                 cambio.Parameters.AddWithValue("@Empleado", empleado.ClaveEmpleado);
                 cambio.ExecuteNonQuery();
             }
-            int hoy = ((int)DateTime.Today.DayOfWeek + 6) % 7;
+            int hoy = new FuncionesCronox().NumeroDiaSemana(DateTime.Today.DayOfWeek);
             foreach (int dia in Enumerable.Range(1, 6).Where(d => d != hoy).Reverse().Take(2))
             {
                 DateTime fecha = DateTime.Today.AddDays(dia - hoy).AddHours(9.5);
